@@ -1,0 +1,6 @@
+namespace IXVEVO.Server.MIK.SDK
+{
+    public partial class MIKCore
+    {
+    }
+}
