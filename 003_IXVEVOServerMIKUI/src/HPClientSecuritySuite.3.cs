@@ -17,6 +17,7 @@ using IXVEVO.Server.MIK.Common;
 using Constants = IXVEVO.Server.MIK.BCU.UI.WinBCUConstants;
 using IXVEVO.Server.MIK.Common.SystemUtilities;
 using IXVEVO.Server.MIK.UI.Summary;
+using IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity;
 using System.Text;
 using System.Threading;
 using IXVEVO.Server.MIK.Common.SmartCardUtilities;
@@ -768,13 +769,13 @@ namespace IXVEVO.Server.MIK.UI
                     {
                         // A pair whose second credential is NoCredential is shown as the first
                         // credential alone. Otherwise the two are joined with "+".
-                        if (val.secondCred != UIFactorName.NoCredential)
+                        if (val.Auxilliary != UIFactorName.NoCredential)
                         {
-                            logonPolicyArray[0] = val.firstCred + "+" + val.secondCred;
+                            logonPolicyArray[0] = val.Primary + "+" + val.Auxilliary;
                         }
                         else
                         {
-                            logonPolicyArray[0] = val.firstCred;
+                            logonPolicyArray[0] = val.Primary;
                         }
 
                         logonPolicyListBuilder.Append(logonPolicyArray[0]);
@@ -813,13 +814,13 @@ namespace IXVEVO.Server.MIK.UI
 
                 foreach (CredentialPair val in sessionCredList)
                 {
-                    if (val.secondCred != UIFactorName.NoCredential)
+                    if (val.Auxilliary != UIFactorName.NoCredential)
                     {
-                        logonPolicyArray[0] = val.firstCred + "+" + val.secondCred;
+                        logonPolicyArray[0] = val.Primary + "+" + val.Auxilliary;
                     }
                     else
                     {
-                        logonPolicyArray[0] = val.firstCred;
+                        logonPolicyArray[0] = val.Primary;
                     }
 
                         logonPolicyListBuilder.Append(logonPolicyArray[0]);

@@ -46,6 +46,7 @@ namespace IXVEVO.Server.MIK.UI {
                 obj.configurationItemInfoForEdit = this.psData.configurationItemInfoForEdit;
                 obj.baselineInfo = this.psData.configurationBaselineInfo;
             }
+            PluginHelper.SavePolicyHandler(this.psData.configurationBaselineItem, ref this.psData.editPolicyFlag, obj.type, obj.pluginPropertiesDictionary, null, obj.objMIKCore);
         }
 
         private bool SetPowerMgmtProperties(object sender, EventArgs e) {
@@ -152,7 +153,7 @@ namespace IXVEVO.Server.MIK.UI {
                 string shiftTimeSpansString = "\"PeakShiftTimeSpans\":{{\"Sunday\":{0},\"Monday\":{1},\"Tuesday\":{2},\"Wednesday\":{3},\"Thursday\":{4},\"Friday\":{5},\"Saturday\":{6}}}";
                 string shiftToACPowerString = "\"ShiftToACPower\":\"{0}\"";
                 string chargingTimeSpanString = this.GenerateTimeSpanString(data.ppmSettingsACPC, chargingTimeSpansString);
-                string shiftTimeSpanString = this.GenerateTimeSpanString(data.ppmSettingsACPC, shiftTimeSpansString);
+                string shiftTimeSpanString = this.GenerateTimeSpanString(data.ppmSettingsBCC, shiftTimeSpansString);
                 string shiftToACPower = string.Format(shiftToACPowerString, data.switchACPowerAt);
                 // Removing every space also strips the spaces inside time values, so "09:00 AM" is
                 // sent as "09:00AM". Whatever reads PeakPower must accept that form.

@@ -480,6 +480,7 @@ namespace IXVEVO.Server.MIK.UI
                 deploymentData.configurationItemInfoForEdit = psData.configurationItemInfoForEdit;
                 deploymentData.baselineInfo = psData.configurationBaselineInfo;
             }
+            PluginHelper.SavePolicyHandler(psData.configurationBaselineItem, ref psData.editPolicyFlag, deploymentData.type, deploymentData.pluginPropertiesDictionary, null, deploymentData.objMIKCore);
         }
         #endregion
 

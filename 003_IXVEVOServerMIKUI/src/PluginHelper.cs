@@ -330,6 +330,20 @@ namespace IXVEVO.Server.MIK.UI
         }
 
         /// <summary>
+        /// Saves the two policies of the Client Security dialog: the Client Security dictionary
+        /// (first in the list) and the Device Access Manager dictionary (second).
+        /// </summary>
+        public static MIKResult ClientSecuritySavePolicyHandler(PluginStartupData startupData, List<Dictionary<string, Object>> pluginPropertiesDictionaryList, Label lblStatus, MIKCore objMIKCore)
+        {
+            Dictionary<FeatureType, Dictionary<string, Object>> pluginPropertiesDictionaryMap = new Dictionary<FeatureType, Dictionary<string, Object>>()
+            {
+                { FeatureType.ClientSecurity, pluginPropertiesDictionaryList[0] },
+                { FeatureType.DeviceAccessManager, pluginPropertiesDictionaryList[1] }
+            };
+            return SavePolicyHandler(startupData.configurationBaselineItem, ref startupData.editPolicyFlag, pluginPropertiesDictionaryMap, lblStatus, objMIKCore);
+        }
+
+        /// <summary>
         /// parses the MIKResult from a list of results
         /// </summary>
         /// <param name="results">List of MIKResults</param>

@@ -604,7 +604,7 @@ namespace IXVEVO.Server.MIK.UI
         /// A tab control used as a page switcher. The pages are changed only by setting SelectedTab
         /// in code, because the user sees no tabs.
         /// </summary>
-        private class TablessTabControl : TabControl
+        internal class TablessTabControl : TabControl
         {
             protected override void WndProc(ref Message m)
             {
