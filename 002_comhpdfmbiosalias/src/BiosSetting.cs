@@ -41,8 +41,8 @@ namespace com.hp.dfm.biosalias {
             output.Append(string.Format("      <Path>{0}</Path>\r\n", Category));
             // ugly code to deal with properties of type bool
             output.Append(string.Format("      <DisplayInUI>{0}</DisplayInUI>\r\n", IsVisibleInUI ? 1 : 0));
-            // Read-only here means exactly readonly_; every other access value writes 0.
-            output.Append(string.Format("      <IsReadOnly>{0}</IsReadOnly>\r\n", AccessPermissions == AccessEnumeration.readonly_ ? 1 : 0));
+            // Read-only here means exactly @readonly; every other access value writes 0.
+            output.Append(string.Format("      <IsReadOnly>{0}</IsReadOnly>\r\n", AccessPermissions == AccessEnumeration.@readonly ? 1 : 0));
             output.Append(string.Format("      <RequiresPhysicalPresence>{0}</RequiresPhysicalPresence>\r\n", RequiresPhysicalPresence ? 1 : 0));
             output.Append(string.Format("      <Sequence>{0}</Sequence>\r\n", SequenceInUI));
             switch (Type) {

@@ -388,11 +388,11 @@ namespace com.hp.dfm.biosalias
 
             // translation tables
             var grl                     = from xe in e.Elements(hpns1_aliases + "label")
-                                          from gr in e.Elements(hpns1_aliases + "label").GroupBy(a => a.Attribute("lang").Value)
+                                          from gr in e.Elements(hpns1_aliases + "label").GroupBy(a => a.Attribute("lang").Value) where gr.Contains(xe)
                                           select new { lang = gr.Key, value = xe.Value };
             p.Labels                    = grl.ToDictionary(r => r.lang, r => r.value);
             grl                         = from xe in e.Elements(hpns1_aliases + "description")
-                                          from gr in e.Elements(hpns1_aliases + "description").GroupBy(a => a.Attribute("lang").Value)
+                                          from gr in e.Elements(hpns1_aliases + "description").GroupBy(a => a.Attribute("lang").Value) where gr.Contains(xe)
                                           select new { lang = gr.Key, value = xe.Value };
             p.Descriptions              = grl.ToDictionary(r => r.lang, r => r.value);
 
@@ -686,7 +686,7 @@ namespace com.hp.dfm.biosalias
             // Names, categories and values are XML-escaped through X, so "A&B" is stored as
             // "A&amp;B".
             v.Name                      = X(obj.Properties["Name"].Value).Trim();
-            v.AccessPermissions         = ((UInt32)obj.Properties["IsReadOnly"].Value == 1) ? AccessEnumeration.readonly_ : AccessEnumeration.readwrite;
+            v.AccessPermissions         = ((UInt32)obj.Properties["IsReadOnly"].Value == 1) ? AccessEnumeration.@readonly : AccessEnumeration.readwrite;
             v.IsVisibleInUI             = ((UInt32)obj.Properties["DisplayInUI"].Value == 1) ? true : false;
             v.Category                  = X(obj.Properties["Path"].Value).Trim();
             v.SequenceInUI              = (UInt32)obj.Properties["Sequence"].Value;
@@ -995,9 +995,9 @@ namespace com.hp.dfm.biosalias
                     }
                     else
                     {
-                        p.AccessPermissions         = fromElement(xx.Element("IsReadOnly"), false) ? AccessEnumeration.readonly_ : AccessEnumeration.readwrite;
+                        p.AccessPermissions         = fromElement(xx.Element("IsReadOnly"), false) ? AccessEnumeration.@readonly : AccessEnumeration.readwrite;
                     }
-                    if ((p.AccessPermissions != AccessEnumeration.readonly_) || includeReadOnly )
+                    if ((p.AccessPermissions != AccessEnumeration.@readonly) || includeReadOnly )
                     {
                         // A missing or unparsable Sequence becomes 0. Negative values are cast to
                         // uint and wrap.
