@@ -94,7 +94,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
                 // check only the selected settings
                 if (setting.Settings[0].IsSelected)
                 {
-                    if (setting.Settings[0].Type == DatatypeEnumeration.DatatypeString)
+                    if (setting.Settings[0].Type == DatatypeEnumeration.@string)
                     {
                         // A selected string setting whose SelectedValue is null throws here,
                         // because no exception handler surrounds this loop.
@@ -107,7 +107,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
                         result = false;
                         break; // break on first error.
                     }
-                    else if (setting.Settings[0].Type == DatatypeEnumeration.DatatypeOrderedList)
+                    else if (setting.Settings[0].Type == DatatypeEnumeration.list)
                     {
                         // For ordered lists the comma-joined boot order string is tested against
                         // the mask; an empty mask accepts it.

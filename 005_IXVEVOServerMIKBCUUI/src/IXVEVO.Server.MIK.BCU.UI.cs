@@ -291,19 +291,19 @@ namespace IXVEVO.Server.MIK.BCU.UI
             //Determines the data template to be used based on setting type
             switch (settingItem.Settings[0].Type)
             {
-                case DatatypeEnumeration.String:
+                case DatatypeEnumeration.@string:
                     dataTemplate = TextBoxTemplate;
                     break;
-                case DatatypeEnumeration.Password:
+                case DatatypeEnumeration.password:
                     dataTemplate = PasswordTemplate;
                     break;
-                case DatatypeEnumeration.Integer:
+                case DatatypeEnumeration.@int:
                     dataTemplate = IntegerUpDownTemplate;
                     break;
-                case DatatypeEnumeration.Combobox:
+                case DatatypeEnumeration.@enum:
                     dataTemplate = OrderedListTemplate;
                     break;
-                case DatatypeEnumeration.OrderedList:
+                case DatatypeEnumeration.list:
                     dataTemplate = ComboBoxTemplate;
                     break;
             }
