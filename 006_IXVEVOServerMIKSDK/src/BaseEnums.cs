@@ -20,6 +20,21 @@ namespace IXVEVO.Server.MIK.SDK
         BCU_POLICY = 8,                 //!< BIOS Config Utility Policy Type
         BIOS_PASSWORD_POLICY = 9,       //!< BIOS Password Policy Type
         SURE_VIEW_POLICY = 10,          //!< Sure View Policy Type
+
+        // The same values under the names the UI folders use.
+        None = INVALID_POLICY,
+        SureStart = SURE_START_POLICY, BIOS = SURE_START_POLICY, BiosSecurity = SURE_START_POLICY, UEFI_SS = SURE_START_POLICY,
+        DeviceGuard = DEVICE_GUARD_POLICY, Device_Guard = DEVICE_GUARD_POLICY,
+        PowerManagement = POWER_MGMT_POLICY, POWER_MGMT = POWER_MGMT_POLICY,
+        ClientSecurity = CLIENT_SECURITY_POLICY, WindowsLogon = CLIENT_SECURITY_POLICY, Client_Security_PP = CLIENT_SECURITY_POLICY,
+        DeviceAccessManager = DEVICE_ACCESS_MANAGER_POLICY, Client_Security = DEVICE_ACCESS_MANAGER_POLICY,
+        DriveSelfEncryption = DEVICE_ACCESS_MANAGER_POLICY, FullRemovableMedia = DEVICE_ACCESS_MANAGER_POLICY,
+        TPM = TPM_FIRMWARE_UPDATE_POLICY, TPMFirmwareUpdate = TPM_FIRMWARE_UPDATE_POLICY,
+        WorkWise = WORK_WISE_POLICY,
+        BCU = BCU_POLICY, BCUConfiguration = BCU_POLICY,
+        BIOSPassword = BIOS_PASSWORD_POLICY, BiosPassword = BIOS_PASSWORD_POLICY,
+        SureView = SURE_VIEW_POLICY, HPSureView = SURE_VIEW_POLICY,
+        All = -1,                       //!< Any feature (baseline selection)
     };
 
     /// <summary>
@@ -64,6 +79,7 @@ namespace IXVEVO.Server.MIK.SDK
         /// </summary>
         SUCCESS = 0,				//!< Success
         FAILED = 1,			        //!< Failed
+        Success = SUCCESS, Failed = FAILED,   // names used by the UI folders
         INVALID_FEATURE_TYPE = 2,              //!< Invalid Feature
         INVALID_BASELINE_NAME = 3,             //!< Invalid Baseline
         INVALID_POLICY_NAME = 4,               //!< Invalid Policy
@@ -121,6 +137,7 @@ namespace IXVEVO.Server.MIK.SDK
         EDIT = 1,       //!< Edit Policy
         CLONE = 2,      //!< Clone Policy
         DEPLOY = 3      //!< Deploy Policy        
+        , MODIFY_POLICY = EDIT // name used by the UI folders
     };
 
     /// <summary>
@@ -136,6 +153,7 @@ namespace IXVEVO.Server.MIK.SDK
         WR_ONLY,        //!< Write Only
         RD_WR,          //!< Read-Write
         STORE_ONLY      //!< Store Only
+        , Read_Only = RD_ONLY, Write_Only = WR_ONLY, Access_Type_Private = STORE_ONLY, Access_Type_Public = WR_ONLY // names used by the UI folders
     };
 
     /// <summary>

@@ -106,6 +106,21 @@ namespace IXVEVO.Server.MIK.SDK
 			this.expressionOperator = expressionOperator;
 			this.propertyValue = propertyValue;
 		}
+
+		/// <summary>
+		/// Same as above; propertyType names the type the value is meant as.
+		/// </summary>
+		public CIComplianceRule(
+			        Type       propertyType,
+			        String     complianceName,
+			        ExpressionOperator     expressionOperator,
+			        Object     propertyValue)
+			: this(complianceName, expressionOperator, propertyValue)
+		{
+			this.propertyType = propertyType;
+		}
+
+		public Type        propertyType;
 	}
 
 	/// <summary>
@@ -114,14 +129,14 @@ namespace IXVEVO.Server.MIK.SDK
 	/// </summary>
 	public class CIProperty<T> where T : CISetting<T>
 	{
-		public CISetting<T> ciSetting;
+		public T ciSetting;
 		public CIComplianceRule ciComplianceRule;
 
 		public CIProperty(
 			        CISetting<T> ciSetting,
 			        CIComplianceRule ciComplianceRule)
 		{
-			this.ciSetting = ciSetting;
+			this.ciSetting = ciSetting.GetCISetting;
 			this.ciComplianceRule = ciComplianceRule;
 		}
 	}

@@ -72,7 +72,7 @@ namespace IXVEVO.Server.MIK.SDK {
             }
 
             // Update the mikPlugin with the Ci Settings Dictionary.
-            if (mikPlugin.InitializeCISettingsDictionary(pluginPropertiesDictionary, "", "") == ReturnType.FAILURE) {
+            if (mikPlugin.InitializeCISettingsDictionary(pluginPropertiesDictionary, "", "") != ReturnType.SUCCESS) {
                 log.Error("Unable to initialize CISettingsDictionary");
                 return MIKResult.FAILED_TO_CREATE_POLICY;
             }

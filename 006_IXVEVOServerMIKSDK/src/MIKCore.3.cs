@@ -72,7 +72,7 @@ namespace IXVEVO.Server.MIK.SDK
             //Initialize instance of Plugin's CISettingsDictionary
             if (PolicyGUID != "" && PolicyVersion != "")
             {
-                if (mikPlugin.InitializeCISettingsDictionary(receiverdPluginPropertiesDictionarty, PolicyGUID, PolicyVersion) == ReturnType.ERROR)
+                if (mikPlugin.InitializeCISettingsDictionary(receiverdPluginPropertiesDictionarty, PolicyGUID, PolicyVersion) != ReturnType.SUCCESS)
                 {
                     log.Error("Unable to initialize CISettingsDictionary");
                     return MIKResult.FAILED_TO_CREATE_POLICY;
@@ -80,7 +80,7 @@ namespace IXVEVO.Server.MIK.SDK
             }
             else
             {
-                if (mikPlugin.InitializeCISettingsDictionary(receiverdPluginPropertiesDictionarty, "", "") == ReturnType.ERROR)
+                if (mikPlugin.InitializeCISettingsDictionary(receiverdPluginPropertiesDictionarty, "", "") != ReturnType.SUCCESS)
                 {
                     log.Error("Unable to initialize CISettingsDictionary");
                     return MIKResult.FAILED_TO_CREATE_POLICY;

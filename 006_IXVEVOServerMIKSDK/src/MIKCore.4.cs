@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using Microsoft.ConfigurationManagement.ManagementProvider;
-using Microsoft.ConfigurationManagement.CICopier;
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
 using System.Windows;
 using System.Security.AccessControl;
@@ -14,8 +13,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Management;
 using IXVEVO.Server.MIK.Logger;
-using IXVEVO.Server.MIK.SDK.ISSplitter;
-using AdminUI.DcmObjectWrapper.ServiceProvider;
 
 namespace IXVEVO.Server.MIK.SDK
 {

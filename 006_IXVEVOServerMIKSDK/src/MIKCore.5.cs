@@ -53,7 +53,7 @@ namespace IXVEVO.Server.MIK.SDK
 
                 ComplianceSettingStatus complianceSettingStatus = ComplianceSettingStatus.ENABLE;
                 IXVEVO.Server.MIK.Common.ReturnType mikReturnTypeValue = mikCI.EnableDisableDCMClientAgent(mikSCCM.GetSiteServerCode(), complianceSettingStatus);
-                if (mikReturnTypeValue == Common.ReturnType.FAILED)
+                if (mikReturnTypeValue != Common.ReturnType.SUCCESS)
                 {
                     return MIKResult.FAILED_TO_ENABLE_COMPLIANCE_CLIENT_SETTINGS;
                 }
@@ -67,7 +67,7 @@ namespace IXVEVO.Server.MIK.SDK
                 if (!customClientSetting)
                 {
                     mikReturnTypeValue = mikCI.CreateCustomClientSettingsForComputerAgent(customClientSettingsName);
-                    if (mikReturnTypeValue == Common.ReturnType.FAILED)
+                    if (mikReturnTypeValue != Common.ReturnType.SUCCESS)
                     {
                         return MIKResult.FAILED_TO_ENABLE_COMPLIANCE_CLIENT_SETTINGS;
                     }
@@ -78,7 +78,7 @@ namespace IXVEVO.Server.MIK.SDK
                 if (collectionID != null)
                 {
                     mikReturnTypeValue = mikCI.DeployCustomClientSettings(customClientSettingsName, collectionID);
-                    if (mikReturnTypeValue == Common.ReturnType.FAILED)
+                    if (mikReturnTypeValue != Common.ReturnType.SUCCESS)
                     {
                         log.Error("Unable to deploy the custom client settings");
                         return MIKResult.FAILED_TO_DEPLOY_COMPLIANCE_CLIENT_SETTINGS;

@@ -1,6 +1,5 @@
 using IXVEVO.Server.MIK.Common;
 using IXVEVO.Server.MIK.Logger;
-using IXVEVO.Server.MIK.SDK.DataTypes;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using Microsoft.ConfigurationManagement.ManagementProvider;
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;

@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
 using System.Management;
-using IXVEVO.Server.MIK.Common.Properties;
 
 namespace IXVEVO.Server.MIK.SDK
 {

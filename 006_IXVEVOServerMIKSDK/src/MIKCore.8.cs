@@ -3,7 +3,6 @@ namespace IXVEVO.Server.MIK.SDK
     using System;
     using IXVEVO.Server.MIK.Logger;
     using Microsoft.ConfigurationManagement.ApplicationManagement;
-    using Microsoft.ConfigurationManagement.ApplicationManagement.Serialization;
     using Microsoft.ConfigurationManagement.AdminConsole.AppManFoundation;
     using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
     using Microsoft.ConfigurationManagement.ManagementProvider;

@@ -6,12 +6,10 @@ using Microsoft.ConfigurationManagement.
 using System.Management;
 using Microsoft.ConfigurationManagement.ApplicationManagement;
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
-using Microsoft.ConfigurationManagement.ManagementProvider.Xml;
 using System.Globalization;
 using Microsoft.ConfigurationManagement.AdminConsole.AppManFoundation;
 using IXVEVO.Server.MIK.Logger;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
-using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.Internal;
 using Microsoft.SystemsManagementServer.
     DesiredConfigurationManagement.Expressions;
 using Microsoft.SystemsManagementServer.

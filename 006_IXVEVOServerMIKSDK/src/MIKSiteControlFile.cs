@@ -4,7 +4,6 @@ using IXVEVO.Server.MIK.Common;
 using IXVEVO.Server.MIK.Logger;
 using System.Security;
 using Microsoft.ConfigurationManagement.ApplicationManagement;
-using AdminUI.WqlQueryEngine;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;

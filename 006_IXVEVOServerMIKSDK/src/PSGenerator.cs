@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Management;
-using IXVEVO.Server.MIK.Installer.NSP;
 using IXVEVO.Server.MIK.Common;
 using IXVEVO.Server.MIK.Logger;
 using System.IO;

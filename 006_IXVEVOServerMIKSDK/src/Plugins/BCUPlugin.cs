@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.SystemsManagementServer.DesiredConfigurationManagement;
 using Microsoft.SystemsManagementServer.DesiredConfigurationManagement.Expressions;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.ExpressionOperators;
 

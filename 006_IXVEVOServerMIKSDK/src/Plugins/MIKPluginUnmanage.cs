@@ -4,7 +4,6 @@ using System.Management;
 using IXVEVO.Server.MIK.Common;
 using System.IO;
 using System.Text.RegularExpressions;
-using IXVEVO.Server.MIK.Installer.NSP;
 using Microsoft.SystemsManagementServer.DesiredConfigurationManagement.Expressions;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.ExpressionOperators;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;

@@ -2,8 +2,6 @@ using IXVEVO.Server.MIK.Common;
 using System.Collections.Generic;
 
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
-using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.Settings;
-using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.Rules;
 using Microsoft.SystemsManagementServer.DesiredConfigurationManagement.Expressions;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.ExpressionOperators;
 using Microsoft.ConfigurationManagement.ManagementProvider;
