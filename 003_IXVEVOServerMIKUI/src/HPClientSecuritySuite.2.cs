@@ -10,8 +10,6 @@ namespace IXVEVO.Server.MIK.UI
     using System.Drawing;
 	using System.Linq;
 	using System.Windows.Forms;
-	using Microsoft.ConfigurationManagement.AdminConsole.XmlTemplates;
-	using Microsoft.ConfigurationManagement.DesignFramework;
 	using Microsoft.ConfigurationManagement.ManagementProvider;
 	using Microsoft.ConfigurationManagement.AdminConsole;
 	using Microsoft.ConfigurationManagement.AdminConsole.AppManFoundation;

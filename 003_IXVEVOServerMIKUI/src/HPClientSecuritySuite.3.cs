@@ -6,21 +6,16 @@ using Microsoft.ConfigurationManagement.AdminConsole.AppManFoundation;
 using Microsoft.ConfigurationManagement.ManagementProvider;
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
 using System.Windows.Forms.Design;
-using AdminUI.DialogInterface;
 using IXVEVO.Server.MIK.BCU.UI;
 using IXVEVO.Server.MIK.UI;
-using Microsoft.ConfigurationManagement.DialogFramework;
 using IXVEVO.Server.MIK.BCU;
 using WF = System.Windows.Forms;
 using System.Drawing;
 using IXVEVO.Server.MIK.Common;
-using Constants = IXVEVO.Server.MIK.BCU.UI.WinBCUConstants;
-using IXVEVO.Server.MIK.Common.SystemUtilities;
 using IXVEVO.Server.MIK.UI.Summary;
 using IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity;
 using System.Text;
 using System.Threading;
-using IXVEVO.Server.MIK.Common.SmartCardUtilities;
 
 //Disabling warnings due to incomplete plugin error handling
 #pragma warning disable CS1591, CS1571, CS0168

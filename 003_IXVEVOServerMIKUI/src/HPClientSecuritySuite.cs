@@ -2,10 +2,8 @@ namespace IXVEVO.Server.MIK.UI
 {
     using IXVEVO.Server.MIK.BCU.UI;
     using IXVEVO.Server.MIK.SDK;
-    using IXVEVO.Server.MIK.UI.Common;
     using log4net;
     using Microsoft.ConfigurationManagement.AdminConsole;
-    using Microsoft.ConfigurationManagement.DialogFramework;
     using Microsoft.ConfigurationManagement.ManagementProvider;
     using System;
     using System.Collections.Generic;

@@ -9,9 +9,6 @@ using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
 using com.hp.dfm.biosalias;
 using IXVEVO.Server.MIK.SDK;
 using IXVEVO.Server.MIK.UI.Controls;
-using IXVEVO.Server.MIK.UI.Controls.Common;
-using Microsoft.ConfigurationManagement.DisconnectedOperations.Databases;
-using Microsoft.ConfigurationManagement.DisconnectedOperations.SchemaItems;
 using IXVEVO.Server.MIK.Common;
 
 using log4net;

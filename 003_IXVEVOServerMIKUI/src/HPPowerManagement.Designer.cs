@@ -295,7 +295,7 @@ namespace IXVEVO.Server.MIK.UI
             // highEnergySavingRB
             // 
             this.highEnergySavingRB.Location = new System.Drawing.Point(20, 95);
-            this.highEnergySavingRB.AutoSize = true;
+            this.highEnergySavingRB.Size = new System.Drawing.Size(18, 20);
             this.highEnergySavingRB.TabIndex = 3;
             this.highEnergySavingRB.UseVisualStyleBackColor = true;
             this.highEnergySavingRB.Name = "highEnergySavingRB";
@@ -332,7 +332,7 @@ namespace IXVEVO.Server.MIK.UI
             // moderateEnergySavingRB
             // 
             this.moderateEnergySavingRB.Location = new System.Drawing.Point(20, 190);
-            this.moderateEnergySavingRB.AutoSize = true;
+            this.moderateEnergySavingRB.Size = new System.Drawing.Size(18, 20);
             this.moderateEnergySavingRB.TabIndex = 7;
             this.moderateEnergySavingRB.UseVisualStyleBackColor = true;
             this.moderateEnergySavingRB.Name = "moderateEnergySavingRB";
@@ -369,7 +369,7 @@ namespace IXVEVO.Server.MIK.UI
             // lowEnergySavingRB
             // 
             this.lowEnergySavingRB.Location = new System.Drawing.Point(20, 285);
-            this.lowEnergySavingRB.AutoSize = true;
+            this.lowEnergySavingRB.Size = new System.Drawing.Size(18, 20);
             this.lowEnergySavingRB.TabIndex = 11;
             this.lowEnergySavingRB.UseVisualStyleBackColor = true;
             this.lowEnergySavingRB.Name = "lowEnergySavingRB";

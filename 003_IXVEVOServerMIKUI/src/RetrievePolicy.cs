@@ -10,7 +10,6 @@ using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using Microsoft.ConfigurationManagement.AdminConsole;
 using log4net;
 using System.Reflection;
-using Microsoft.ConfigurationManagement.DesiredConfigurationManagement.Rules;
 using IXVEVO.Server.MIK.Common;
 using IXVEVO.Server.MIK.BCU.UI;
 

@@ -90,6 +90,10 @@ namespace Microsoft.ConfigurationManagement.DesiredConfigurationManagement
         public string AuthoringScopeId { get; set; }
         public string LogicalName { get; set; }
         public int Version { get; set; }
+        /// <summary>The revision, as the console's policy list shows it.</summary>
+        public int PackageVersion { get { return Version; } }
+        public DateTime LastModifiedDate { get; internal set; }
+        public string LastModifiedBy { get; internal set; }
         public ConfigurationItemType Type { get; internal set; }
         public ConfigurationItemSettings Settings { get; } = new ConfigurationItemSettings();
         public CustomCollection<Rule> Rules { get; } = new CustomCollection<Rule>();
@@ -277,7 +281,10 @@ namespace Microsoft.ConfigurationManagement.AdminConsole.DesiredConfigurationMan
             row["LocalizedDescription"].StringValue = item.Description;
             row["IsLatest"].BooleanValue = true;
             row["DateLastModified"].DateTimeValue = DateTime.Now;
+            row["LastModifiedBy"].StringValue = Environment.UserName;
             item.Version = row["CIVersion"].IntegerValue;
+            item.LastModifiedDate = row["DateLastModified"].DateTimeValue;
+            item.LastModifiedBy = row["LastModifiedBy"].StringValue;
             row["SDMPackageXML"].StringValue = DcmXml.Write(item);
             row.Put();
             item.CiId = row["CI_ID"].IntegerValue;
@@ -293,6 +300,8 @@ namespace Microsoft.ConfigurationManagement.AdminConsole.DesiredConfigurationMan
             }
             ConfigurationItem item = DcmXml.Read(row["SDMPackageXML"].StringValue);
             item.Version = row["CIVersion"].IntegerValue;
+            item.LastModifiedDate = row["DateLastModified"].DateTimeValue;
+            item.LastModifiedBy = row["LastModifiedBy"].StringValue;
             item.CiId = row["CI_ID"].IntegerValue;
             item.Connection = Connection;
             return item;
