@@ -28,6 +28,9 @@ namespace IXVEVO.Server.MIK.SDK
             // up by this same name and only prints a message if it is not found.
             CreateEmptyBaseline(mikCore, configurationBaseline);
             #region SureStart
+            // The policy is created first (a later run is refused as it already exists), so the
+            // edit below has a policy to change.
+            ManageSureStartPolicy(mikCore, configurationBaseline, PluginOperation.CREATE, BaselineInputType.BASELINE_PROPERTY, "");
             // An EDIT call sends ModifyPolicy on the baseline created just above. The empty
             // collection name matters only for DEPLOY.
             ManageSureStartPolicy(mikCore, configurationBaseline, PluginOperation.EDIT, BaselineInputType.BASELINE_PROPERTY, "");
