@@ -108,7 +108,8 @@ namespace IXVEVO.Server.MIK.SDK
                 return MIKResult.FAILED_TO_CLONE_POLICY;
             }
 
-            result = CreatePolicy(featureType, configurationBaseline, pluginOutputDictionary);
+            // The copy goes into a new baseline of the same name (a name makes MIKCI create one).
+            result = CreatePolicy(featureType, (string)configurationBaseline.Name, pluginOutputDictionary);
             // Only FAILED_TO_CREATE_POLICY is mapped to the clone failure code, so a clone caller
             // sees a clone error. Every other code from CreatePolicy, success included, is passed
             // back unchanged.

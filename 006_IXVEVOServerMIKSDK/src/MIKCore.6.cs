@@ -16,8 +16,8 @@ namespace IXVEVO.Server.MIK.SDK
 
         /// <summary>
         /// Walks the configuration items of one baseline and deploys the matching
-        /// hardware-inventory client settings to one collection. The result is SUCCESS when no item
-        /// yields a deployment result of its own.
+        /// hardware-inventory client settings to one collection. The result is SUCCESS unless the
+        /// deployment of an audit or IPM log fails.
         /// </summary>
         private MIKResult IdentifyAndDeployHardwareInventory(ConfigurationBaselineInfo configurationBaselineInfo, String sCollectionName, Boolean redeployPolicyLogHardwareInventory = true)
         {
@@ -33,10 +33,10 @@ namespace IXVEVO.Server.MIK.SDK
             {
                 FeatureType featureType = MIKPlugin.GetPluginType(configurationItemInfo.featureType);
 
-                // A successful property read in either feature case returns from the whole method,
-                // so later items in the baseline are not looked at and the policy-log deployment
-                // below is skipped for that item. If the read fails, "break" leaves only the
-                // switch, so the loop goes on to the policy-log step and the next item.
+                // A failed audit or IPM log deployment returns its result; otherwise, and when the
+                // property read fails, "break" leaves only the switch, so the loop goes on to the
+                // policy-log step and the next item.
+                MIKResult deployResult;
                 switch (featureType)
                 {
                     case FeatureType.SURE_START_POLICY:
@@ -56,12 +56,17 @@ namespace IXVEVO.Server.MIK.SDK
                             // including a different letter case, deploys the settings disabled.
                             if (auditLogEnabledStateObject.Equals("Enable"))
                             {
-                                return DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, sCollectionName);
+                                deployResult = DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, sCollectionName);
                             }
                             else
                             {
-                                return DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, sCollectionName, false);
+                                deployResult = DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, sCollectionName, false);
                             }
+                            if (deployResult != MIKResult.SUCCESS)
+                            {
+                                return deployResult;
+                            }
+                            break;
                         }
 
                     case FeatureType.POWER_MGMT_POLICY:
@@ -81,12 +86,17 @@ namespace IXVEVO.Server.MIK.SDK
                             // disabled.
                             if (ipmLogEnabledStateObject.Equals("Enable"))
                             {
-                                return DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, sCollectionName);
+                                deployResult = DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, sCollectionName);
                             }
                             else
                             {
-                                return DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, sCollectionName, false);
+                                deployResult = DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, sCollectionName, false);
                             }
+                            if (deployResult != MIKResult.SUCCESS)
+                            {
+                                return deployResult;
+                            }
+                            break;
                         }
 
                     default:
@@ -115,6 +125,11 @@ namespace IXVEVO.Server.MIK.SDK
         /// </summary>
         private MIKResult RetriggerHardwareInventoryDeployment(dynamic configurationBaseline)
         {
+            // A baseline given by name was just created by MIKCI.CreatePolicy and has no assignments.
+            if (configurationBaseline is string)
+            {
+                return MIKResult.SUCCESS;
+            }
             ConfigurationBaselineInfo configurationBaselineInfo = GetAllConfigurationItemsFromBaseline(configurationBaseline);
             if (configurationBaselineInfo == null)
             {
