@@ -50,8 +50,8 @@ namespace IXVEVO.Server.MIK.SDK
             
             // Retrieve the PluginLog Path from registry
             string sPluginLogPath = WinRegistry.Read(RegistryHive.LocalMachine, @"SOFTWARE\IXVEVO\MIK\Paths", "ClientPluginLogPath");
-            // A registry value replaces the default exactly as written and is spliced into the
-            // script without quoting.
+            // A registry value replaces the default: a "$Env:" expression is spliced into the script
+            // as written, a plain path is quoted (GetClientLogFolder).
             if (sPluginLogPath != null)
             {
                 m_sPluginLogFolder = sPluginLogPath;
@@ -217,7 +217,7 @@ namespace IXVEVO.Server.MIK.SDK
             }
             else
             {
-                sClientLogFolder = sPluginLogFolder + @"'\" + QuotePSLiteral(sConfigurationItemName.ToString()) + @"'";
+                sClientLogFolder = @"'" + QuotePSLiteral(sPluginLogFolder) + @"\" + QuotePSLiteral(sConfigurationItemName.ToString()) + @"'";
             }
             return sClientLogFolder;
         }

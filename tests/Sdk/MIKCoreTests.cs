@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using IXVEVO.Server.MIK.Common;
 using IXVEVO.Server.MIK.SDK;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
+using Microsoft.Win32;
 using Xunit;
 
 namespace IXVEVO.Tests.Sdk
@@ -227,6 +229,26 @@ namespace IXVEVO.Tests.Sdk
 
             Assert.NotEqual(MIKResult.SUCCESS, core.ModifyPolicy(FeatureType.SURE_START_POLICY, baseline, edited));
             Assert.Equal("Disable", ReadBack(core, FeatureType.SURE_START_POLICY, baseline)["LockBIOSVersion"]);
+        }
+
+        [Fact]
+        public void PlainLogFolderFromTheRegistryIsQuotedInTheScripts()
+        {
+            MIKCore core = SdkSite.Connect();
+            BaselineConfigurationItem baseline = SdkSite.Baseline(core, "Plain");
+            WinRegistry.Write(RegistryHive.LocalMachine, @"SOFTWARE\IXVEVO\MIK\Paths", "ClientPluginLogPath", @"C:\MIK Logs");
+            try
+            {
+                SdkSite.Assert(core.CreatePolicy(FeatureType.DEVICE_GUARD_POLICY, baseline, PolicyOf(FeatureType.DEVICE_GUARD_POLICY)));
+            }
+            finally
+            {
+                Registry.LocalMachine.OpenSubKey(@"SOFTWARE\IXVEVO\MIK\Paths", true).DeleteValue("ClientPluginLogPath");
+            }
+
+            ConfigurationItem item = core.GetSpecificConfigurationItemFromBaseline(FeatureType.DEVICE_GUARD_POLICY, baseline).configurationItem;
+            ScriptSetting setting = item.Settings.ChildSimpleSettings.OfType<ScriptSetting>().Single(s => s.Name == "ActivateDeviceGuard");
+            Assert.Contains(@"$logFolder = 'C:\MIK Logs\Plain - Device Guard'", setting.DiscoveryScript.Script);
         }
 
         [Fact]
