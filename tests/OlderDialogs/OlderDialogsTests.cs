@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 using IXVEVO.Server.MIK.SDK;
 using IXVEVO.Server.MIK.UI;
 using IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
-using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
+using IXVEVO.Tests.Sdk;
 using Xunit;
 
 namespace IXVEVO.Tests.OlderDialogs
@@ -17,16 +16,12 @@ namespace IXVEVO.Tests.OlderDialogs
     /// </summary>
     public class OlderDialogsTests
     {
-        /// <summary>A new stand-in site in a folder of its own, with one empty baseline.</summary>
+        /// <summary>A new stand-in site with one empty baseline, as the console hands it to a dialog.</summary>
         private static PluginStartupData NewSite(out MIKCore core)
         {
-            Environment.SetEnvironmentVariable("MIK_SITE_DIR", Path.Combine(Path.GetTempPath(), "mik-older-" + Guid.NewGuid()));
-            WqlConnectionManager connection = new WqlConnectionManager();
-            connection.Connect("localhost");
-            core = MIKCore.GetInstance(connection);
-            BaselineConfigurationItem baseline;
-            Assert.Equal(MIKResult.Success, core.CreateEmptyBaseline("Older dialogs", out baseline));
-            return new PluginStartupData() { cmBase = connection, baselineName = baseline.Name, configurationBaselineItem = baseline };
+            core = SdkSite.Connect();
+            BaselineConfigurationItem baseline = SdkSite.Baseline(core, "Older dialogs");
+            return new PluginStartupData() { cmBase = core.mikSCCM.GetConnectionObject(), baselineName = baseline.Name, configurationBaselineItem = baseline };
         }
 
         private static T Find<T>(Form form, string name) where T : Control
