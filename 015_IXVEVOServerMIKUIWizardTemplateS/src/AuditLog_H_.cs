@@ -21,7 +21,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureStart
         {
             // Only the exact, case-sensitive "Enable" checks the box; any other stored value
             // clears it, replacing the designer's checked default.
-            GatherLogEvents = pluginInformationManager[FeatureType.SureStart]["AuditLog"] == "Enable";
+            GatherLogEvents = (string)pluginInformationManager[FeatureType.SureStart]["AuditLog"] == "Enable";
         }
 
         void ITabbedPluginPage.PopulatePluginDictionaryFromUI(IPluginInformationManager pluginInformationManager)

@@ -83,11 +83,11 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureStart
         /// </summary>
         void ITabbedPluginPage.PopulateUIFromPluginDictionary(IPluginInformationManager pluginInformationManager)
         {
-            BootImageIntegrityVerification = (((pluginInformationManager[FeatureType.BiosSecurity]["BootImagePreBootVerification"]) == "Enable") ? true : false);
-            BootImagIntegrityVerifcationAtRuntime = (((pluginInformationManager[FeatureType.BiosSecurity]["BootImageRuntimeVerification"]) == "Enable") ? true : false);
-            LockBiosVersionUpdating = (((pluginInformationManager[FeatureType.BiosSecurity]["LockBIOSVersion"]) == "Enable") ? true : false);
-            BiosSettingProtection = (((pluginInformationManager[FeatureType.BiosSecurity]["SureStartBIOSSettingsProtection"]) == "Enable") ? true : false);
-            FirmwareRuntimeIntrusionPreventionDectection = (((pluginInformationManager[FeatureType.BiosSecurity]["RuntimeFWIntrusionPreventionAndOrDetection"]) == "Enable") ? true : false);
+            BootImageIntegrityVerification = (((string)pluginInformationManager[FeatureType.BiosSecurity]["BootImagePreBootVerification"] == "Enable") ? true : false);
+            BootImagIntegrityVerifcationAtRuntime = (((string)pluginInformationManager[FeatureType.BiosSecurity]["BootImageRuntimeVerification"] == "Enable") ? true : false);
+            LockBiosVersionUpdating = (((string)pluginInformationManager[FeatureType.BiosSecurity]["LockBIOSVersion"] == "Enable") ? true : false);
+            BiosSettingProtection = (((string)pluginInformationManager[FeatureType.BiosSecurity]["SureStartBIOSSettingsProtection"] == "Enable") ? true : false);
+            FirmwareRuntimeIntrusionPreventionDectection = (((string)pluginInformationManager[FeatureType.BiosSecurity]["RuntimeFWIntrusionPreventionAndOrDetection"] == "Enable") ? true : false);
         }
 
         /// <summary>
