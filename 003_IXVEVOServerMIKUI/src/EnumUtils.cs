@@ -21,14 +21,14 @@ namespace IXVEVO.Server.MIK.UI
         }
 
         /// <summary>
-        /// The value of enumType whose Description text (or name) equals the given text.
+        /// The value of enumType whose Description text (or name) equals the given text, in any case.
         /// </summary>
         public static object GetEnumValue(this string description, Type enumType)
         {
             foreach (FieldInfo field in enumType.GetFields(BindingFlags.Public | BindingFlags.Static))
             {
                 DescriptionAttribute attribute = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
-                if ((attribute != null && attribute.Description == description) || field.Name == description)
+                if (string.Equals(attribute == null ? field.Name : attribute.Description, description, StringComparison.OrdinalIgnoreCase) || field.Name == description)
                 {
                     return field.GetValue(null);
                 }

@@ -31,14 +31,14 @@ namespace IXVEVO.Server.MIK.UI.Templates.Interfaces
         }
 
         /// <summary>
-        /// The plug-in map is the same instance as the default map, so entries the UI writes into a
-        /// feature dictionary also show up in GetDefaultDictionary until SetDictionary replaces
-        /// that entry.
+        /// The plug-in map starts with the same feature dictionaries as the default map but is a
+        /// map of its own, so SetDictionary (and a loaded policy) replaces a feature's dictionary
+        /// without replacing its defaults.
         /// </summary>
         protected void Init(Dictionary<FeatureType, Dictionary<string, object>> defaultDictionaryMap)
         {
             this.defaultDictionaryMap = defaultDictionaryMap;
-            pluginDictionaryMap = defaultDictionaryMap;
+            pluginDictionaryMap = new Dictionary<FeatureType, Dictionary<string, object>>(defaultDictionaryMap);
             // Supported features follow the map's enumeration order; Unmanage and
             // BaselineBiosPassword read only the first one.
             foreach (KeyValuePair<FeatureType, Dictionary<string, object>> pair in defaultDictionaryMap)

@@ -80,7 +80,7 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             navigationTree = new NavigationTreeView();
             navigationTree.Name = "navigationTree";
             navigationTree.Dock = DockStyle.Left;
-            navigationTree.Width = 230;
+            navigationTree.Width = 260;
             navigationTree.BackColor = SystemColors.InactiveBorder;
             navigationTree.BorderStyle = BorderStyle.None;
             navigationTree.Font = new Font("Segoe UI", 10F);
@@ -181,7 +181,7 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             }
             IntelAuthenticateHelper.Init(mikCore);
 
-            pluginUI = PluginUIFactory.CreatePluginUI(featureType, mikCore);
+            pluginUI = CreatePluginUI(featureType, mikCore);
             if (pluginUI == null)
             {
                 // The factory has no wizard for this feature: say so instead of showing a screen.
@@ -226,6 +226,14 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             // A policy opened for editing starts on its summary.
             TreeNode firstNode = editPolicyFlag ? navigationTree.FindNodeFromName(SummaryNodeName) : (navigationTree.Nodes.Count > 0 ? navigationTree.Nodes[0] : null);
             navigationTree.SelectedNode = firstNode;
+        }
+
+        /// <summary>
+        /// The wizard of the feature, from the factory; null when it has none.
+        /// </summary>
+        protected virtual IPluginWizardUI CreatePluginUI(FeatureType featureType, MIKCore mikCore)
+        {
+            return PluginUIFactory.CreatePluginUI(featureType, mikCore);
         }
 
         /// <summary>
@@ -495,16 +503,15 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
 
             if (pluginUI.BiosPasswordRequired)
             {
+                // The policy carries the site's BIOS password, or an empty one when none is stored.
                 string base64Password = "";
                 MIKResult passwordResult = mikCore.RetrieveBiosPassword(ref base64Password);
-                if (passwordResult == MIKResult.Success)
-                {
-                    pluginUI.BaselineBiosPassword = base64Password;
-                }
-                else
+                if (passwordResult != MIKResult.Success)
                 {
                     LogService.GetInstance().Info(string.Format("No BIOS password for the {0} policy ({1}).", featureName, passwordResult));
+                    base64Password = "";
                 }
+                pluginUI.BaselineBiosPassword = base64Password;
             }
 
             lblStatus.Text = startupData.editPolicyFlag ? "Updating policy ..." : "Creating policy ...";
