@@ -41,7 +41,18 @@ namespace IXVEVO.Server.MIK.SDK
                 X509Certificate2 cert =  new X509Certificate2(pfxPath, password, keyStorageFlag);
                 // SerializedCert holds the certificate together with its store properties. Base64
                 // turns the bytes into text so they can be saved as a site control file property.
-                byte[] cer = cert.Export(X509ContentType.SerializedCert);
+                byte[] cer;
+                try
+                {
+                    cer = cert.Export(X509ContentType.SerializedCert);
+                }
+                catch (PlatformNotSupportedException)
+                {
+                    // A host without serialized certificates (Mono) keeps no key set behind the
+                    // certificate, so the certificate goes with its key as PKCS#12 under an empty
+                    // password, which new X509Certificate2(bytes) reads back as well.
+                    cer = cert.Export(X509ContentType.Pkcs12, "");
+                }
                 String certString = Convert.ToBase64String(cer);
 
                 if (m_MIKSCCM.StorePropertyInSiteControlFile("IACertificate", certString) != MIKResult.SUCCESS)

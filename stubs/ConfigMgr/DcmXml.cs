@@ -79,7 +79,7 @@ namespace Microsoft.ConfigurationManagement
             return e;
         }
 
-        private static XElement WriteExpression(ExpressionBase expression)
+        internal static XElement WriteExpression(ExpressionBase expression)
         {
             Expression ex = expression as Expression;
             ConstantValue constant = expression as ConstantValue;
@@ -175,7 +175,7 @@ namespace Microsoft.ConfigurationManagement
             return e == null ? null : new ScriptDefinition { ScriptLanguage = Parse<ScriptingLanguage>(e, "Language"), Script = e.Value };
         }
 
-        private static ExpressionBase ReadExpression(XElement e)
+        internal static ExpressionBase ReadExpression(XElement e)
         {
             switch (e.Name.LocalName)
             {

@@ -55,7 +55,7 @@ namespace Microsoft.ConfigurationManagement
     }
 
     /// <summary>The site: all objects of one folder, loaded from and saved to site.xml.</summary>
-    internal sealed class SiteStore
+    internal sealed partial class SiteStore
     {
         public const string DefaultSiteCode = "MIK";
         private static readonly Dictionary<string, SiteStore> stores = new Dictionary<string, SiteStore>();
@@ -148,6 +148,7 @@ namespace Microsoft.ConfigurationManagement
             dp.Properties["SiteCode"] = SiteCode;
             dp.Properties["NALPath"] = @"\\" + serverName + @"\";
             Insert(dp);
+            SeedDistributionPointRole(serverName);
         }
 
         private void Insert(SiteObject obj)
@@ -276,7 +277,8 @@ namespace Microsoft.ConfigurationManagement
                 case "SMS_ClientSettings": obj.Properties["SettingsID"] = NextNumber(obj.ClassName, "SettingsID"); break;
                 case "SMS_BaselineAssignment":
                 case "SMS_ApplicationAssignment": obj.Properties["AssignmentID"] = NextNumber(obj.ClassName, "AssignmentID"); break;
-                case "SMS_ConfigurationItem": obj.Properties["CI_ID"] = NextNumber(obj.ClassName, "CI_ID"); break;
+                case "SMS_ConfigurationItem":
+                case "SMS_Application": obj.Properties["CI_ID"] = NextCiId(); break;
                 case "SMS_Collection":
                 case "SMS_Query":
                     string key = obj.ClassName == "SMS_Collection" ? "CollectionID" : "QueryID";
@@ -305,6 +307,7 @@ namespace Microsoft.ConfigurationManagement
                 SiteObject coll = objects.FirstOrDefault(o => o.ClassName == "SMS_Collection" && Equals(o.Get("CollectionID"), id));
                 if (coll != null) obj.Properties["CollectionName"] = coll.Get("Name");
             }
+            if (obj.ClassName == "SMS_Application") DeriveContentPackage(obj);
         }
 
         public SiteObject Load(long id)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using MfaPolicySignerLib;
@@ -78,11 +79,14 @@ namespace IXVEVO.Tests.PolicySigner
         }
 
         [Fact]
-        public void PublicKeyIsTheCertificateCollectionsPkcs7Export()
+        public void PublicKeyIsTheCertificateAloneAsPkcs7()
         {
-            // Mono exports no PKCS#7 (null); on Windows this is the certificate alone as PKCS#7.
+            // Windows exports it; Mono exports no PKCS#7 (null) and 018 encodes it.
             X509Certificate2 cert = TestCertificates.Make();
-            Assert.Equal(new X509Certificate2Collection(cert).Export(X509ContentType.Pkcs7), signer.GetPublicKeyFromCertificate(cert));
+            var pkcs7 = new SignedCms();
+            pkcs7.Decode(signer.GetPublicKeyFromCertificate(cert));
+            Assert.Equal(cert.RawData, pkcs7.Certificates.Cast<X509Certificate2>().Single().RawData);
+            Assert.Empty(pkcs7.SignerInfos);
             Assert.Throws<MfaPolicySignerLibException>(() => signer.GetPublicKeyFromCertificate(null));
         }
 

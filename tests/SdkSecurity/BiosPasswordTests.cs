@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using IXVEVO.Server.MIK.Common;
+using IXVEVO.Server.MIK.SDK;
+using Microsoft.ConfigurationManagement.ManagementProvider;
+using Microsoft.Win32;
+using Xunit;
+
+namespace IXVEVO.Tests.SdkSecurity
+{
+    public class BiosPasswordTests : IDisposable
+    {
+        private const string PathsKey = @"SOFTWARE\IXVEVO\MIK\Paths";
+        private readonly string savedPath = WinRegistry.Read(RegistryHive.LocalMachine, PathsKey, "BcuBinaryPath");
+
+        /// <summary>The encoder tool is built into the test folder; the registry points the SDK at it.</summary>
+        public BiosPasswordTests()
+        {
+            WinRegistry.Write(RegistryHive.LocalMachine, PathsKey, "BcuBinaryPath", Path.GetDirectoryName(new Uri(typeof(BiosPasswordTests).Assembly.CodeBase).LocalPath));
+        }
+
+        public void Dispose()
+        {
+            using (RegistryKey paths = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(PathsKey, true))
+            {
+                if (savedPath != null) paths.SetValue("BcuBinaryPath", savedPath);
+                else paths.DeleteValue("BcuBinaryPath", false);
+            }
+        }
+
+        /// <summary>The password in the encoder stand-in's file: "MIKP", version 1, length, UTF-16LE.</summary>
+        private static string Decode(string base64)
+        {
+            byte[] file = Convert.FromBase64String(base64);
+            Assert.Equal("MIKP", Encoding.ASCII.GetString(file, 0, 4));
+            Assert.Equal(1, file[4]);
+            Assert.Equal(BitConverter.ToUInt16(file, 5) * 2, file.Length - 7);
+            return Encoding.Unicode.GetString(file, 7, file.Length - 7);
+        }
+
+        private static void AddCollection(MIKCore core, string name)
+        {
+            IResultObject collection = core.mikSCCM.GetConnectionObject().CreateInstance("SMS_Collection");
+            collection["Name"].StringValue = name;
+            collection["IsBuiltIn"].BooleanValue = false;
+            collection.Put();
+        }
+
+        [Fact]
+        public void CreateBiosPasswordGivesTheToolsFileInBase64()
+        {
+            MIKCore core = SecuritySite.Connect();
+            string encoded = "";
+
+            SecuritySite.Assert(core.CreateBiosPassword("Setup pw 1", ref encoded));
+
+            Assert.Equal("Setup pw 1", Decode(encoded));
+        }
+
+        [Fact]
+        public void PasswordForAllCollectionsIsStoredSiteWideAndOnEachUserCollection()
+        {
+            MIKCore core = SecuritySite.Connect();
+            AddCollection(core, "Finance");
+            AddCollection(core, "Sales");
+
+            SecuritySite.Assert(core.CreateAndStoreBiosPassword("all-secret", true));
+
+            string siteWide = "", finance = "", sales = "", builtIn = "";
+            SecuritySite.Assert(core.RetrieveBiosPassword(ref siteWide));
+            SecuritySite.Assert(core.RetrieveBiosPassword(ref finance, "Finance"));
+            SecuritySite.Assert(core.RetrieveBiosPassword(ref sales, "Sales"));
+            Assert.Equal("all-secret", Decode(siteWide));
+            Assert.Equal(siteWide, finance);
+            Assert.Equal(siteWide, sales);
+            Assert.Equal(MIKResult.BIOS_PASSWORD_NOT_YET_SET, core.RetrieveBiosPassword(ref builtIn, "All Systems"));
+        }
+
+        [Fact]
+        public void PasswordForOneCollectionIsStoredOnThatCollectionOnly()
+        {
+            MIKCore core = SecuritySite.Connect();
+            AddCollection(core, "Finance");
+            AddCollection(core, "Sales");
+
+            SecuritySite.Assert(core.CreateAndStoreBiosPassword("one-secret", "Finance"));
+
+            string finance = "", sales = "", siteWide = "";
+            SecuritySite.Assert(core.RetrieveBiosPassword(ref finance, "Finance"));
+            Assert.Equal("one-secret", Decode(finance));
+            Assert.Equal(MIKResult.BIOS_PASSWORD_NOT_YET_SET, core.RetrieveBiosPassword(ref sales, "Sales"));
+            Assert.Equal(MIKResult.FAILED, core.RetrieveBiosPassword(ref siteWide));
+            Assert.Equal(MIKResult.INVALID_COLLECTION_POOL, core.CreateAndStoreBiosPassword("one-secret", "No such collection"));
+        }
+    }
+}
