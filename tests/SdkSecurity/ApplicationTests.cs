@@ -4,17 +4,13 @@ using System.Linq;
 using System.Reflection;
 using IXVEVO.Server.MIK.SDK;
 using Microsoft.ConfigurationManagement.ManagementProvider;
+using IXVEVO.Tests.Sdk;
 using Xunit;
 
 namespace IXVEVO.Tests.SdkSecurity
 {
     public class ApplicationTests
     {
-        private static IResultObject[] Query(MIKCore core, string wql)
-        {
-            return core.mikSCCM.GetConnectionObject().QueryProcessor.ExecuteQuery(wql).ToArray();
-        }
-
         /// <summary>An application with a script deployment type, made by the SDK's own (uncalled) creator.</summary>
         private static IResultObject CreateApplication(MIKCore core, string title)
         {
@@ -23,20 +19,20 @@ namespace IXVEVO.Tests.SdkSecurity
             File.WriteAllText(Path.Combine(folder, "Install.ps1"), "Write-Output 0");
             MethodInfo create = typeof(MIKCore).GetMethod("CreateApplicationAndDeploymentType", BindingFlags.Instance | BindingFlags.NonPublic);
             Assert.Equal(0, create.Invoke(core, new object[] { title, "MIK agent", Path.Combine(folder, "Install.ps1") }));
-            return Query(core, "select * from SMS_Application where LocalizedDisplayName = '" + title + "'").Single();
+            return SdkSite.Query(core, "select * from SMS_Application where LocalizedDisplayName = '" + title + "'").Single();
         }
 
         [Fact]
         public void ApplicationIsDistributedToTheDistributionPointOfItsServer()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             IResultObject application = CreateApplication(core, "MIK Agent");
             string server = core.GetAllDistributionPoints().First()["ServerName"].StringValue;
 
             Assert.Equal(0, core.DistributeApplication("MIK Agent", server));
 
-            string package = Query(core, "select * from SMS_ObjectContentInfo where ObjectID = '" + application["ModelName"].StringValue + "'").Single()["PackageID"].StringValue;
-            IResultObject distribution = Query(core, "select * from SMS_DistributionPoint").Single();
+            string package = SdkSite.Query(core, "select * from SMS_ObjectContentInfo where ObjectID = '" + application["ModelName"].StringValue + "'").Single()["PackageID"].StringValue;
+            IResultObject distribution = SdkSite.Query(core, "select * from SMS_DistributionPoint").Single();
             Assert.Equal(package, distribution["PackageID"].StringValue);
             Assert.Equal(@"\\" + server + @"\", distribution["ServerNALPath"].StringValue);
             Assert.Equal("MIK", distribution["SiteCode"].StringValue);
@@ -46,12 +42,12 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void ApplicationIsDeployedToTheCollection()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             IResultObject application = CreateApplication(core, "MIK Agent");
 
             Assert.Equal(0, core.DeployApplication("MIK Agent", "All Systems"));
 
-            IResultObject deployment = Query(core, "select * from SMS_ApplicationAssignment").Single();
+            IResultObject deployment = SdkSite.Query(core, "select * from SMS_ApplicationAssignment").Single();
             Assert.Equal("MIK Agent_All Systems_Deployment", deployment["AssignmentName"].StringValue);
             Assert.Equal(new[] { application["CI_ID"].IntegerValue }, deployment["AssignedCIs"].IntegerArrayValue);
             Assert.Equal(application["CI_UniqueID"].StringValue, deployment["AssignedCI_UniqueID"].StringValue);

@@ -6,6 +6,7 @@ using IXVEVO.Server.MIK.Common;
 using IXVEVO.Server.MIK.SDK;
 using Microsoft.ConfigurationManagement.ManagementProvider;
 using Microsoft.Win32;
+using IXVEVO.Tests.Sdk;
 using Xunit;
 
 namespace IXVEVO.Tests.SdkSecurity
@@ -51,10 +52,10 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void CreateBiosPasswordGivesTheToolsFileInBase64()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             string encoded = "";
 
-            SecuritySite.Assert(core.CreateBiosPassword("Setup pw 1", ref encoded));
+            SdkSite.Assert(core.CreateBiosPassword("Setup pw 1", ref encoded));
 
             Assert.Equal("Setup pw 1", Decode(encoded));
         }
@@ -62,16 +63,16 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void PasswordForAllCollectionsIsStoredSiteWideAndOnEachUserCollection()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             AddCollection(core, "Finance");
             AddCollection(core, "Sales");
 
-            SecuritySite.Assert(core.CreateAndStoreBiosPassword("all-secret", true));
+            SdkSite.Assert(core.CreateAndStoreBiosPassword("all-secret", true));
 
             string siteWide = "", finance = "", sales = "", builtIn = "";
-            SecuritySite.Assert(core.RetrieveBiosPassword(ref siteWide));
-            SecuritySite.Assert(core.RetrieveBiosPassword(ref finance, "Finance"));
-            SecuritySite.Assert(core.RetrieveBiosPassword(ref sales, "Sales"));
+            SdkSite.Assert(core.RetrieveBiosPassword(ref siteWide));
+            SdkSite.Assert(core.RetrieveBiosPassword(ref finance, "Finance"));
+            SdkSite.Assert(core.RetrieveBiosPassword(ref sales, "Sales"));
             Assert.Equal("all-secret", Decode(siteWide));
             Assert.Equal(siteWide, finance);
             Assert.Equal(siteWide, sales);
@@ -81,14 +82,14 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void PasswordForOneCollectionIsStoredOnThatCollectionOnly()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             AddCollection(core, "Finance");
             AddCollection(core, "Sales");
 
-            SecuritySite.Assert(core.CreateAndStoreBiosPassword("one-secret", "Finance"));
+            SdkSite.Assert(core.CreateAndStoreBiosPassword("one-secret", "Finance"));
 
             string finance = "", sales = "", siteWide = "";
-            SecuritySite.Assert(core.RetrieveBiosPassword(ref finance, "Finance"));
+            SdkSite.Assert(core.RetrieveBiosPassword(ref finance, "Finance"));
             Assert.Equal("one-secret", Decode(finance));
             Assert.Equal(MIKResult.BIOS_PASSWORD_NOT_YET_SET, core.RetrieveBiosPassword(ref sales, "Sales"));
             Assert.Equal(MIKResult.FAILED, core.RetrieveBiosPassword(ref siteWide));

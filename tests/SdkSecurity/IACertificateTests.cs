@@ -2,6 +2,7 @@ using System;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using IXVEVO.Server.MIK.SDK;
+using IXVEVO.Tests.Sdk;
 using Xunit;
 
 namespace IXVEVO.Tests.SdkSecurity
@@ -18,15 +19,15 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void StoredCertificateIsRetrievedWithItsKey()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             string pfx = TestCertificates.MakePfx("pfx-pw");
             Assert.Equal(MIKResult.FAILED, core.RetrieveIACertificate());
 
-            SecuritySite.Assert(core.StoreIACertificate(pfx, Secure("pfx-pw")));
+            SdkSite.Assert(core.StoreIACertificate(pfx, Secure("pfx-pw")));
 
-            SecuritySite.Assert(core.RetrieveIACertificate());
+            SdkSite.Assert(core.RetrieveIACertificate());
             string stored = "";
-            SecuritySite.Assert(core.mikSCCM.RetrievePropertyInSiteControlFile("IACertificate", ref stored));
+            SdkSite.Assert(core.mikSCCM.RetrievePropertyInSiteControlFile("IACertificate", ref stored));
             X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(stored));
             Assert.Equal(new X509Certificate2(pfx, "pfx-pw").Thumbprint, cert.Thumbprint);
             Assert.True(cert.HasPrivateKey);
@@ -35,7 +36,7 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void WrongPfxPasswordStoresNothing()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
 
             Assert.Equal(MIKResult.FAILED_TO_STORE_IA_CERTIFICATE, core.StoreIACertificate(TestCertificates.MakePfx("pfx-pw"), Secure("wrong")));
 
@@ -45,21 +46,21 @@ namespace IXVEVO.Tests.SdkSecurity
         [Fact]
         public void PolicyVersionIsStoredUpdatedAndCountedOn()
         {
-            MIKCore core = SecuritySite.Connect();
+            MIKCore core = SdkSite.Connect();
             string version, next;
             Assert.Equal(MIKResult.FAILED, core.RetrieveIAPolicyVersion(out version));
             Assert.Equal("0", version);
             core.RetrieveNextIAPolicyVersion(out next);
             Assert.Equal("1", next);
 
-            SecuritySite.Assert(core.StoreIAPolicyVersion("41"));
-            SecuritySite.Assert(core.RetrieveNextIAPolicyVersion(out next));
-            SecuritySite.Assert(core.RetrieveIAPolicyVersion(out version));
+            SdkSite.Assert(core.StoreIAPolicyVersion("41"));
+            SdkSite.Assert(core.RetrieveNextIAPolicyVersion(out next));
+            SdkSite.Assert(core.RetrieveIAPolicyVersion(out version));
             Assert.Equal("42", next);
             Assert.Equal("41", version);
 
-            SecuritySite.Assert(core.UpdateIAPolicyVersion());
-            SecuritySite.Assert(core.RetrieveIAPolicyVersion(out version));
+            SdkSite.Assert(core.UpdateIAPolicyVersion());
+            SdkSite.Assert(core.RetrieveIAPolicyVersion(out version));
             Assert.Equal("42", version);
         }
     }
