@@ -15,7 +15,7 @@ namespace IXVEVO.Tests.PolicySigner
         private readonly IPolicySigner signer = new PolicySignerApi();
 
         // Reads one DER element at pos: returns its tag and content and moves pos past it.
-        private static byte[] ReadTlv(byte[] data, ref int pos, out byte tag)
+        internal static byte[] ReadTlv(byte[] data, ref int pos, out byte tag)
         {
             tag = data[pos++];
             int len = data[pos++];
