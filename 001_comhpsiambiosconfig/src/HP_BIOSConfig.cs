@@ -251,7 +251,7 @@ namespace com.hp.siam.biosconfig
         {      
             State.logger.tracein("Setting name = '{0}'", sSettingName);
 
-            ItemDispositionCode code = ItemDispositionCode.SUCCESS;
+            ItemDispositionCode code = ItemDispositionCode.EPA_RETURN_00_SUCCESSFUL;
 
             String[] asValues = null;
             String sValue = String.Empty;
@@ -277,7 +277,7 @@ namespace com.hp.siam.biosconfig
 
                 // On failure the response carries the failure code and an empty value, with
                 // subcode 0.
-                if (code == ItemDispositionCode.SUCCESS)
+                if (code == ItemDispositionCode.EPA_RETURN_00_SUCCESSFUL)
                 {
                     val = sValue;
                     State.logger.verbose("Translated setting value = '{0}'", val);
@@ -288,7 +288,7 @@ namespace com.hp.siam.biosconfig
                 // get device alias value for requested device
                 code = State.wmi.GetBiosSettingValue(sName, out sValue, out iSubcode, out sSubcodeInfo);  //API for getting device alias value from BIOS
 
-                if (code == ItemDispositionCode.SUCCESS)
+                if (code == ItemDispositionCode.EPA_RETURN_00_SUCCESSFUL)
                 {
                     State.logger.verbose("Raw policy value = '{0}'", sValue);
 
@@ -338,7 +338,7 @@ namespace com.hp.siam.biosconfig
         {
             State.logger.tracein("Policy name = '{0}'.  New value: '{1}'", sSettingName, sSettingValue);
 
-            ItemDispositionCode code = ItemDispositionCode.SUCCESS;
+            ItemDispositionCode code = ItemDispositionCode.EPA_RETURN_00_SUCCESSFUL;
             int iSubcode = 0;
             String sSubcodeInfo = String.Empty;
             String strValue = string.Empty;
@@ -415,11 +415,11 @@ namespace com.hp.siam.biosconfig
                 {
                     code = State.wmi.SetBiosSettingValue(sName, val, out iSubcode, out sSubcodeInfo);  //API for setting alias value
                     State.logger.verbose("SetBiosSettingValue() result, sName = '{0}', strValue = '{1}', code = '{2}'", sName, val, code);
-                    if (code == ItemDispositionCode.SUCCESS)
+                    if (code == ItemDispositionCode.EPA_RETURN_00_SUCCESSFUL)
                     {
                         break;
                     }
-                    else if (code == ItemDispositionCode.NOT_SUPPORTED)
+                    else if (code == ItemDispositionCode.EPA_RETURN_01_NOT_SUPPORTED)
                     {
                         break; 
                     }
@@ -443,9 +443,9 @@ namespace com.hp.siam.biosconfig
         {
             return (new SiamExecResponseMethodItem
             {
-                Code = (int)ItemDispositionCode.NOT_SUPPORTED,
+                Code = (int)ItemDispositionCode.EPA_RETURN_01_NOT_SUPPORTED,
                 Method = operation.Method,
-                Info = SiamDirective.ItemDispositionCodeDictionary[ItemDispositionCode.NOT_SUPPORTED]
+                Info = SiamDirective.ItemDispositionCodeDictionary[ItemDispositionCode.EPA_RETURN_01_NOT_SUPPORTED]
             });
         }
 

@@ -329,7 +329,7 @@ namespace com.hp.dfm.biosalias
                 // The time and thread id are taken once here, so every listener gets the same
                 // values for this message.
                 DateTime timestamp = DateTime.Now;
-                int threadId = NativeMethods.GetCurrentThreadId();
+                int threadId = AppDomain.GetCurrentThreadId();
 
                 // Frame 0 is this WriteLine and frame 1 is the level wrapper, so the default of 2
                 // lands on the code that called TraceIn, Error and the rest. NoInlining on every

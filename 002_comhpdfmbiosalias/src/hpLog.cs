@@ -129,8 +129,8 @@ namespace com.hp.dfm.biosalias
                 string sDirectory = Path.GetDirectoryName(m_sLogFilePath);
                 if (string.IsNullOrEmpty(sDirectory))
                 {
-                    sDirectory = Environment.ExpandEnvironmentVariables("%appdata%\\hpqlog");
-                    m_sLogFilePath = sDirectory + "\\" + sLogFileName;
+                    sDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "hpqlog");
+                    m_sLogFilePath = Path.Combine(sDirectory, sLogFileName);
                 }
 
                 // Errors from path expansion or directory creation are ignored; writes later fail

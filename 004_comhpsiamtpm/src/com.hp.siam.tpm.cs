@@ -148,7 +148,7 @@ namespace com.hp.siam.tpm
             // The directive type passed in makes the parser return only GET directives, which the
             // cast below relies on.
             DocumentDispositionCode retCode = parser.DecodeRequestDirectives(xmlDocument, out receivedOperations, out rollBackRequested, SiamRequestDirectiveType.GET);
-            if (retCode != DocumentDispositionCode.RESPONSE_OK)
+            if (retCode != DocumentDispositionCode.Success)
             {
                 State.logger.verbose("DecodeRequestDirectives() failed to process input.  response = {0}", retCode);
                 xmlResponse = "";
@@ -177,7 +177,7 @@ namespace com.hp.siam.tpm
                 }
                 // Per-item failures are carried inside the items. The overall code reflects only
                 // building the XML.
-                iRet = (int)response.toXml(DocumentDispositionCode.RESPONSE_OK, out xmlResponse);
+                iRet = (int)response.toXml(DocumentDispositionCode.Success, out xmlResponse);
             }
             State.logger.traceout("iRet = {0}", iRet);
             return iRet;
@@ -293,7 +293,7 @@ namespace com.hp.siam.tpm
             List<SiamDirective> receivedOperations;
             bool rollBackRequested = false;
             DocumentDispositionCode retCode = parser.DecodeRequestDirectives(xmlDocument, out receivedOperations, out rollBackRequested, SiamRequestDirectiveType.PUT);
-            if (retCode != DocumentDispositionCode.RESPONSE_OK)
+            if (retCode != DocumentDispositionCode.Success)
             {
                 State.logger.verbose("DecodeRequestDirectives failed to process input. Response = {0}", retCode);
                 xmlResponse = "";
@@ -317,7 +317,7 @@ namespace com.hp.siam.tpm
                     State.logger.verbose("Adding directive {0}", operation.Name);
                     response.responses.Add(evaluatePutOperation(operation));
                 }
-                iRet = (int)response.toXml(DocumentDispositionCode.RESPONSE_OK, out xmlResponse);
+                iRet = (int)response.toXml(DocumentDispositionCode.Success, out xmlResponse);
             }
             State.logger.traceout("iRet = {0}", iRet);
             return iRet;
@@ -368,7 +368,7 @@ namespace com.hp.siam.tpm
             List<SiamDirective> receivedOperations;
             bool rollBackRequested = false;
             DocumentDispositionCode retCode = parser.DecodeRequestDirectives(xmlDocument, out receivedOperations, out rollBackRequested, SiamRequestDirectiveType.EXEC);
-            if (retCode != DocumentDispositionCode.RESPONSE_OK)
+            if (retCode != DocumentDispositionCode.Success)
             {
                 State.logger.verbose("DecodeRequestDirectives failed to process input. Response = {0}", retCode);
                 xmlResponse = "";
@@ -396,7 +396,7 @@ namespace com.hp.siam.tpm
                         State.logger.verbose("Adding directive {0}", operation.Method);
                         response.responses.Add(evaluateExecOperation(operation));
                     }
-                    iRet = (int)response.toXml(DocumentDispositionCode.RESPONSE_OK, out xmlResponse);
+                    iRet = (int)response.toXml(DocumentDispositionCode.Success, out xmlResponse);
                 }
             }
             State.logger.traceout("iRet = {0}", iRet);

@@ -1,0 +1,24 @@
+using System;
+using com.hp.siam.core;
+using Device;
+
+namespace com.hp.siam.tpm
+{
+    /// <summary>
+    /// What the provider shares across calls: its log, whether this process has registered it with
+    /// the SIAM agent, and the device's TPM firmware tool.
+    /// </summary>
+    internal static class State
+    {
+        internal static readonly Logger logger = new Logger(HP_TPMFirmware.name);
+        internal static readonly TpmConfig tpm = new TpmConfig();
+
+        internal static bool IsRegistered { get; private set; }
+
+        internal static void Register(string identifier, string name, string version, string publisher, string correlationId, Guid classId)
+        {
+            logger.information("Registered {0} '{1}' version {2} of {3}, correlation id {4}, class id {5}", identifier, name, version, publisher, correlationId, classId);
+            IsRegistered = true;
+        }
+    }
+}
