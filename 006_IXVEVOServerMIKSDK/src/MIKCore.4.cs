@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using Microsoft.ConfigurationManagement.ManagementProvider;
-using Microsoft.ConfigurationManagement.CICopier;
 using Microsoft.ConfigurationManagement.ManagementProvider.WqlQueryEngine;
 using System.Windows;
 using System.Security.AccessControl;
@@ -14,8 +13,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Management;
 using IXVEVO.Server.MIK.Logger;
-using IXVEVO.Server.MIK.SDK.ISSplitter;
-using AdminUI.DcmObjectWrapper.ServiceProvider;
 
 namespace IXVEVO.Server.MIK.SDK
 {
@@ -111,7 +108,8 @@ namespace IXVEVO.Server.MIK.SDK
                 return MIKResult.FAILED_TO_CLONE_POLICY;
             }
 
-            result = CreatePolicy(featureType, configurationBaseline, pluginOutputDictionary);
+            // The copy goes into a new baseline of the same name (a name makes MIKCI create one).
+            result = CreatePolicy(featureType, (string)configurationBaseline.Name, pluginOutputDictionary);
             // Only FAILED_TO_CREATE_POLICY is mapped to the clone failure code, so a clone caller
             // sees a clone error. Every other code from CreatePolicy, success included, is passed
             // back unchanged.
