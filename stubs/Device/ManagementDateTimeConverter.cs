@@ -1,13 +1,11 @@
 // Stands in for System.Management.ManagementDateTimeConverter (DMTF date text), which Mono's
-// System.Management does not implement. Compiled into the SDK (006) beside the framework's
-// System.Management, where it takes precedence; it belongs with the device's System.Management
-// stand-in once the SDK's queries go through it.
+// System.Management does not implement; part of the device's System.Management stand-in.
 using System;
 using System.Globalization;
 
 namespace System.Management
 {
-    internal static class ManagementDateTimeConverter
+    public static class ManagementDateTimeConverter
     {
         /// <summary>DMTF form yyyyMMddHHmmss.ffffff+UUU (UUU: offset from UTC in minutes).</summary>
         public static string ToDmtfDateTime(DateTime date)
