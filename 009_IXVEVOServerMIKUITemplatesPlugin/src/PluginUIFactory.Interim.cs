@@ -1,11 +1,13 @@
-// INTERIM (issue 6): PluginUIFactory.cs needs the wizards of 011 (BCU), 012 (BIOS password),
-// 013 (Client Security) and the TPM wizard, which are not in the build yet. Until they are, the UI
-// project compiles this copy with the four wizards that are (same cases, same namespaces) instead
-// of PluginUIFactory.cs, which stays as written. The helper that brings in the last of them
-// deletes this file and compiles PluginUIFactory.cs again (IXVEVO.Server.MIK.UI.csproj).
+// INTERIM (issue 6): PluginUIFactory.cs needs the wizard of 013 (Client Security), which is not
+// in the build yet. Until it is, the UI project compiles this copy with the wizards that are (same
+// cases, same namespaces) instead of PluginUIFactory.cs, which stays as written. The helper that
+// brings in 013 deletes this file and compiles PluginUIFactory.cs again (IXVEVO.Server.MIK.UI.csproj).
 using IXVEVO.Server.MIK.SDK;
 using IXVEVO.Server.MIK.UI.Templates.Interfaces;
+using IXVEVO.Server.MIK.UIWizardTemplate.BCU;
 using IXVEVO.Server.MIK.UIWizardTemplate.SureStart;
+using IXVEVO.Server.MIK.UIWizardTemplate.TPMFirmwareUpgrade;
+using IXVEVO.Server.MIK.UIWizardTemplate.BiosPasswordPlugin;
 using IXVEVO.Server.MIK.UIWizardTemplate.SureView;
 
 namespace IXVEVO.Server.MIK.UI.Templates.PluginFactory
@@ -24,6 +26,12 @@ namespace IXVEVO.Server.MIK.UI.Templates.PluginFactory
                     return new IXVEVO.Server.MIK.UIWizardTemplate.DeviceGuard.DeviceGuardUI();
                 case FeatureType.SureView:
                     return new SureViewUI();
+                case FeatureType.BCU:
+                    return new BCUPluginUI2();
+                case FeatureType.TPMFirmwareUpdate:
+                    return new IXVEVO.Server.MIK.UIWizardTemplate.TPMFirmwareUpgrade.TPMUI();
+                case FeatureType.BIOSPassword:
+                    return new BiosPasswordPluginUIClass(mikCore);
                 default: return null;
             }
         }
