@@ -105,6 +105,9 @@ namespace IXVEVO.Server.MIK.UI
         public static string SessionPolicy = "SessLogin";
     }
 
+    // IAFactorDefinition and IAParameterDefinition stand also in 013 IntelAuthenticate.cs, beside
+    // the enums they use (013 Constants.cs); that copy is the one built.
+#if false
     /// <summary>
     /// IA factor definition item
     /// </summary>
@@ -161,4 +164,5 @@ namespace IXVEVO.Server.MIK.UI
            this.max = max;
        }
     }
+#endif
 }

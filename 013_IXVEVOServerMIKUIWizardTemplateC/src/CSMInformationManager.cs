@@ -95,6 +95,10 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             {
                 failedPolicies.Add(MIKPlugin.GetPluginName(FeatureType.ClientSecurity));
             }
+            else if (dictionaryMap[FeatureType.ClientSecurity].ContainsKey("IA"))
+            {
+                IntelAuthenticateHelper.UpdateIAPolicyVersion();
+            }
 
 
             // The drive-encryption policy is created or modified by its own presence in the

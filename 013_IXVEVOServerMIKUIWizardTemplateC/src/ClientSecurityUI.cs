@@ -189,8 +189,8 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             if (iaPage.IntelAuthenticateEnabled)
             {
                 //IA policy
-                List<Credential> iaLogonPolicyList = CredentialConverter.ConvertStringToCredentialList(wlPage.WinLogonPolicy, true);
-                List<Credential> iaSessionPolicyList = CredentialConverter.ConvertStringToCredentialList(wsPage.WinSessionPolicy, true);
+                List<CredentialPair> iaLogonPolicyList = CredentialConverter.ConvertStringToCredentialList(wlPage.WinLogonPolicy, true);
+                List<CredentialPair> iaSessionPolicyList = CredentialConverter.ConvertStringToCredentialList(wsPage.WinSessionPolicy, true);
                 string iaPolicy = IntelAuthenticate.GetIAPolicyString(iaLogonPolicyList, iaSessionPolicyList, advPage.PinMinLength);
                 // Whether the "IA" key exists, not its value, is what
                 // PopulateUIFromPluginDictionary uses to decide if Intel Authenticate is on. The
@@ -301,7 +301,10 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                             insertIndex++;
                         }
                     }
-                    notifyNavigationTreeChanged();
+                    if (notifyNavigationTreeChanged != null)
+                    {
+                        notifyNavigationTreeChanged();
+                    }
                     break;
                 case "IA":
                     bool isEnabled = (bool)paramValue;

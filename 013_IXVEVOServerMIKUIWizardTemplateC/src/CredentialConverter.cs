@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using IXVEVO.Server.MIK.UI;
 
 namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 {

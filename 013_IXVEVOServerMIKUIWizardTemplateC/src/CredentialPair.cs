@@ -1,4 +1,5 @@
 using System;
+using IXVEVO.Server.MIK.UI;
 
 namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 {

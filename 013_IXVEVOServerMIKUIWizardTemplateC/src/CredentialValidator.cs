@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using IXVEVO.Server.MIK.UI;
 
 namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 {

@@ -232,7 +232,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             // key read below must be present, or the dictionary indexer throws
             // KeyNotFoundException. The keys must match those written in
             // PopulatePluginDictionaryFromUI so that a save followed by a load round-trips.
-            Dictionary<string, dynamic> dict = pluginInfoManager[FeatureType.ClientSecurity];
+            Dictionary<string, dynamic> dict = pluginInfoManager[FeatureType.DeviceAccessManager];
 
             // Only a value equal to the string "1" checks the box. "0" or any other string leaves
             // it unchecked.
@@ -261,7 +261,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             // Writes the same ten keys that PopulateUIFromPluginDictionary reads, always as "1" or
             // "0". The hidden audio, firmware, power sharing and portable device boxes are neither
             // read nor written, so their designer state never reaches the dictionary.
-            Dictionary<string, object> dict = pluginInfoManager[FeatureType.ClientSecurity];
+            Dictionary<string, object> dict = pluginInfoManager[FeatureType.DeviceAccessManager];
 
             // The designer starts every box checked. If nothing was loaded first and the user
             // changes nothing, each key is saved as "1".

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using IXVEVO.Server.MIK.UI;
 using IXVEVO.Server.MIK.UI.Templates.Interfaces;
 
 namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
@@ -290,10 +291,9 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 
             String version;
             
-            // The version is read and then advanced before any XML is built, so every call uses up
-            // a version number, even one whose document is never returned.
+            // The next version is only read here; the site's version advances when the policy is
+            // saved (CSMInformationManager.SavePolicyHandler).
             IntelAuthenticateHelper.RetrieveNextIAPolicyVersion(out version);
-            IntelAuthenticateHelper.UpdateIAPolicyVersion();
 
             #region Policies
             // The empty-GUID identifier and the fixed values are written unchanged on every call;

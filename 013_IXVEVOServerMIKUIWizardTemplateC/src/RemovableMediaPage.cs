@@ -1,6 +1,7 @@
 using IXVEVO.Server.MIK.SDK;
 using IXVEVO.Server.MIK.UI.Controls;
 using IXVEVO.Server.MIK.UI.Templates.Interfaces;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -56,7 +57,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
         /// </summary>
         void ITabbedPluginPage.PopulateUIFromPluginDictionary(IPluginInformationManager pluginInfoManager)
         {
-            var pluginInfoManagerDict = pluginInfoManager[FeatureType.FullRemovableMedia];
+            Dictionary<string, dynamic> pluginInfoManagerDict = pluginInfoManager[FeatureType.FullRemovableMedia];
 
             // The cast does not check the number against the JITAccess members, so any integer is
             // accepted. int.Parse throws if the stored text is not an integer.
@@ -77,7 +78,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
         /// </summary>
         void ITabbedPluginPage.PopulatePluginDictionaryFromUI(IPluginInformationManager pluginInfoManager)
         {
-            var pluginInfoManagerDict = pluginInfoManager[FeatureType.FullRemovableMedia];
+            Dictionary<string, dynamic> pluginInfoManagerDict = pluginInfoManager[FeatureType.FullRemovableMedia];
 
             // The enum is stored as its number. A member with value 2 becomes "2", which the
             // (JITAccess)int.Parse on load turns back into that member.

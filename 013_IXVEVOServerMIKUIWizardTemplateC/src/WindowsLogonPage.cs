@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using IXVEVO.Server.MIK.UI.Controls;
 using IXVEVO.Server.MIK.SDK;
+using IXVEVO.Server.MIK.UI;
 
 namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 {
