@@ -89,9 +89,11 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             credentialPanel.Controls.Clear();
             foreach (CredentialPair pair in credentials)
             {
-                Panel row = new Panel() { Size = new Size(RowWidth, 32), Margin = new Padding(0, 0, 0, 4) };
+                // The delete button stands left of the text, so it stays in view however wide the
+                // page is laid out.
+                Panel row = new Panel() { Size = new Size(RowWidth, 26), Margin = new Padding(0, 0, 0, 2) };
                 Label text = new Label() { Text = pair.ToString(), Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, Font = new Font("Segoe UI", 9.75F) };
-                Button delete = new Button() { Text = "Delete", Dock = DockStyle.Right, Width = 75, Font = new Font("Segoe UI", 8.25F), Tag = pair };
+                Button delete = new Button() { Text = "Delete", Dock = DockStyle.Left, Width = 70, Font = new Font("Segoe UI", 8.25F), Tag = pair };
                 delete.Click += new EventHandler(deleteButton_Click);
                 row.Controls.Add(text);
                 row.Controls.Add(delete);
