@@ -20,7 +20,7 @@ namespace IXVEVO.Tests.ClientSecurity
     /// </summary>
     public class ClientSecurityWizardTests
     {
-        private static T Page<T>(WizardTemplateForm form) where T : Control
+        internal static T Page<T>(WizardTemplateForm form) where T : Control
         {
             IPluginWizardUI ui = form.PluginUI;
             return Enumerable.Range(0, ui.PagesCount).Select(ui.GetTabPageControl).OfType<T>().Single();
@@ -32,7 +32,7 @@ namespace IXVEVO.Tests.ClientSecurity
         }
 
         /// <summary>Picks a combo box item as a user does (the selection is committed).</summary>
-        private static void Pick(ComboBox combo, string item)
+        internal static void Pick(ComboBox combo, string item)
         {
             combo.SelectedItem = item;
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
@@ -47,17 +47,6 @@ namespace IXVEVO.Tests.ClientSecurity
             return form;
         }
 
-        private static void AddLogonCredential(WizardDriver driver, WizardTemplateForm form, string primary, string auxiliary)
-        {
-            driver.GoTo("Windows Logon Policy");
-            WindowsLogonPage page = Page<WindowsLogonPage>(form);
-            Find<Button>(page, "btnAddCredential").PerformClick();
-            Pick(Find<ComboBox>(page, "logonAdminPrimaryCredComboBox"), primary);
-            Find<ComboBox>(page, "logonAdminAuxiliaryCredComboBox").SelectedItem = auxiliary;
-            Find<Button>(page, "lpAdminAddButton").PerformClick();
-            WizardDriver.Pump();
-        }
-
         private static void Save(WizardDriver driver)
         {
             driver.GoTo("Summary");
@@ -70,8 +59,13 @@ namespace IXVEVO.Tests.ClientSecurity
             WizardDriver.Run(driver =>
             {
                 WizardTemplateForm form = CreateWithoutIA(driver);
+                driver.GoTo("Windows Logon Policy");
+                WindowsLogonPage page = Page<WindowsLogonPage>(form);
+                Find<Button>(page, "btnAddCredential").PerformClick();
+                Pick(Find<ComboBox>(page, "logonAdminPrimaryCredComboBox"), "Smart Card");
+                Find<ComboBox>(page, "logonAdminAuxiliaryCredComboBox").SelectedItem = "PIN";
                 driver.MessageAnswers.Enqueue(DialogResult.Yes);
-                AddLogonCredential(driver, form, "Smart Card", "PIN");
+                Find<Button>(page, "lpAdminAddButton").PerformClick();
                 Save(driver);
 
                 // Smart Card (4) alone gives way to Smart Card + PIN (4 + 128).
@@ -252,8 +246,7 @@ namespace IXVEVO.Tests.ClientSecurity
     {
         private static T Page<T>(WizardTemplateForm form) where T : Control
         {
-            IPluginWizardUI ui = form.PluginUI;
-            return Enumerable.Range(0, ui.PagesCount).Select(ui.GetTabPageControl).OfType<T>().Single();
+            return ClientSecurityWizardTests.Page<T>(form);
         }
 
         [Fact]
@@ -354,13 +347,7 @@ namespace IXVEVO.Tests.ClientSecurity
                 WizardTemplateForm form = driver.Open("Client Security,Create", WizardDriver.CreateAndChoose("Fleet"));
                 driver.GoTo("Advanced Options");
                 AdvancedOptionsPage page = Page<AdvancedOptionsPage>(form);
-                MethodInfo commit = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance);
-                Action<string, string> pick = (name, item) =>
-                {
-                    ComboBox combo = WizardDriver.Find<ComboBox>(page, name);
-                    combo.SelectedItem = item;
-                    commit.Invoke(combo, new object[] { EventArgs.Empty });
-                };
+                Action<string, string> pick = (name, item) => ClientSecurityWizardTests.Pick(WizardDriver.Find<ComboBox>(page, name), item);
                 Func<string, string[]> items = name => WizardDriver.Find<ComboBox>(page, name).Items.Cast<string>().ToArray();
 
                 pick("pinMaxComboBox", "6");
