@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using IXVEVO.Server.MIK.SDK;
+using IXVEVO.Server.MIK.UI.Templates.Interfaces;
 using Microsoft.ConfigurationManagement.ManagementProvider;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 
@@ -340,7 +341,13 @@ namespace IXVEVO.Server.MIK.UI
                 { FeatureType.ClientSecurity, pluginPropertiesDictionaryList[0] },
                 { FeatureType.DeviceAccessManager, pluginPropertiesDictionaryList[1] }
             };
-            return SavePolicyHandler(startupData.configurationBaselineItem, ref startupData.editPolicyFlag, pluginPropertiesDictionaryMap, lblStatus, objMIKCore);
+            MIKResult mikResult = SavePolicyHandler(startupData.configurationBaselineItem, ref startupData.editPolicyFlag, pluginPropertiesDictionaryMap, lblStatus, objMIKCore);
+            // The Intel Authenticate policy's version advances once the policy carrying it is saved.
+            if (mikResult == MIKResult.SUCCESS && pluginPropertiesDictionaryList[0].ContainsKey("IA"))
+            {
+                IntelAuthenticateHelper.UpdateIAPolicyVersion();
+            }
+            return mikResult;
         }
 
         /// <summary>

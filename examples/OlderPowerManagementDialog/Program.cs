@@ -2,7 +2,8 @@
 // (MIK_SITE_DIR, server name as argument or this machine), creates a baseline, opens
 // HPPowerManagement with a PluginStartupData for it, and once the dialog is closed prints the
 // Power Management policy the baseline then holds. With --save the example presses the Moderate
-// scheme's Customize and the summary's Create Policy itself, as a user would, and closes the dialog.
+// scheme's Customize, Next through the pages and the summary's Create Policy itself, as a user would,
+// and closes the dialog.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,8 +45,11 @@ static class Program
         {
             dialog.Shown += delegate
             {
-                Press(dialog, "moderateEnergySavingsCustomizeButton");
-                Press(dialog, "customizedCreatePolicyButton");
+                foreach (string button in new[] { "moderateEnergySavingsCustomizeButton", "displayControlNextButton", "powerOffOptionsNextButton",
+                    "peakPowerManagerNextButton", "generalSettingsCreatePolicyButton", "ipmLogNextButton", "customizedCreatePolicyButton" })
+                {
+                    Press(dialog, button);
+                }
                 dialog.Close();
             };
         }

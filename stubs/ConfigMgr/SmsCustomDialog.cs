@@ -5,7 +5,7 @@ using Microsoft.ConfigurationManagement.ManagementProvider;
 
 namespace Microsoft.ConfigurationManagement.AdminConsole
 {
-    public class SmsCustomDialog : Form
+    public partial class SmsCustomDialog : Form
     {
         /// <summary>The console's connection to the site; null when no console opened the dialog.</summary>
         public ConnectionManagerBase ConnectionManager { get; set; }
