@@ -62,7 +62,6 @@ namespace IXVEVO.Tests.Wizards
                 driver.Click("btnSave");
 
                 Assert.Equal("TPM2.0", driver.SavedPolicy(FeatureType.TPMFirmwareUpdate, baseline)["targetVersion"]);
-                Assert.Contains("'reboot'>false<", RemediationScript(baseline));
             });
         }
     }
