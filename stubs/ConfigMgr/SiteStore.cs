@@ -252,20 +252,35 @@ namespace Microsoft.ConfigurationManagement
             {
                 Refresh();
                 SiteObject stored = obj.Clone();
-                int index = objects.FindIndex(o => o.Id == obj.Id);
-                if (obj.Id == 0 || index < 0)
+                // A new instance with the keys of a stored one replaces it, as the provider's Put does.
+                int index = objects.FindIndex(o => obj.Id != 0 ? o.Id == obj.Id : SameKeys(o, obj));
+                if (index < 0)
                 {
                     AssignKeys(stored);
                     Insert(stored);
                 }
                 else
                 {
+                    stored.Id = objects[index].Id;
                     objects[index] = stored;
                 }
                 Derive(stored);
                 Save();
                 return stored.Clone();
             }
+        }
+
+        /// <summary>Key properties that the programs set themselves on a new object of these classes.</summary>
+        private static readonly Dictionary<string, string[]> callerKeys = new Dictionary<string, string[]>
+        {
+            { "SMS_ClientSettingsAssignment", new[] { "ClientSettingsID", "CollectionID" } }
+        };
+
+        private static bool SameKeys(SiteObject stored, SiteObject obj)
+        {
+            string[] keys;
+            return stored.ClassName == obj.ClassName && callerKeys.TryGetValue(obj.ClassName, out keys)
+                && keys.All(k => SiteObject.Text(stored.Get(k)) == SiteObject.Text(obj.Get(k)));
         }
 
         /// <summary>Keys the site gives a new object of these classes.</summary>
