@@ -65,30 +65,34 @@ namespace IXVEVO.Tests.Deploy
         [Fact]
         public void SavedBaseline_DeployedToTheChosenCollection_Once()
         {
-            using (WizardDriver driver = new WizardDriver())
-            using (DeploymentDialog2 dialog = SaveAndChooseDeploy(driver))
+            WizardDriver.Run(driver =>
             {
-                WizardDriver.Find<ListBox>(dialog, "lstCollections").SelectedItem = "All Systems";
-                Deploy(dialog, "The baseline has been deployed to \"All Systems\".");
-                Assert.Equal(1, Assignments("Fleet", "SMS00001"));
+                using (DeploymentDialog2 dialog = SaveAndChooseDeploy(driver))
+                {
+                    WizardDriver.Find<ListBox>(dialog, "lstCollections").SelectedItem = "All Systems";
+                    Deploy(dialog, "The baseline has been deployed to \"All Systems\".");
+                    Assert.Equal(1, Assignments("Fleet", "SMS00001"));
 
-                int allAssignments = Assignments(null, null);
-                Deploy(dialog, "The baseline has been deployed to \"All Systems\".");
-                Assert.Equal(1, Assignments("Fleet", "SMS00001"));
-                Assert.Equal(allAssignments, Assignments(null, null));
-            }
+                    int allAssignments = Assignments(null, null);
+                    Deploy(dialog, "The baseline has been deployed to \"All Systems\".");
+                    Assert.Equal(1, Assignments("Fleet", "SMS00001"));
+                    Assert.Equal(allAssignments, Assignments(null, null));
+                }
+            });
         }
 
         [Fact]
         public void DeployWithNoCollectionChosen_AsksForOne()
         {
-            using (WizardDriver driver = new WizardDriver())
-            using (DeploymentDialog2 dialog = SaveAndChooseDeploy(driver))
+            WizardDriver.Run(driver =>
             {
-                WizardDriver.Find<Button>(dialog, "btnDeploy").PerformClick();
-                Assert.Equal(new[] { "Please select a collection." }, driver.Messages);
-                Assert.Equal(0, Assignments("Fleet", "SMS00001") + Assignments("Fleet", "SMS00002"));
-            }
+                using (DeploymentDialog2 dialog = SaveAndChooseDeploy(driver))
+                {
+                    WizardDriver.Find<Button>(dialog, "btnDeploy").PerformClick();
+                    Assert.Equal(new[] { "Please select a collection." }, driver.Messages);
+                    Assert.Equal(0, Assignments("Fleet", "SMS00001") + Assignments("Fleet", "SMS00002"));
+                }
+            });
         }
     }
 }
