@@ -136,7 +136,7 @@ namespace IXVEVO.Server.MIK.UI.ConsoleView
                     return;
             }
 
-            Form WizardTemplateForm = new WizardTemplateForm(ConnectionManager, changetype);
+            Form WizardTemplateForm = new IXVEVO.Server.MIK.UI.Templates.WizardTemplate.WizardTemplateForm(ConnectionManager, changetype);
             WizardTemplateForm.Show();
             WizardTemplateForm.BringToFront();
         }        
