@@ -39,9 +39,9 @@ namespace IXVEVO.Server.MIK.SDK
         public MIKSCCM m_MIKSCCM = null;
 
         /// <summary>
-        /// Both maps are built lazily on first lookup and never locked, so first use from two
-        /// threads at once can race. The two maps must be kept in step. Item1 of this map is the
-        /// key of featureNameTypeDictionary.
+        /// Both maps are built once, by the static constructor, so threads never see them half
+        /// built. The two maps must be kept in step. Item1 of this map is the key of
+        /// featureNameTypeDictionary.
         /// </summary>
         public static Dictionary<FeatureType, Tuple<string, string>> featureTypeNameDictionary = null; // key = Feature Type, value1 = Plugin Name, value2 = Feature Name
         public static Dictionary<string, FeatureType> featureNameTypeDictionary = null; // key = Plugin Name, value = Feature Type
@@ -53,6 +53,12 @@ namespace IXVEVO.Server.MIK.SDK
 
         //New variables to store XML complete file
         public Dictionary<string, string> providerCompleteXMLStringDictionary = null;
+
+        static MIKPlugin()
+        {
+            InitializeFeatureTypeNameDictionary();
+            InitializeFeatureNameTypeDictionary();
+        }
 
         //Write constructor code to initialize some variables
         public MIKPlugin()
