@@ -22,6 +22,7 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
     public class WizardTemplateForm : Form
     {
         public const string SummaryNodeName = "Summary";
+        public const string DeployPageName = "Deploy";
 
         private readonly ConnectionManagerBase connectionManager;
         private readonly FeatureType featureType;
@@ -41,6 +42,8 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
         private TabControl wizardTabs;
         private FilterableTabPage summaryPage;
         private SummaryView summaryView;
+        private TabPage deployPage;
+        private PolicySaveCompletionDialog policySaveCompletionForm;
         private CheckBox chkUnmanage;
         private Label lblStatus;
         private HPButton btnBack;
@@ -115,6 +118,20 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             summaryPage.BackColor = Color.White;
             summaryPage.Controls.Add(summaryView);
             summaryPage.Controls.Add(chkUnmanage);
+
+            policySaveCompletionForm = new PolicySaveCompletionDialog();
+            policySaveCompletionForm.Name = "policySaveCompletionForm";
+            policySaveCompletionForm.Font = new Font("Segoe UI", 12F);
+            policySaveCompletionForm.Location = new Point(20, 100);
+            policySaveCompletionForm.ContainerForm = this;
+            policySaveCompletionForm.DeployButtonClicked += policySaveCompletionForm_DeployButtonClicked;
+
+            // Shown once the policy is saved; it has no navigation node.
+            deployPage = new TabPage();
+            deployPage.Name = DeployPageName;
+            deployPage.Text = DeployPageName;
+            deployPage.BackColor = Color.White;
+            deployPage.Controls.Add(policySaveCompletionForm);
 
             lblStatus = new Label();
             lblStatus.Name = "lblStatus";
@@ -307,7 +324,7 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             {
                 foreach (TabPage page in wizardTabs.TabPages)
                 {
-                    if (page != summaryPage)
+                    if (page != summaryPage && page != deployPage)
                     {
                         navigationTree.Nodes.Add(new TreeNode(page.Text) { Name = page.Name });
                     }
@@ -457,9 +474,11 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
         private void UpdateButtons()
         {
             bool onSummary = currentPageName == SummaryNodeName;
+            bool onDeploy = currentPageName == DeployPageName;
             List<TreeNode> nodes = NodesInOrder();
             btnBack.Enabled = pluginUI != null && nodes.Count > 0 && nodes[0].Name != currentPageName;
-            btnNext.Visible = !onSummary;
+            btnBack.Visible = !onDeploy;
+            btnNext.Visible = !onSummary && !onDeploy;
             btnNext.Enabled = pluginUI != null;
             btnSave.Visible = onSummary;
         }
@@ -535,6 +554,23 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             startupData.editPolicyFlag = true;
             savedDictionaries = CurrentDictionaries();
             lblStatus.Text = string.Format("The policy has been saved in the baseline \"{0}\".", startupData.configurationBaselineItem.Name);
+
+            // The program then offers to deploy the baseline.
+            if (!wizardTabs.TabPages.Contains(deployPage))
+            {
+                wizardTabs.TabPages.Add(deployPage);
+            }
+            navigationTree.SelectedNode = null;
+            selectingPage = true;
+            wizardTabs.SelectedTab = deployPage;
+            selectingPage = false;
+            currentPageName = DeployPageName;
+            UpdateButtons();
+        }
+
+        private void policySaveCompletionForm_DeployButtonClicked()
+        {
+            PluginHelper.DeployHandler(startupData, mikCore, this);
         }
 
         private Dictionary<FeatureType, Dictionary<string, object>> CurrentDictionaries()
