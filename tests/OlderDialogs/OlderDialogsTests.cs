@@ -6,6 +6,7 @@ using IXVEVO.Server.MIK.UI;
 using IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using IXVEVO.Tests.Sdk;
+using IXVEVO.Tests.Ui;
 using Xunit;
 
 namespace IXVEVO.Tests.OlderDialogs
@@ -16,40 +17,30 @@ namespace IXVEVO.Tests.OlderDialogs
     /// </summary>
     public class OlderDialogsTests
     {
-        /// <summary>A new stand-in site with one empty baseline, as the console hands it to a dialog.</summary>
-        private static PluginStartupData NewSite(out MIKCore core)
-        {
-            core = SdkSite.Connect();
-            BaselineConfigurationItem baseline = SdkSite.Baseline(core, "Older dialogs");
-            return new PluginStartupData() { cmBase = core.mikSCCM.GetConnectionObject(), baselineName = baseline.Name, configurationBaselineItem = baseline };
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void PowerManagementDialogSavesThePolicyOfTheChosenScheme()
         {
-            MIKCore core;
-            PluginStartupData startupData = NewSite(out core);
-            using (HPPowerManagement dialog = new HPPowerManagement(startupData))
+            WizardDriver.Run(driver =>
             {
-                dialog.Show();
-                Find<Button>(dialog, "moderateEnergySavingsCustomizeButton").PerformClick();
-                Find<ComboBox>(dialog, "hibernateComboBox").SelectedItem = "3 Hours";
-                Find<TabControl>(dialog, "powerManagementTab").SelectTab("summary");
-                Find<Button>(dialog, "customizedCreatePolicyButton").PerformClick();
-                dialog.Close();
-            }
+                BaselineConfigurationItem baseline = driver.NewBaseline("Power");
+                PluginStartupData startupData = new PluginStartupData() { cmBase = driver.Core.mikSCCM.GetConnectionObject(), baselineName = baseline.Name, configurationBaselineItem = baseline };
+                using (HPPowerManagement dialog = new HPPowerManagement(startupData))
+                {
+                    dialog.Show();
+                    WizardDriver.Find<Button>(dialog, "moderateEnergySavingsCustomizeButton").PerformClick();
+                    WizardDriver.Find<ComboBox>(dialog, "hibernateComboBox").SelectedItem = "3 Hours";
+                    WizardDriver.Find<TabControl>(dialog, "powerManagementTab").SelectTab("summary");
+                    WizardDriver.Find<Button>(dialog, "customizedCreatePolicyButton").PerformClick();
+                    dialog.Close();
+                }
 
-            Dictionary<string, object> policy;
-            Assert.Equal(MIKResult.Success, core.RetrievePluginProperties(FeatureType.PowerManagement, startupData.configurationBaselineItem, out policy));
-            Assert.Equal("Moderate Energy Savings", policy["PowerSchemeName"]);
-            Assert.Equal("20", policy["StandByTime"]);
-            Assert.Equal("180", policy["HibernateTime"]);
-            Assert.True(startupData.editPolicyFlag);
+                Dictionary<string, object> policy;
+                Assert.Equal(MIKResult.Success, driver.Core.RetrievePluginProperties(FeatureType.PowerManagement, baseline, out policy));
+                Assert.Equal("Moderate Energy Savings", policy["PowerSchemeName"]);
+                Assert.Equal("20", policy["StandByTime"]);
+                Assert.Equal("180", policy["HibernateTime"]);
+                Assert.True(startupData.editPolicyFlag);
+            });
         }
 
         [Fact]
@@ -60,8 +51,9 @@ namespace IXVEVO.Tests.OlderDialogs
             data.ppmSettingsACPC[0].endTime = "05:00 PM";
             data.ppmSettingsBCC[6].startTime = "01:00 PM";
             data.switchACPowerAt = "10";
+            string peakPower = null;
 
-            string peakPower = new HPPowerManagement(new PluginStartupData()).GeneratePeakPowerJSONString(data);
+            WizardDriver.Run(driver => peakPower = new HPPowerManagement(new PluginStartupData()).GeneratePeakPowerJSONString(data));
 
             Assert.Equal("{\"ChargingTimeSpans\":{\"Sunday\":null,\"Monday\":{\"StartTime\":\"09:00AM\",\"StopTime\":\"05:00PM\"},\"Tuesday\":null,\"Wednesday\":null,\"Thursday\":null,\"Friday\":null,\"Saturday\":null},"
                 + "\"PeakShiftTimeSpans\":{\"Sunday\":{\"StartTime\":\"01:00PM\",\"StopTime\":null},\"Monday\":null,\"Tuesday\":null,\"Wednesday\":null,\"Thursday\":null,\"Friday\":null,\"Saturday\":null},"
@@ -88,8 +80,8 @@ namespace IXVEVO.Tests.OlderDialogs
         [Fact]
         public void ClientSecuritySaveHandlerSavesBothPolicies()
         {
-            MIKCore core;
-            PluginStartupData startupData = NewSite(out core);
+            MIKCore core = SdkSite.Connect();
+            PluginStartupData startupData = new PluginStartupData() { configurationBaselineItem = SdkSite.Baseline(core, "Client Security") };
             Dictionary<string, object> clientSecurity = new Dictionary<string, object>()
             {
                 { "MFAWindowsLogonEnabled", "True" }, { "MFAOneStepLogonEnabled", "True" }, { "MFAPreBootLogonEnabled", "False" },
