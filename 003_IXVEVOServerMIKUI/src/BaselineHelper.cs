@@ -27,6 +27,9 @@ namespace IXVEVO.Server.MIK.UI
         {
             using (SelectBaselineDialog dialog = new SelectBaselineDialog(cmBase, featureType, createPolicy))
             {
+                // As the console does: the dialog works on the program's connection, so the baseline
+                // it returns does not depend on a connection of its own that a collection closes.
+                dialog.ConnectionManager = cmBase;
                 dialog.ShowDialog();
                 return dialog.SelectdBaseline;
             }

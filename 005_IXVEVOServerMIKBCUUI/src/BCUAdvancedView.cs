@@ -511,7 +511,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
             {
                 CollectionView view = (CollectionView)CollectionViewSource.GetDefaultView(lvSettings.ItemsSource);
                 view.SortDescriptions.Clear();
-                view.SortDescriptions.Add(new SortDescription("SettingName", ListSortDirection.Ascending));
+                view.SortDescriptions.Add(new SortDescription("Name", ListSortDirection.Ascending));
             }
             catch
             {
@@ -524,7 +524,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
             {
                 CollectionView view = (CollectionView)CollectionViewSource.GetDefaultView(lvSettings.ItemsSource);
                 view.SortDescriptions.Clear();
-                view.SortDescriptions.Add(new SortDescription("SettingName", ListSortDirection.Descending));
+                view.SortDescriptions.Add(new SortDescription("Name", ListSortDirection.Descending));
             }
             catch
             {

@@ -108,6 +108,19 @@ namespace IXVEVO.Server.MIK.SDK
                 return MIKResult.FAILED_TO_CLONE_POLICY;
             }
 
+            // The stored settings leave the BIOS password out: a plugin that takes it gets the site's
+            // one, or an empty one when none is stored, as the wizard's save gives it.
+            string sPasswordAttributeName = MIKPlugin.CreatePlugin(mikSCCM, featureType).sPasswordAttributeName;
+            if (sPasswordAttributeName != null)
+            {
+                string base64Password = "";
+                if (RetrieveBiosPassword(ref base64Password) != MIKResult.SUCCESS)
+                {
+                    base64Password = "";
+                }
+                pluginOutputDictionary[sPasswordAttributeName] = base64Password;
+            }
+
             // The copy goes into a new baseline of the same name (a name makes MIKCI create one).
             result = CreatePolicy(featureType, (string)configurationBaseline.Name, pluginOutputDictionary);
             // Only FAILED_TO_CREATE_POLICY is mapped to the clone failure code, so a clone caller

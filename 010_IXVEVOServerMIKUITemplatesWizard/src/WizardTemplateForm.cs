@@ -615,7 +615,8 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate
             foreach (KeyValuePair<string, object> pair in dict1)
             {
                 object value;
-                if (!dict2.TryGetValue(pair.Key, out value) || !Equals(pair.Value, value))
+                // BCUData has no Equals(object): its values are compared as BCUData.
+                if (!dict2.TryGetValue(pair.Key, out value) || !(value is BCUData bcuValue && pair.Value is BCUData savedBcuValue ? bcuValue.Equals(savedBcuValue) : Equals(pair.Value, value)))
                 {
                     return false;
                 }

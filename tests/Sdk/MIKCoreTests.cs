@@ -124,18 +124,20 @@ namespace IXVEVO.Tests.Sdk
             Assert.DoesNotContain("__Manage-HP_SureStartPolicy", readBack.Keys);
         }
 
-        [Fact]
-        public void ClonedPolicyGoesIntoANewBaseline()
+        [Theory]
+        [InlineData(FeatureType.WORK_WISE_POLICY)]
+        [InlineData(FeatureType.SURE_START_POLICY)] // its plugin takes the BIOS password, which is not stored
+        public void ClonedPolicyGoesIntoANewBaseline(FeatureType feature)
         {
             MIKCore core = SdkSite.Connect();
             BaselineConfigurationItem baseline = SdkSite.Baseline(core, "Source");
-            SdkSite.Assert(core.CreatePolicy(FeatureType.WORK_WISE_POLICY, baseline, PolicyOf(FeatureType.WORK_WISE_POLICY)));
+            SdkSite.Assert(core.CreatePolicy(feature, baseline, PolicyOf(feature)));
 
-            SdkSite.Assert(core.ClonePolicy(FeatureType.WORK_WISE_POLICY, baseline));
+            SdkSite.Assert(core.ClonePolicy(feature, baseline));
 
             BaselineConfigurationItem copy = core.GetAllConfigurationBaselines().Single(b => b.LogicalName != baseline.LogicalName);
             Assert.Equal("Source", copy.Name);
-            Assert.Equal("Enable", ReadBack(core, FeatureType.WORK_WISE_POLICY, copy)["LockOnWalkAway"]);
+            Assert.Equal(ReadBack(core, feature, baseline).OrderBy(p => p.Key), ReadBack(core, feature, copy).OrderBy(p => p.Key));
         }
 
         [Fact]

@@ -28,7 +28,8 @@ namespace IXVEVO.Tests.Ui
         public readonly Queue<DialogResult> MessageAnswers = new Queue<DialogResult>();
         public int BaselineDialogsShown;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        private readonly HashSet<Form> seen = new HashSet<Form>();
+        // Weak, so that a closed baseline dialog can be collected as it is in the program.
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<Form, object> seen = new System.Runtime.CompilerServices.ConditionalWeakTable<Form, object>();
         private WizardTemplateForm form;
 
         private static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
@@ -210,8 +211,9 @@ namespace IXVEVO.Tests.Ui
                 SelectBaselineDialog dialog = open as SelectBaselineDialog;
                 if (dialog != null)
                 {
-                    if (seen.Add(dialog))
+                    if (!seen.TryGetValue(dialog, out _))
                     {
+                        seen.Add(dialog, null);
                         BaselineDialogsShown++;
                     }
                     if (BaselineChoices.Count > 0 && BaselineChoices.Peek()(dialog))

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using IXVEVO.Server.MIK.SDK;
 using IXVEVO.Server.MIK.UI.Templates.Interfaces;
 using IXVEVO.Server.MIK.UI.Templates.PluginFactory;
+using IXVEVO.Server.MIK.UI.Templates.WizardTemplate;
 using IXVEVO.Tests.Ui;
 using Microsoft.ConfigurationManagement.DesiredConfigurationManagement;
 using Xunit;
@@ -42,6 +44,13 @@ namespace IXVEVO.Tests.Wizards
                 IPluginInformationManager manager = ui.PluginDataManager;
                 Dictionary<FeatureType, Dictionary<string, object>> map = new Dictionary<FeatureType, Dictionary<string, object>> { { FeatureType.BCU, manager[FeatureType.BCU] } };
                 Assert.True(manager.SavePolicy(driver.Core, baseline, map, out failed, true));
+                // Closed right after the save, the window compares what it kept then with a new
+                // read of the page (new BCUData objects): nothing is unsaved, a changed value is.
+                MethodInfo same = typeof(WizardTemplateForm).GetMethod("SameDictionaries", BindingFlags.NonPublic | BindingFlags.Static);
+                Dictionary<string, object> kept = new Dictionary<string, object>(ui.PluginDataManager[FeatureType.BCU]);
+                Assert.True((bool)same.Invoke(null, new object[] { kept, ui.PluginDataManager[FeatureType.BCU] }));
+                kept["Asset Tag"] = Setting("A-18");
+                Assert.False((bool)same.Invoke(null, new object[] { kept, ui.PluginDataManager[FeatureType.BCU] }));
 
                 Dictionary<string, object> saved = driver.SavedPolicy(FeatureType.BCU, baseline);
                 Assert.Equal("Enable", ((BCUData)saved["Virtualization Technology"]).propertyValue);

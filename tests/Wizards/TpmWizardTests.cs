@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using IXVEVO.Server.MIK.SDK;
@@ -59,9 +60,14 @@ namespace IXVEVO.Tests.Wizards
                 WizardTemplateForm form = driver.Open("TPM,Edit", WizardDriver.Choose("Fleet"));
                 Assert.Equal(TPMPage.TPM12, Page(form).TargetVersion);
                 Page(form).TargetVersion = TPMPage.TPM20;
+                // A user who takes a while: the closed baseline dialog is collected before the save.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 driver.Click("btnSave");
 
                 Assert.Equal("TPM2.0", driver.SavedPolicy(FeatureType.TPMFirmwareUpdate, baseline)["targetVersion"]);
+                Assert.Equal(WizardTemplateForm.DeployPageName, driver.CurrentPage);
+                Assert.Empty(driver.Messages);
             });
         }
     }
