@@ -356,6 +356,13 @@ namespace com.hp.siam.biosconfig
                 String nativeCommaSepratedVal = String.Empty;
                 String aliasCommaSepratedVal = String.Empty;                
 
+                // Read the boot order from BIOS to fill the alias map when an alias is not yet known
+                if (sSettingValue.Split(',').Any(s => !AliasValuesToNativeValuesDictionary.ContainsKey(s.Trim())))
+                {
+                    GetBiosSettingValue(sSettingName);
+                }
+                bool bAllAliasesFound = true;
+
                 // Get individual alias value from comma separated alias string
                 foreach (string strVal in sSettingValue.Split(','))
                 {                   
@@ -379,6 +386,7 @@ namespace com.hp.siam.biosconfig
                     else
                     {
                         State.logger.verbose("AliasValuesToNativeValuesDictionary doesnt contain strVal = '{0}'", sAliasValue);
+                        bAllAliasesFound = false;
                     }
                 }
 
@@ -394,8 +402,16 @@ namespace com.hp.siam.biosconfig
                 State.logger.verbose("Translated setting value = '{0}'", strValue);
 
                 // Set BIOS setting with new alias value by using WMI
-                code = State.wmi.SetBiosSettingValue(sName, strValue, out iSubcode, out sSubcodeInfo);  //API for setting alias value
-                State.logger.verbose("SetBiosSettingValue() result, sName = '{0}', sValue = '{1}', code = '{2}'", sName, strValue, code);
+                if (bAllAliasesFound)
+                {
+                    code = State.wmi.SetBiosSettingValue(sName, strValue, out iSubcode, out sSubcodeInfo);  //API for setting alias value
+                    State.logger.verbose("SetBiosSettingValue() result, sName = '{0}', sValue = '{1}', code = '{2}'", sName, strValue, code);
+                }
+                else
+                {
+                    code = ItemDispositionCode.EPA_RETURN_01_NOT_SUPPORTED;
+                    State.logger.verbose("Boot order not written, unknown alias value in '{0}'", sSettingValue);
+                }
             }
                 else
             {   

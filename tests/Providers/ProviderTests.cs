@@ -102,6 +102,19 @@ namespace IXVEVO.Tests.Providers
         }
 
         [Fact]
+        public void BootOrder_PutWithoutAGetReadsTheDevicesFirstAndRefusesAnUnknownDevice()
+        {
+            // As after a restart of the provider: no boot device is known yet.
+            ((IDictionary)typeof(HP_BIOSConfig).GetField("AliasValuesToNativeValuesDictionary", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+
+            Assert.Equal("0", (string)Call(put, Put("Boot Order", "Network, Hard Drive"), "Boot Order").Attribute("code"));
+            Assert.Equal("NETWORK IPV4:EMBEDDED:1,HDD:M.2:1,HDD:USB:1,CDROM:SATA:1", DeviceValue("UEFI Boot Order"));
+
+            Assert.Equal("1", (string)Call(put, Put("Boot Order", "Hard Drive, Floppy"), "Boot Order").Attribute("code"));
+            Assert.Equal("NETWORK IPV4:EMBEDDED:1,HDD:M.2:1,HDD:USB:1,CDROM:SATA:1", DeviceValue("UEFI Boot Order"));
+        }
+
+        [Fact]
         public void Exec_IsNotSupported()
         {
             XElement item = Call(exec, Exec("Reset", "x=1"), "Reset");
