@@ -72,8 +72,7 @@ namespace IXVEVO.Server.MIK.UI
 
         
         /// <summary>
-        /// Fields assigned here start as empty strings instead of null. Fields not listed here stay
-        /// null until they are set.
+        /// Every field starts as an empty string instead of null.
         /// </summary>
         public DAMData()
         {
@@ -104,6 +103,36 @@ namespace IXVEVO.Server.MIK.UI
 
             this.RemovableStorageJitaDurationAdmin = string.Empty;
             this.RemovableStorageJitaDurationUser = string.Empty;
+
+            this.audioAllowForAdmin = string.Empty;
+            this.audioAllowForUser = string.Empty;
+
+            this.firmwareAllowForAdmin = string.Empty;
+            this.firmwareAllowForUser = string.Empty;
+
+            this.intelPowerAllowForAdmin = string.Empty;
+            this.intelPowerAllowForUser = string.Empty;
+
+            this.portableDeviceAllowForAdmin = string.Empty;
+            this.portableDeviceAllowForUser = string.Empty;
+
+            this.proximityDeviceAllowForAdmin = string.Empty;
+            this.proximityDeviceAllowForUser = string.Empty;
+
+            this.sensorsAllowForAdmin = string.Empty;
+            this.sensorsAllowForUser = string.Empty;
+
+            this.smartCardAllowForAdmin = string.Empty;
+            this.smartCardAllowForUser = string.Empty;
+
+            this.softwareDeviceAllowForAdmin = string.Empty;
+            this.softwareDeviceAllowForUser = string.Empty;
+
+            this.videoAllowForAdmin = string.Empty;
+            this.videoAllowForUser = string.Empty;
+
+            this.usbAllowForAdmin = string.Empty;
+            this.usbAllowForUser = string.Empty;
 
 
             
