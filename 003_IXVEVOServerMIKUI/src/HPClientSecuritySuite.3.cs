@@ -163,7 +163,7 @@ namespace IXVEVO.Server.MIK.UI
         /// <param name="e"></param>
         private void fingerprintOptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (fingerprintOptionCheckBox.Enabled)
+            if (fingerprintOptionCheckBox.Checked)
             {
                 minNumFingerPrintComboBox.Enabled = true;
                 maxNumFingerPrintComboBox.Enabled = true;
