@@ -621,12 +621,11 @@ namespace IXVEVO.Server.MIK.UI
                 connectedPrinterCheckBox.Checked = false;
             }
 
-            uiData.switchACPowerAt = switchToACPowerAtComboBox.Text;
-            uiData.switchACPowerAt = uiData.switchACPowerAt.TrimEnd(new Char[] { '%' });
+            switchToACPowerAtComboBox.SelectedItem = uiData.switchACPowerAt + "%";
 
-            uiData.cpuPowerSavingMode = cpuPowerSavingMode.Text;
+            cpuPowerSavingMode.SelectedItem = uiData.cpuPowerSavingMode;
 
-            uiData.applicationSensorPolicy = applicationSensorPolicyComboBox.Text;
+            applicationSensorPolicyComboBox.SelectedItem = uiData.applicationSensorPolicy;
 
             // Only the exact "Enable" checks the log box. Any other value clears it.
             if (uiData.logFlag == "Enable")

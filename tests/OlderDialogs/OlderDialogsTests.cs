@@ -40,6 +40,14 @@ namespace IXVEVO.Tests.OlderDialogs
                 Assert.Equal("20", policy["StandByTime"]);
                 Assert.Equal("180", policy["HibernateTime"]);
                 Assert.True(startupData.editPolicyFlag);
+
+                startupData.pluginData = new PowerManagementData { brightnessSettingsSystemWorking = "70", brightnessSettingsSystemIdle = "30", switchACPowerAt = "30", cpuPowerSavingMode = "Maximum" };
+                using (HPPowerManagement dialog = new HPPowerManagement(startupData))
+                {
+                    dialog.Show();
+                    Assert.Equal("30%", WizardDriver.Find<ComboBox>(dialog, "switchToACPowerAtComboBox").SelectedItem);
+                    Assert.Equal("Maximum", WizardDriver.Find<ComboBox>(dialog, "cpuPowerSavingMode").SelectedItem);
+                }
             });
         }
 
