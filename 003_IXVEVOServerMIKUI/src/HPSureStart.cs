@@ -345,7 +345,10 @@ namespace IXVEVO.Server.MIK.UI
             if (startupData.editPolicyFlag == true)
             {
                 if (objMIKCore.RetrievePluginProperties(FeatureType.SureStart, startupData.configurationBaselineItem, out pluginPropertiesDictionary, true) != MIKResult.Success)
+                {
                     this.Close();
+                    return;
+                }
 
                 SureStartData tempData = new SureStartData();
                 // A stored policy missing any of the ten keys is topped up from
