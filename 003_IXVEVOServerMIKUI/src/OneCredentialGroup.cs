@@ -14,6 +14,8 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         public event EventHandler deleteButtonClick;
 
+        private ToolTip credToolTip;
+
         /// <summary>
         /// Empty Constructor
         /// </summary>
@@ -23,6 +25,7 @@ namespace IXVEVO.Server.MIK.UI
             // This runs after InitializeComponent, which sets Font scaling; setting it earlier
             // would be overwritten. Inherit makes the tile scale with its parent container.
             this.AutoScaleMode = AutoScaleMode.Inherit;
+            this.Disposed += (s, e) => { if (credToolTip != null) credToolTip.Dispose(); };
         }
 
         /// <summary>
@@ -74,7 +77,7 @@ namespace IXVEVO.Server.MIK.UI
         {
             // Create the ToolTip and associate with the Form container.
             
-            ToolTip credToolTip = new ToolTip();
+            if (credToolTip == null) credToolTip = new ToolTip();
             // The label text is read at hover time, so the tooltip follows later changes to
             // firstCredential.
             credToolTip.SetToolTip(firstCredPic, this.firstCredText.Text);
