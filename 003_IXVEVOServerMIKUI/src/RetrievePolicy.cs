@@ -65,15 +65,18 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         private void FetchConfigurationItemInfoAndCIView()
         {
-            ciGridView.Rows.Clear();
-            ciGridView.ColumnCount = 6;
-            ciGridView.Columns[0].HeaderText = "Name";
-            ciGridView.Columns[1].HeaderText = "Plugin Type";
-            ciGridView.Columns[2].HeaderText = "Revision";
-            ciGridView.Columns[3].HeaderText = "Date Modified";
-            ciGridView.Columns[4].HeaderText = "Modified By";
-            ciGridView.Columns[5].HeaderText = "Index";
-            ciGridView.Columns[5].Visible = false;
+            ciGridView.Invoke((MethodInvoker)delegate
+            {
+                ciGridView.Rows.Clear();
+                ciGridView.ColumnCount = 6;
+                ciGridView.Columns[0].HeaderText = "Name";
+                ciGridView.Columns[1].HeaderText = "Plugin Type";
+                ciGridView.Columns[2].HeaderText = "Revision";
+                ciGridView.Columns[3].HeaderText = "Date Modified";
+                ciGridView.Columns[4].HeaderText = "Modified By";
+                ciGridView.Columns[5].HeaderText = "Index";
+                ciGridView.Columns[5].Visible = false;
+            });
 
             // A null result returns without changing the page, so the view stays on the loading
             // tab.
@@ -100,7 +103,10 @@ namespace IXVEVO.Server.MIK.UI
                     // configurationItemInfoList[2].
                     rowArr[5] = ciGridViewIndex.ToString();
                     ciGridViewIndex++;
-                    ciGridView.Rows.Add(rowArr);
+                    ciGridView.Invoke((MethodInvoker)delegate
+                    {
+                        ciGridView.Rows.Add(rowArr);
+                    });
                     // These are exact matches, unlike the Contains tests in
                     // selectedConfigurationItemAction. If several items share a feature type, the
                     // last one in the list is kept.
@@ -118,7 +124,10 @@ namespace IXVEVO.Server.MIK.UI
             {
                 // A null or empty item list ends the dialog after telling the user.
                 MessageBox.Show(string.Format("The baseline \"{0}\" does not contain any policy.", baselineConfigurationItem.Name));
-                this.Close();
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    this.Close();
+                });
                 return;
             }
 
@@ -252,6 +261,10 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         private void cbGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             selectedCBIndex = int.Parse(cbGridView.Rows[e.RowIndex].Cells[4].Value.ToString());
             this.loadStatusLabel.Text = "Loading Policy Details ....";            
             viewTabControl.SelectedTab = loadStatusTab;
