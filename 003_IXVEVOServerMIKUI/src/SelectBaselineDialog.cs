@@ -220,6 +220,12 @@ namespace IXVEVO.Server.MIK.UI
             statusPanel.Animate = false;
             tabBaseline.Enabled = true;
             btnSelectBaseline.Enabled = true;
+            if (e.Error != null)
+            {
+                LogService.GetInstance().Error(e.Error.Message);
+                statusPanel.Prompt = "Loading baselines failed.";
+                return;
+            }
             // If there are no baselines found, navigate to the
             // Create Baseline tab and prompt the user to create a baseline.
             if (baselineItems.Count == 0)
@@ -291,7 +297,7 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         private void createBaselinesWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((MIKResult)e.Result == MIKResult.Success)
+            if (e.Error == null && (MIKResult)e.Result == MIKResult.Success)
             { 
                 statusPanel.Prompt = "A new baseline has been successfully created.";
                 statusPanel.Animate = false;
