@@ -40,7 +40,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
             _aliasSettings = aliasSettings;
 
             // extract culture e.g. "de-CH" -> "de"
-            _currentLanguage = _currentCulture.Substring(0, _currentCulture.IndexOf('-'));
+            _currentLanguage = _currentCulture.IndexOf('-') >= 0 ? _currentCulture.Substring(0, _currentCulture.IndexOf('-')) : _currentCulture;
 
             // The list view is not populated here; its items are assigned in Initialize once the
             // control has loaded.
@@ -63,10 +63,13 @@ namespace IXVEVO.Server.MIK.BCU.UI
                 // While a search term is present, the "show only selected" toggle cannot be
                 // changed.
                 tbShowOnlySelected.IsEnabled = false;
+                AssignFilterForSearchText();
             }
             else
             {
                 tbShowOnlySelected.IsEnabled = true;
+                if (tbShowOnlySelected.IsChecked == true)
+                    AssignFilterForShowOnlySelectedSettings();
             }
             // The active filter reads txtSearchTerm.Text on every call, so the view must be
             // refreshed for a new search term to take effect.
