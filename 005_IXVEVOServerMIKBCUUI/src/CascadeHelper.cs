@@ -72,8 +72,9 @@ namespace IXVEVO.Server.MIK.BCU.UI
 
                     // extract culture e.g. "de-CH" -> "de"
                     string _currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-                    // Fails the same way as in the view for a culture name with no hyphen.
-                    string _currentLanguage = _currentCulture.Substring(0, _currentCulture.IndexOf('-'));
+                    // A culture name with no hyphen is used whole.
+                    int _hyphenIndex = _currentCulture.IndexOf('-');
+                    string _currentLanguage = _hyphenIndex < 0 ? _currentCulture : _currentCulture.Substring(0, _hyphenIndex);
 
                     // get label (localized)
                     if (_labels.ContainsKey(_currentLanguage))
