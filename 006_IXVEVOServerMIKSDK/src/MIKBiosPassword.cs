@@ -213,15 +213,16 @@ namespace IXVEVO.Server.MIK.SDK
 
             // The utility gets silent mode, the password and the output file, each value in
             // quotes, e.g. /s /p"abc" /f"C:\Temp\tmp1.tmp".
-            string hpPasswordOptions = string.Format("/s /p\"{0}\" /f\"{1}\"", password, passwordBinFile);
+            string hpPasswordOptions = string.Format("/s /p\"{0}\" /f\"{1}\"", EscapeQuotedArgument(password), passwordBinFile);
 
+            Process process = null;
             try
             {
                 // Cleared before each start, so an exit from an earlier run cannot end this run's
                 // wait.
                 m_PasswordUtilityExited = false;
 
-                Process process = new Process();
+                process = new Process();
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.FileName = hpPasswordUtilityPath;
                 process.StartInfo.Arguments = hpPasswordOptions;
@@ -256,7 +257,31 @@ namespace IXVEVO.Server.MIK.SDK
                 log.Error(String.Format("Timeout occurred while creating password"), "InvokeHPPasswordUtility");
                 return (MIKResult.TIMEOUT_OCCURRED_WHILE_CREATING_PASSWORD);
             }
+            if (process.ExitCode != 0)
+            {
+                log.Error(String.Format("\"{0}\" exited with code {1}", m_HPPasswordUtility, process.ExitCode), "InvokeHPPasswordUtility");
+                return (MIKResult.FAILED);
+            }
             return (MIKResult.SUCCESS);
+        }
+
+        private static string EscapeQuotedArgument(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            int backslashes = 0;
+            foreach (char c in value)
+            {
+                if (c == '\\')
+                {
+                    backslashes++;
+                    continue;
+                }
+                sb.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
+                backslashes = 0;
+                sb.Append(c);
+            }
+            sb.Append('\\', backslashes * 2);
+            return sb.ToString();
         }
 
         private void PasswordUtilityExited(object sender, EventArgs e)

@@ -68,15 +68,17 @@ namespace IXVEVO.Tests.SdkSecurity
             collection.Put();
         }
 
-        [Fact]
-        public void CreateBiosPasswordGivesTheToolsFileInBase64()
+        [Theory]
+        [InlineData("Setup pw 1")]
+        [InlineData("say \"hi\" C:\\")]
+        public void CreateBiosPasswordGivesTheToolsFileInBase64(string password)
         {
             MIKCore core = SdkSite.Connect();
             string encoded = "";
 
-            SdkSite.Assert(core.CreateBiosPassword("Setup pw 1", ref encoded));
+            SdkSite.Assert(core.CreateBiosPassword(password, ref encoded));
 
-            Assert.Equal("Setup pw 1", Decode(encoded));
+            Assert.Equal(password, Decode(encoded));
         }
 
         [Fact]
