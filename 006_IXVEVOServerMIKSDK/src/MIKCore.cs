@@ -169,7 +169,7 @@ namespace IXVEVO.Server.MIK.SDK
 
             //Create installer for msi and script
 
-            var msiApp = new MsiInstaller();
+            var msiApp = new ScriptInstaller();
             msiApp.RequiresElevatedRights = true;
             msiApp.InstallCommandLine = sInstallCommandLine;
             msiApp.DetectionMethod = DetectionMethod.Enhanced;
@@ -267,7 +267,7 @@ namespace IXVEVO.Server.MIK.SDK
 
             // This deployment type, built on the script installer, is the one returned to the
             // caller.
-            dt = new DeploymentType(msiApp, "MSI", "Native");
+            dt = new DeploymentType(msiApp, "Script", "Native");
             dt.Title = sAppTitle;
             dt.Description = sAppDescription;
             log.Info("Successfully created the deployment type");

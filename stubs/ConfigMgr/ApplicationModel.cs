@@ -87,7 +87,7 @@ namespace Microsoft.ConfigurationManagement.ApplicationManagement
         }
     }
 
-    public class MsiInstaller
+    public class ScriptInstaller
     {
         public bool RequiresElevatedRights { get; set; }
         public string InstallCommandLine { get; set; }
@@ -103,14 +103,14 @@ namespace Microsoft.ConfigurationManagement.ApplicationManagement
 
     public class DeploymentType
     {
-        public DeploymentType(MsiInstaller installer, string technology, string hostType)
+        public DeploymentType(ScriptInstaller installer, string technology, string hostType)
         {
             Installer = installer;
             Technology = technology;
             HostType = hostType;
         }
 
-        public MsiInstaller Installer { get; private set; }
+        public ScriptInstaller Installer { get; private set; }
         public string Technology { get; private set; }
         public string HostType { get; private set; }
         public string Title { get; set; }
@@ -200,7 +200,7 @@ namespace Microsoft.ConfigurationManagement.AdminConsole.AppManFoundation
 
         private static XElement WriteDeploymentType(DeploymentType deploymentType)
         {
-            MsiInstaller installer = deploymentType.Installer;
+            ScriptInstaller installer = deploymentType.Installer;
             EnhancedDetectionMethod detection = installer.EnhancedDetectionMethod;
             return new XElement("DeploymentType",
                 new XAttribute("Technology", deploymentType.Technology), new XAttribute("HostType", deploymentType.HostType),
@@ -244,7 +244,7 @@ namespace Microsoft.ConfigurationManagement.AdminConsole.AppManFoundation
             foreach (XElement d in e.Elements("DeploymentType"))
             {
                 XElement i = d.Element("Installer");
-                MsiInstaller installer = new MsiInstaller
+                ScriptInstaller installer = new ScriptInstaller
                 {
                     InstallCommandLine = (string)i.Attribute("InstallCommandLine"),
                     RequiresElevatedRights = (bool)i.Attribute("RequiresElevatedRights"),
