@@ -36,6 +36,7 @@ namespace IXVEVO.Server.MIK.SDK
         {
              log = LogService.GetInstance();
              this.mikSCCM = mikSCCM;
+             sConfigurationFilePath = Path.Combine(GetHardwareInventoryInboxPath(), sConfigurationFile);
          }
 
         /// <summary>
@@ -161,7 +162,7 @@ namespace IXVEVO.Server.MIK.SDK
                         sCurrentMOFFileData = sEntireSearchString.Remove(iExtStart, iExtEnd - iExtStart + sExtensionEndTag.Length);
                         sCurrentMOFFileData = sCurrentMOFFileData.Insert(iExtStart, sMOFFileWithExtensionTags);
                         sCurrentMOFFileData = sCurrentMOFFileData.Insert(iExtStart + sMOFFileWithExtensionTags.Length, sMOFFileData);
-                        sCurrentMOFFileData = sCurrentMOFFileData.Insert(sCurrentMOFFileData.Length, sEndMOFFileData);
+                        sCurrentMOFFileData = sCurrentMOFFileData.Insert(iExtStart + sMOFFileWithExtensionTags.Length + sMOFFileData.Length, sEndMOFFileData);
 
 
                         System.IO.StreamWriter sw = new System.IO.StreamWriter(sConfigurationFilePath);
