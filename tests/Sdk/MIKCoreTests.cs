@@ -122,6 +122,15 @@ namespace IXVEVO.Tests.Sdk
             Dictionary<string, string> readBack = ReadBack(core, FeatureType.SURE_START_POLICY, baseline);
             Assert.Equal("True", readBack["Unmanage"]);
             Assert.DoesNotContain("__Manage-HP_SureStartPolicy", readBack.Keys);
+
+            // Unmanaged, PeakPower too is met by its echo.
+            Dictionary<string, object> power = PolicyOf(FeatureType.POWER_MGMT_POLICY);
+            power["PeakPower"] = "{\"ShiftToACPower\":\"20\"}";
+            power["Unmanage"] = "True";
+            SdkSite.Assert(core.CreatePolicy(FeatureType.POWER_MGMT_POLICY, baseline, power));
+            item = core.GetSpecificConfigurationItemFromBaseline(FeatureType.POWER_MGMT_POLICY, baseline).configurationItem;
+            Assert.Equal("Write-Host \"{`\"ShiftToACPower`\":`\"20`\"}\"", item.Settings.ChildSimpleSettings.OfType<ScriptSetting>().Single(s => s.Name == "PeakPower").DiscoveryScript.Script);
+            Assert.Equal(power["PeakPower"], ReadBack(core, FeatureType.POWER_MGMT_POLICY, baseline)["PeakPower"]);
         }
 
         [Theory]

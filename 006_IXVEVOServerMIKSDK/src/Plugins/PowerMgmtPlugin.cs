@@ -185,7 +185,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 // the rule is always met and nothing is written to the device.
                 if ((settingName.Equals("IPMLog") || settingName.Equals("FeatureType") || settingName.Equals("PowerSchemeName") || settingName.Equals("Unmanage")) || bUnmanage)
                 {
-                    discoveryScript = string.Format("Write-Host \"{0}\"", value);
+                    discoveryScript = string.Format("Write-Host \"{0}\"", newValue);
                     remediationScript = "Write-Output \"0\"\r\n[System.Environment]::Exit(0)";
                 }
                 else
@@ -200,7 +200,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     return Common.ReturnType.INCOMPLETE_ARGS;
                 }
                 dynamic complianceValue = value;
-                if (settingName.Equals("PeakPower"))
+                if (settingName.Equals("PeakPower") && !bUnmanage)
                 {
                     // PeakPower is checked as a pass/fail result: its discovery script is expected
                     // to report the literal "Compliant" instead of echoing the configured value,
