@@ -220,7 +220,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.BiosPasswordPlugin
             {
                 if (bCurrentBiosPasswordChecked)
                 {
-                    if (currentPass.Length < minPasswordLength)
+                    if (currentPass.Length < minPasswordLength || currentPass.Length > maxPasswordLength)
                     {
                         // With 4 and 32 this reads "greater than 3 and must be equal or less than
                         // 32".
@@ -241,7 +241,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.BiosPasswordPlugin
                 {
                     if (bApplyNewBiosPasswordChecked && (bChangeNewPassChecked))
                     {
-                        if (newPass.Length < minPasswordLength)
+                        if (newPass.Length < minPasswordLength || newPass.Length > maxPasswordLength)
                         {
                             message = "New Password length should be greater than " + (minPasswordLength-1) + " and must be equal or less than " + (maxPasswordLength) + ".";
                             isValid = false;
