@@ -67,8 +67,8 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.WorkWise
             if (performanceCheckBox.Checked == true)
             {
                 pcDashboardPanel.Enabled = true;
-                dashboardDetailsPanel.Enabled = true;
-                hotPCPanel.Enabled = true;
+                dashboardDetailsPanel.Enabled = pcDashboardOnRB.Checked;
+                hotPCPanel.Enabled = pcDashboardOnRB.Checked;
             }
             else
             {
@@ -92,15 +92,15 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.WorkWise
 
         /// <summary>
         /// This handler and performanceCheckBox_CheckedChanged both set the Enabled flag of
-        /// dashboardDetailsPanel and hotPCPanel, so whichever runs last decides it, and the order
-        /// in which the setters are called matters.
+        /// dashboardDetailsPanel and hotPCPanel, and each takes the other's state into account,
+        /// so the order in which the setters are called does not matter.
         /// </summary>
         private void pcDashboardOnRB_CheckedChanged(object sender, EventArgs e)
         {
             if (pcDashboardOnRB.Checked == true)
             {
-                dashboardDetailsPanel.Enabled = true;
-                hotPCPanel.Enabled = true;
+                dashboardDetailsPanel.Enabled = performanceCheckBox.Checked;
+                hotPCPanel.Enabled = performanceCheckBox.Checked;
             }
             else
             {
