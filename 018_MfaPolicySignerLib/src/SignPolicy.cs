@@ -123,7 +123,7 @@ namespace MfaPolicySignerLib
             List<byte> output = BitConverter.GetBytes(size).Reverse().ToList();
             // Short form is one byte, e.g. 13 gives 0x0D. Then 200 gives 0x81 0xC8 and 300 gives
             // 0x82 0x01 0x2C. Only two length bytes are kept, so size must stay below 65536.
-            if (size < 127)
+            if (size < 128)
                 return output.Skip(3).ToArray();
             else if (size < 256)
             {
@@ -152,6 +152,8 @@ namespace MfaPolicySignerLib
                 throw new MfaPolicySignerLibException("InvalidCertificateOrNoPrivateKeyAssociatedToIt");
 
             byte[] signedData = SignData(cert, compiledPolicy);
+            if (signedData == null)
+                throw new MfaPolicySignerLibException("InvalidCertificateOrNoPrivateKeyAssociatedToIt");
             List<byte> output = new List<byte>();
             // The inner length 13 is OID tag and length (2) plus 9 OID bytes plus NULL tag and
             // length (2).
