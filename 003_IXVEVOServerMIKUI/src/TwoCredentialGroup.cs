@@ -22,12 +22,15 @@ namespace IXVEVO.Server.MIK.UI
 
         public event EventHandler deleteButtonClick;
 
+        private ToolTip credToolTip;
+
         public TwoCredentialGroup()
         {
             InitializeComponent();
             // Set after InitializeComponent, so it replaces the Font mode assigned there and
             // scaling follows the parent.
             AutoScaleMode = AutoScaleMode.Inherit;
+            this.Disposed += (s, e) => { if (credToolTip != null) credToolTip.Dispose(); };
         }
 
         public string firstCredential
@@ -58,14 +61,14 @@ namespace IXVEVO.Server.MIK.UI
         private void firstCredPic_MouseHover(object sender, EventArgs e)
         {
             // The tooltip shows the credential text, so it is empty until firstCredential is set.
-            ToolTip tp = new ToolTip();
-            tp.SetToolTip(firstCredPic, firstCredText.Text);
+            if (credToolTip == null) credToolTip = new ToolTip();
+            credToolTip.SetToolTip(firstCredPic, firstCredText.Text);
         }
 
         private void secondCredPic_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tp = new ToolTip();
-            tp.SetToolTip(secondCredPic, secondCredText.Text);
+            if (credToolTip == null) credToolTip = new ToolTip();
+            credToolTip.SetToolTip(secondCredPic, secondCredText.Text);
         }
 
         private void firstCredText_Click(object sender, EventArgs e)
