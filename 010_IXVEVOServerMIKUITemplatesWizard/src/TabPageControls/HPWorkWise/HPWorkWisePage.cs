@@ -261,8 +261,8 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate.TabPageControls.HPWorkWi
             if (performanceCheckBox.Checked)
             {
                 pcDashboardPanel.Enabled = true;
-                dashboardDetailsPanel.Enabled = true;
-                hotPCPanel.Enabled = true;
+                dashboardDetailsPanel.Enabled = pcDashboardOnRB.Checked;
+                hotPCPanel.Enabled = pcDashboardOnRB.Checked;
             }
             else
             {
@@ -282,15 +282,15 @@ namespace IXVEVO.Server.MIK.UI.Templates.WizardTemplate.TabPageControls.HPWorkWi
 
         /// <summary>
         /// Picking Off unchecks this button and raises this event too, so this handler covers both
-        /// choices. The Performance handler sets the same two panels, and whichever event fired
-        /// last decides their state.
+        /// choices. The Performance handler sets the same two panels, and each takes the other's
+        /// state into account.
         /// </summary>
         private void pcDashboardOnRB_CheckedChanged(object sender, EventArgs e)
         {
             if (pcDashboardOnRB.Checked)
             {
-                dashboardDetailsPanel.Enabled = true;
-                hotPCPanel.Enabled = true;
+                dashboardDetailsPanel.Enabled = performanceCheckBox.Checked;
+                hotPCPanel.Enabled = performanceCheckBox.Checked;
             }
             else
             {
