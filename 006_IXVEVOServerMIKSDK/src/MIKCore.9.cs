@@ -1,6 +1,0 @@
-namespace IXVEVO.Server.MIK.SDK
-{
-    public partial class MIKCore
-    {
-    }
-}
