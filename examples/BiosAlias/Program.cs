@@ -1,4 +1,4 @@
-// Example for the BIOS alias library (002): loads an alias file and a BIOS settings file, prints the
+// Example for the BIOS alias library (com.hp.dfm.biosalias): loads an alias file and a BIOS settings file, prints the
 // settings as the settings document CollectionOf.ToString() writes, then what Comparer gives for the
 // settings against the aliases, and for the settings against that written copy of them.
 using System;

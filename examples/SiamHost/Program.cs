@@ -1,4 +1,4 @@
-// Example of the host's part for the WMI providers (001 HP_BIOSConfig, 004 HP_TPMFirmware): binds the
+// Example of the host's part for the WMI providers (HP_BIOSConfig, HP_TPMFirmware): binds the
 // provider class, sends the request document (a file, or "-" for standard input) to its static get,
 // put or exec, and prints the return code and the response document. The device is the stand-in's
 // (MIK_DEVICE_FILE, default ~/.mik-device/device.xml).

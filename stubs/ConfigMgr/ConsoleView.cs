@@ -69,7 +69,7 @@ namespace Microsoft.ConfigurationManagement.AdminConsole.Views.Common
 
 namespace Microsoft.EnterpriseManagement.UI.Foundation
 {
-    // 007 names this console UI namespace in a using directive and calls nothing from it.
+    // The console extension names this console UI namespace in a using directive and calls nothing from it.
     internal static class NamespaceMarker
     {
     }

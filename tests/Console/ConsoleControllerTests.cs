@@ -16,7 +16,7 @@ namespace IXVEVO.Tests.Console
     /// The console extension's links: the controller that MIKConsoleView names, on a console node,
     /// handles a Create or Edit click (the WPF control that raises it does not run under Mono) and
     /// opens the wizard for the node's feature, offering to create a baseline only on Create.
-    /// The BIOS Password node's wizard (012) builds a WPF page as it opens, so it is checked by
+    /// The BIOS Password node's wizard builds a WPF page as it opens, so it is checked by
     /// reading: "BIOS Password, Create" / ",Edit", split and trimmed by WizardTemplateForm.
     /// </summary>
     public class ConsoleControllerTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace IXVEVO.Tests.OlderDialogs
 {
     /// <summary>
-    /// The older console dialogs of 003: the Power Management dialog as the console opens it, and
+    /// The program's older console dialogs: the Power Management dialog as the console opens it, and
     /// what the two WPF dialogs compute without their search box (credential lists, saving).
     /// </summary>
     public class OlderDialogsTests

@@ -81,7 +81,7 @@ namespace IXVEVO.Tests.PolicySigner
         [Fact]
         public void PublicKeyIsTheCertificateAloneAsPkcs7()
         {
-            // Windows exports it; Mono exports no PKCS#7 (null) and 018 encodes it.
+            // Windows exports it; Mono exports no PKCS#7 (null) and the signer library encodes it.
             X509Certificate2 cert = TestCertificates.Make();
             var pkcs7 = new SignedCms();
             pkcs7.Decode(signer.GetPublicKeyFromCertificate(cert));

@@ -105,8 +105,8 @@ namespace IXVEVO.Server.MIK.UI
         public static string SessionPolicy = "SessLogin";
     }
 
-    // IAFactorDefinition and IAParameterDefinition stand also in 013 IntelAuthenticate.cs, beside
-    // the enums they use (013 Constants.cs); that copy is the one built.
+    // IAFactorDefinition and IAParameterDefinition stand also in the Client Security wizard's
+    // IntelAuthenticate.cs, beside the enums they use (its Constants.cs); that copy is the one built.
 #if false
     /// <summary>
     /// IA factor definition item
