@@ -107,7 +107,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 
             // Read before the GUID and version keys are added, so those additions cannot affect
             // the unmanaged check.
-            bool bUnmange = IsPluginUnmanaged(pluginPropertiesDictionary);
+            bool bUnmanaged = IsPluginUnmanaged(pluginPropertiesDictionary);
 
             // If a new policy, create a GUID
             if (policyGUID == "")
@@ -233,7 +233,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 string sKeyName = kvp.Key;
                 dynamic sKeyValue = kvp.Value;
 
-                dynamic objCSType;
+                dynamic settingValue;
                 string sEnforcementmode = Boolean.TrueString;
                 PropertyAccessMode propertyAccessMode = PropertyAccessMode.RD_WR;
 
@@ -241,11 +241,11 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 {
                     sEnforcementmode = sKeyValue.propertyEnforcement.ToString();
                     propertyAccessMode = sKeyValue.propertyAccessMode;
-                    objCSType = sKeyValue.propertyValue;
+                    settingValue = sKeyValue.propertyValue;
                 }
                 else if (sKeyValue.GetType().Name.Equals("String"))
                 {
-                    objCSType = sKeyValue;
+                    settingValue = sKeyValue;
                 }
                 else
                 {
@@ -285,7 +285,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 MIKSiamXml configSiamXML = new MIKSiamXml();
                 configSiamXML.CreateSiamGetXml(sKeyName);
 
-                string subSiamPutXML = FormatXMLString(configSiamXML.GetXMLString());
+                string siamGetXml = FormatXMLString(configSiamXML.GetXMLString());
 
                 // Form the discovery script
                 string strDiscoveryScript = null;
@@ -297,18 +297,18 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 // discovery script that reports the stored value, and a remediation script that
                 // exits 0 without touching the BIOS.
                 if ((addOnPluginPropertiesStoreList.ContainsKey(sKeyName))
-                        || (sKeyName.Equals("Unmanage")) || bUnmange)
+                        || (sKeyName.Equals("Unmanage")) || bUnmanaged)
                 {
                     strDiscoveryScript = string.Format(
-                        @"Write-Host ""{0}""", objCSType);
+                        @"Write-Host ""{0}""", settingValue);
 
                     strRemediationScript = "Write-Output \"0\"\r\n[System.Environment]::Exit(0)";
                 }
                 else if (propertyAccessMode == PropertyAccessMode.RD_ONLY)
                 {
                     strDiscoveryScript =
-                            psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, sKeyName, objCSType,
-                                                                        subSiamPutXML, sEnforcementmode, propertyAccessMode.ToString(),
+                            psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, sKeyName, settingValue,
+                                                                        siamGetXml, sEnforcementmode, propertyAccessMode.ToString(),
                                                                         policyGUID, policyVersion);
 
                     // Read-only settings cannot be written, so remediation always reports failure
@@ -321,41 +321,41 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     strDiscoveryScript = "Write-Output \"Non-Compliant\"";
 
                     // Form the Siam Put XML
-                    MIKSiamXml newMasterSiamPutXML = new MIKSiamXml();
+                    MIKSiamXml settingSiamPutXml = new MIKSiamXml();
                     // The new XML holds only this setting and goes into its own remediation
                     // script. The master XML accumulates every writable setting and is later
                     // emitted by GenerateCompleteXMLString.
-                    newMasterSiamPutXML.CreateSiamPutXmlWithPassword(sKeyName, objCSType, sPassword);
+                    settingSiamPutXml.CreateSiamPutXmlWithPassword(sKeyName, settingValue, sPassword);
 
                     // Append to the existing master Siam Put XML
-                    masterSiamPutXML.CreateSiamPutXmlWithPassword(sKeyName, objCSType, sPassword);
+                    masterSiamPutXML.CreateSiamPutXmlWithPassword(sKeyName, settingValue, sPassword);
 
-                    string masterSiamPutXMLInner = FormatXMLString(newMasterSiamPutXML.GetXMLString());
+                    string settingPutXml = FormatXMLString(settingSiamPutXml.GetXMLString());
 
                     strRemediationScript =
-                        psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, subSiamPutXML,
-                                                                    masterSiamPutXMLInner, sKeyName, objCSType,
+                        psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, siamGetXml,
+                                                                    settingPutXml, sKeyName, settingValue,
                                                                     sEnforcementmode, propertyAccessMode.ToString(),
                                                                     policyGUID, policyVersion);
                 }
                 else
                 {
-                    MIKSiamXml newMasterSiamPutXML = new MIKSiamXml();
-                    newMasterSiamPutXML.CreateSiamPutXmlWithPassword(sKeyName, objCSType, sPassword);
+                    MIKSiamXml settingSiamPutXml = new MIKSiamXml();
+                    settingSiamPutXml.CreateSiamPutXmlWithPassword(sKeyName, settingValue, sPassword);
 
                     // Append to the existing master Siam Put XML
-                    masterSiamPutXML.CreateSiamPutXmlWithPassword(sKeyName, objCSType, sPassword);
+                    masterSiamPutXML.CreateSiamPutXmlWithPassword(sKeyName, settingValue, sPassword);
 
-                    string masterSiamPutXMLInner = FormatXMLString(newMasterSiamPutXML.GetXMLString());
+                    string settingPutXml = FormatXMLString(settingSiamPutXml.GetXMLString());
 
                     strDiscoveryScript =
-                        psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, sKeyName, objCSType,
-                                                                   subSiamPutXML, sEnforcementmode, propertyAccessMode.ToString(),
+                        psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, sKeyName, settingValue,
+                                                                   siamGetXml, sEnforcementmode, propertyAccessMode.ToString(),
                                                                    policyGUID, policyVersion);
 
                     strRemediationScript =
-                        psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, subSiamPutXML,
-                                                                    masterSiamPutXMLInner, sKeyName, objCSType,
+                        psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, siamGetXml,
+                                                                    settingPutXml, sKeyName, settingValue,
                                                                     sEnforcementmode, propertyAccessMode.ToString(),
                                                                     policyGUID, policyVersion);
                 }
@@ -374,7 +374,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 // Compliance means the discovery output equals the desired value, so a discovery
                 // script must print exactly that value. The placeholder scripts in the branch
                 // above do this by echoing it.
-                CIComplianceRule cIComplianceRule = new CIComplianceRule(sKeyName, ExpressionOperator.IsEquals, objCSType);
+                CIComplianceRule cIComplianceRule = new CIComplianceRule(sKeyName, ExpressionOperator.IsEquals, settingValue);
                 CIProperty<ScriptCISetting> cIProperty = new CIProperty<ScriptCISetting>(ciSetting, cIComplianceRule);
 
                 // Dictionary.Add throws on a duplicate key, so a second call on the same plugin

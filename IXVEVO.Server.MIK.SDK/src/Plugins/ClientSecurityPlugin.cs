@@ -170,7 +170,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 
 			bool isPluginUnmanaged = IsPluginUnmanaged(pluginPropertiesDictionary);
 
-			Dictionary<string, MIKSiamXml> siamGetXmlDictionary = new Dictionary<string, MIKSiamXml>();
+			Dictionary<string, MIKSiamXml> siamPutXmlDictionary = new Dictionary<string, MIKSiamXml>();
 			foreach (KeyValuePair<string, object> item in pluginPropertiesDictionary)
 			{
 				string propertyName = item.Key;
@@ -186,9 +186,9 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 				ProviderInfo providerInfo;
 				if (propertyProviderMapperDictionary.TryGetValue(propertyName, out providerInfo))
 				{
-					if (!siamGetXmlDictionary.ContainsKey(providerInfo.sProviderClassName))
+					if (!siamPutXmlDictionary.ContainsKey(providerInfo.sProviderClassName))
 					{
-						siamGetXmlDictionary.Add(providerInfo.sProviderClassName, new MIKSiamXml());
+						siamPutXmlDictionary.Add(providerInfo.sProviderClassName, new MIKSiamXml());
 					}
 				}
 				else
@@ -197,10 +197,10 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 					continue;
 				}
 
-				MIKSiamXml siamGetXmlObject;
+				MIKSiamXml classSiamPutXml;
 				// One accumulator per class collects every put value. GenerateCompleteXMLString
 				// later combines them into the full document.
-				siamGetXmlDictionary.TryGetValue(providerInfo.sProviderClassName, out siamGetXmlObject);
+				siamPutXmlDictionary.TryGetValue(providerInfo.sProviderClassName, out classSiamPutXml);
 
 				//Create GET XML Object for just comparing the Provider properties
 				MIKSiamXml siamGetXml = new MIKSiamXml();
@@ -266,7 +266,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 						}
 
 						iaSiamPutXmlObject.CreateSiamPutXml(eachIAProperty, dataObject, dataType);
-						siamGetXmlObject.CreateSiamPutXml(eachIAProperty, dataObject, dataType);
+						classSiamPutXml.CreateSiamPutXml(eachIAProperty, dataObject, dataType);
 					}
 
 					string pPutXMLString = FormatXMLString(iaSiamPutXmlObject.GetXMLString());
@@ -291,9 +291,9 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 					siamPutXmlObject.CreateSiamPutXml(propertyName, propertyValue, dataType);
 					// This accumulator is normally present, because it was created above for every
 					// mapped property.
-					if(siamGetXmlObject != null)
+					if(classSiamPutXml != null)
 					{
-						siamGetXmlObject.CreateSiamPutXml(propertyName, propertyValue, dataType);
+						classSiamPutXml.CreateSiamPutXml(propertyName, propertyValue, dataType);
 					}
 					string pPutXMLString = FormatXMLString(siamPutXmlObject.GetXMLString());
 
@@ -319,7 +319,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 				ciPropertiesDictionary.Add(propertyName, ciProperty);
 			}
 
-			GenerateCompleteXMLString(siamGetXmlDictionary);
+			GenerateCompleteXMLString(siamPutXmlDictionary);
 			AddUnmanageProperties(pluginPropertiesDictionary, this);
 			return ReturnType.SUCCESS;
 		}
@@ -333,24 +333,24 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 		{
 			try
 			{
-				MfaPolicyCompilerLib.MfaPolicyCompiler pc = new MfaPolicyCompilerLib.MfaPolicyCompiler();
+				MfaPolicyCompilerLib.MfaPolicyCompiler policyCompiler = new MfaPolicyCompilerLib.MfaPolicyCompiler();
 				// Signing works on the compiled blob, not the XML text, so compilation must come
 				// first.
-				byte[] compliedPolicyBlob = pc.CompileXmlPolicy(intelPolicyXML);
+				byte[] compiledPolicyBlob = policyCompiler.CompileXmlPolicy(intelPolicyXML);
 
 				MIKSiteControlFile mikSiteControlFile = new MIKSiteControlFile(m_MIKSCCM);
 				byte[] iaCertBytes;
 				mikSiteControlFile.RetrieveIACertificateFromSCCM(out iaCertBytes);
 				var iaCert = new System.Security.Cryptography.X509Certificates.X509Certificate2(iaCertBytes);
 
-				MfaPolicySignerLib.IPolicySigner iaSignature = new MfaPolicySignerLib.PolicySignerApi();
-				byte[] iaSignedPolicyBlob = iaSignature.SignPolicy(compliedPolicyBlob, iaCert);
+				MfaPolicySignerLib.IPolicySigner policySigner = new MfaPolicySignerLib.PolicySignerApi();
+				byte[] iaSignedPolicyBlob = policySigner.SignPolicy(compiledPolicyBlob, iaCert);
 
 				// Base64 lets the signed binary blob travel as a String property in XML and
 				// scripts.
 				var iaBlob = Convert.ToBase64String(iaSignedPolicyBlob);
 
-				byte[] iaPublicKey = iaSignature.GetPublicKeyFromCertificate(iaCert);
+				byte[] iaPublicKey = policySigner.GetPublicKeyFromCertificate(iaCert);
 				var iaPublicKeyBase64Encoded = Convert.ToBase64String(iaPublicKey);
 
 				// The thumbprint is sent alongside the public key so the client can tell which

@@ -94,7 +94,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
             else
                 sSiamMethodName = "@enter-managed-mode";
 
-            Dictionary<string, MIKSiamXml> siamXmlLogList = new Dictionary<string, MIKSiamXml>();
+            Dictionary<string, MIKSiamXml> siamXmlByClass = new Dictionary<string, MIKSiamXml>();
             foreach (KeyValuePair<string, object> dKVP in pluginPropertiesDictionary)
             {
                 string sKey = dKVP.Key;
@@ -110,9 +110,9 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     providerInfo = ProviderInfoEntry.Value;
                     // The per-class log entry is created but never read in this method; it only
                     // ensures the first provider class has a MIKSiamXml slot.
-                    if (!siamXmlLogList.ContainsKey(providerInfo.sProviderClassName))
+                    if (!siamXmlByClass.ContainsKey(providerInfo.sProviderClassName))
                     {
-                        siamXmlLogList.Add(providerInfo.sProviderClassName, new MIKSiamXml());
+                        siamXmlByClass.Add(providerInfo.sProviderClassName, new MIKSiamXml());
                     }
 
                     // Only the first provider entry is used, so every setting shares one
@@ -131,7 +131,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 miSiamXmlExecSet.CreateSiamExecXml(sSiamMethodName);
                 MIKSiamXml miSiamXmlPropertyGet = new MIKSiamXml();
                 miSiamXmlPropertyGet.CreateSiamGetXml(sKey);
-                string sSiamStateManaged = this.FormatXMLString(miSiamXmlPropertyGet.GetXMLString());
+                string sGetXml = this.FormatXMLString(miSiamXmlPropertyGet.GetXMLString());
                 MIKSiamXml miSiamXmlPropertyPut = new MIKSiamXml();
                 // The enforced value is always sent typed as int, whatever the property's runtime
                 // type.
@@ -139,7 +139,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 // The put fragment is nested as the @put parameter of the exec call, so
                 // enforcement enters or exits managed mode and writes the value in one request.
                 miSiamXmlExecSet.CreateSiamExecXmlMethodParameter("@put", this.FormatXMLString(miSiamXmlPropertyPut.GetXMLString()));
-                string sSiamStateEnforced = this.FormatXMLString(miSiamXmlExecSet.GetXMLString());
+                string sExecXml = this.FormatXMLString(miSiamXmlExecSet.GetXMLString());
 
                 string sCustomDiscoveryScript, sCustomRemediationScript;
                 // FeatureType and Unmanage are plugin markers rather than provider properties, so
@@ -155,8 +155,8 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 }
                 else
                 {
-                    sCustomDiscoveryScript = this.psGenerator.GeneratePSDiscoveryContent(this.featureType, this.sPluginName, providerInfo, sKey, objEnforcedValue, sSiamStateManaged);
-                    sCustomRemediationScript = this.psGenerator.GeneratePSRemediationContent(this.featureType, this.sPluginName, providerInfo, sSiamStateManaged, sSiamStateEnforced, sKey, objEnforcedValue);
+                    sCustomDiscoveryScript = this.psGenerator.GeneratePSDiscoveryContent(this.featureType, this.sPluginName, providerInfo, sKey, objEnforcedValue, sGetXml);
+                    sCustomRemediationScript = this.psGenerator.GeneratePSRemediationContent(this.featureType, this.sPluginName, providerInfo, sGetXml, sExecXml, sKey, objEnforcedValue);
                 }
 
                 // A null script from the generator aborts the whole baseline rather than skipping

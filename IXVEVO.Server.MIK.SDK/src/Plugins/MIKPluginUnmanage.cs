@@ -189,26 +189,26 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     // as {4}.
                     providerInfo.sProviderMethodName = "exec";
 
-                    MIKSiamXml exeRestoreCMDiscoveryXML = new MIKSiamXml();
-                    exeRestoreCMDiscoveryXML.CreateSiamExecXml(sManageMethodName);
-                    exeRestoreCMDiscoveryXML.CreateSiamExecXmlMethodParameter("mode", value);
+                    MIKSiamXml manageModeExecXml = new MIKSiamXml();
+                    manageModeExecXml.CreateSiamExecXml(sManageMethodName);
+                    manageModeExecXml.CreateSiamExecXmlMethodParameter("mode", value);
                     // "False" (unmanaged) sends an empty put. "True" sends the stored provider XML
                     // back so the component becomes managed again.
                     if (value.Equals("False"))
                     {
-                        exeRestoreCMDiscoveryXML.CreateSiamExecXmlMethodParameter("put", "");
+                        manageModeExecXml.CreateSiamExecXmlMethodParameter("put", "");
                     }
                     else
                     {
-                        exeRestoreCMDiscoveryXML.CreateSiamExecXmlMethodParameter("put", sStoreContents);
+                        manageModeExecXml.CreateSiamExecXmlMethodParameter("put", sStoreContents);
                     }
-                    string sRestoreDiscoveryXMLPayload = FormatXMLString(exeRestoreCMDiscoveryXML.GetXMLString());
+                    string sManageModeExecPayload = FormatXMLString(manageModeExecXml.GetXMLString());
                     // This output never equals the rule value "True" or "False". The setting is
                     // therefore always non-compliant, and remediation runs on every evaluation.
                     discoveryScriptContent = @"Write-Output ""Non-Compliant""";
                     // There is no discovery payload. "Manage" is passed as the property name and
                     // the mode string as the property value.
-                    remediationScriptContent = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, string.Empty, sRestoreDiscoveryXMLPayload, sManageAction, value);
+                    remediationScriptContent = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, string.Empty, sManageModeExecPayload, sManageAction, value);
                 }
                 else
                 {

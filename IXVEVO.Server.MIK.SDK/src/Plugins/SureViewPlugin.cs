@@ -165,7 +165,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 
                 // Generate Put XML
                 string sPutXMLString = "";
-                string sSettingsContent;
+                string sDiscoveryContent;
                 string sRemediationContent;
 
                 // FeatureType and Unmanage are bookkeeping entries rather than settings, and an
@@ -174,7 +174,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 if (sKey.Equals("FeatureType") || sKey.Equals("Unmanage") || isPluginUnmanaged)
                 {
                     // For settings to ignore, generate dummy ps scripts
-                    sSettingsContent = string.Format("Write-Host \"{0}\"", oValue);
+                    sDiscoveryContent = string.Format("Write-Host \"{0}\"", oValue);
                     // The placeholder remediation prints 0 and exits with code 0, so running it
                     // changes nothing on the client.
                     sRemediationContent = "Write-Output \"0\"\r\n[System.Environment]::Exit(0)";
@@ -191,12 +191,12 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     sPutXMLString = FormatXMLString(putMikSiamXML.GetXMLString());
 
                     // Launch the topmost BIOS Script generator here
-                    sSettingsContent = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, provider, sKey, oValue, sGetXMLString);
+                    sDiscoveryContent = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, provider, sKey, oValue, sGetXMLString);
                     sRemediationContent = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, provider, sGetXMLString, sPutXMLString, sKey, oValue);
                 }
 
                 // Quit if the return value is null
-                if (sSettingsContent == null || sRemediationContent == null)
+                if (sDiscoveryContent == null || sRemediationContent == null)
                 {
                     // A null from either generator ends the method before this setting is added,
                     // but CIs added for earlier keys stay in ciPropertiesDictionary.
@@ -205,13 +205,13 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 
                 // Now the CISettings and CIComplianceRule objects for this setting should be created
                 // Create the CISettings object
-                ScriptCISetting ScriptCISetting = new ScriptCISetting(sKey, CISettingType.SCRIPT, DataType.String, sSettingsContent, sRemediationContent);
+                ScriptCISetting scriptCISetting = new ScriptCISetting(sKey, CISettingType.SCRIPT, DataType.String, sDiscoveryContent, sRemediationContent);
 
                 // Create the CIComplianceRule object
                 CIComplianceRule ciComplianceRule = new CIComplianceRule(typeof(CIComplianceRule), sKey, ExpressionOperator.IsEquals, oValue);
 
                 // Create the CIProperty object and add it into the list
-                CIProperty<ScriptCISetting> ciProperty = new CIProperty<ScriptCISetting>(ScriptCISetting, ciComplianceRule);
+                CIProperty<ScriptCISetting> ciProperty = new CIProperty<ScriptCISetting>(scriptCISetting, ciComplianceRule);
                 // Dictionary.Add throws on a duplicate key, so a second call for the same policy
                 // fails unless ciPropertiesDictionary has been cleared.
                 ciPropertiesDictionary.Add(sKey, ciProperty);

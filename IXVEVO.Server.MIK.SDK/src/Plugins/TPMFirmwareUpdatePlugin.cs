@@ -88,8 +88,8 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 ProviderInfo providerInfo = null;
                 string siamGetXmlString;
                 string siamSetXmlString;
-                string pluginContent;
-                string pluginContent1;
+                string discoveryScript;
+                string remediationScript;
                 string originalPluginPropertyKeyName;
 
                 #region FillParameterListToBeMapped
@@ -128,8 +128,8 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 }
                 else if (pluginPropertyKeyName.Equals("FeatureType") || pluginPropertyKeyName.Equals("Unmanage") || isUnmanaged)
                 {
-                    pluginContent = string.Format("Write-Host \"{0}\"", eachParameterValueFromUI);
-                    pluginContent1 = "Write-Output \"0\"\r\n[System.Environment]::Exit(0)";
+                    discoveryScript = string.Format("Write-Host \"{0}\"", eachParameterValueFromUI);
+                    remediationScript = "Write-Output \"0\"\r\n[System.Environment]::Exit(0)";
                 }
                 else if (pluginPropertyKeyName.Equals("targetVersion"))
                 {
@@ -161,8 +161,8 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     siamXmlExec.CreateSiamExecXmlMethodParameter("reboot", rebootFlagValue);
                     siamSetXmlString = FormatXMLString(siamXmlExec.GetXMLString());
 
-                    pluginContent = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, pluginPropertyKeyName, siamMethodMandatoryPropertyValue, siamGetXmlString);
-                    pluginContent1 = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, siamGetXmlString, siamSetXmlString, pluginPropertyKeyName, siamMethodMandatoryPropertyValue);
+                    discoveryScript = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, pluginPropertyKeyName, siamMethodMandatoryPropertyValue, siamGetXmlString);
+                    remediationScript = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, siamGetXmlString, siamSetXmlString, pluginPropertyKeyName, siamMethodMandatoryPropertyValue);
 
                     // Later steps key the compliance rule and the settings dictionary on this
                     // name, so it is set back to "targetVersion" after the discovery and
@@ -183,18 +183,18 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     eachSiamXml.CreateSiamPutXml(pluginPropertyKeyName, eachParameterValueFromUI);
                     siamSetXmlString = FormatXMLString(siamXmlPut.GetXMLString());
 
-                    pluginContent = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, pluginPropertyKeyName, eachParameterValueFromUI, siamGetXmlString);
-                    pluginContent1 = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, siamGetXmlString, siamSetXmlString, pluginPropertyKeyName, eachParameterValueFromUI);
+                    discoveryScript = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, pluginPropertyKeyName, eachParameterValueFromUI, siamGetXmlString);
+                    remediationScript = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, siamGetXmlString, siamSetXmlString, pluginPropertyKeyName, eachParameterValueFromUI);
                 }
 
                 // A null script from the generator aborts the whole policy, and settings added so
                 // far stay in ciPropertiesDictionary.
-                if (pluginContent == null || pluginContent1 == null)
+                if (discoveryScript == null || remediationScript == null)
                 {
                     return ReturnType.ERROR;
                 }
 
-                ScriptCISetting eachScriptCISetting = new ScriptCISetting(originalPluginPropertyKeyName, CISettingType.SCRIPT, DataType.String, pluginContent, pluginContent1);
+                ScriptCISetting eachScriptCISetting = new ScriptCISetting(originalPluginPropertyKeyName, CISettingType.SCRIPT, DataType.String, discoveryScript, remediationScript);
                 // The rule compares the discovered value with the requested one as a string, so
                 // the target version must match the value reported by discovery exactly.
                 CIComplianceRule eachCIComplianceRule = new CIComplianceRule(pluginPropertyKeyName, ExpressionOperator.IsEquals, eachParameterValueFromUI);

@@ -139,7 +139,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 siamXmlGet.CreateSiamGetXml(propertyName);
                 string formattedGetSiamXml = FormatXMLString(siamXmlGet.GetXMLString());
 
-                string remediationScript, postRemediationScript;
+                string discoveryScript, remediationScript;
 
                 // FeatureType, Unmanage and every property of an unmanaged plugin only echo the
                 // expected value and exit 0, so they are reported compliant without touching the
@@ -148,8 +148,8 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 {
                     // Echoing the value makes the discovery output equal the compliance rule's
                     // expected value.
-                    remediationScript = string.Format("Write-Host \"{0}\"", propertyValue);
-                    postRemediationScript = "Write-Output \"0\"" + "\r\n" + "[System.Environment]::Exit(0)";
+                    discoveryScript = string.Format("Write-Host \"{0}\"", propertyValue);
+                    remediationScript = "Write-Output \"0\"" + "\r\n" + "[System.Environment]::Exit(0)";
                 }
                 else
                 {
@@ -159,23 +159,23 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                     siamXmlPutConditional.CreateSiamPutXml(propertyName, propertyValue);
                     siamXml.CreateSiamPutXml(propertyName, propertyValue);
                     string formattedPutConditionalSiamXml = FormatXMLString(siamXmlPutConditional.GetXMLString());
-                    remediationScript = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, propertyName, propertyValue, formattedGetSiamXml);
-                    postRemediationScript = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, formattedGetSiamXml, formattedPutConditionalSiamXml, propertyName, propertyValue);
+                    discoveryScript = psGenerator.GeneratePSDiscoveryContent(featureType, sPluginName, providerInfo, propertyName, propertyValue, formattedGetSiamXml);
+                    remediationScript = psGenerator.GeneratePSRemediationContent(featureType, sPluginName, providerInfo, formattedGetSiamXml, formattedPutConditionalSiamXml, propertyName, propertyValue);
                 }
 
                 // A null script from the generator ends the build before any setting is added for
                 // this property.
-                if (null == remediationScript || null == postRemediationScript)
+                if (null == discoveryScript || null == remediationScript)
                 {
                     return ReturnType.FAILURE;
                 }
 
-                ScriptCISetting ciSettingRule = new ScriptCISetting(propertyName, CISettingType.SCRIPT, Microsoft.SystemsManagementServer.DesiredConfigurationManagement.Expressions.DataType.String, remediationScript, postRemediationScript);
+                ScriptCISetting ciSetting = new ScriptCISetting(propertyName, CISettingType.SCRIPT, Microsoft.SystemsManagementServer.DesiredConfigurationManagement.Expressions.DataType.String, discoveryScript, remediationScript);
                 // Compliance is a string equality between discovery output and the chosen value,
                 // so scripts must print that value in the same text form.
                 CIComplianceRule ciComplianceRule = new CIComplianceRule(typeof(string), propertyName, ExpressionOperator.IsEquals, propertyValue);
 
-                CIProperty<ScriptCISetting> ciProperty = new CIProperty<ScriptCISetting>(ciSettingRule, ciComplianceRule);
+                CIProperty<ScriptCISetting> ciProperty = new CIProperty<ScriptCISetting>(ciSetting, ciComplianceRule);
                 // Dictionary.Add throws on a duplicate property name, for example a second call on
                 // the same instance.
                 ciPropertiesDictionary.Add(propertyName, ciProperty);
