@@ -35,20 +35,20 @@ namespace IXVEVO.Server.MIK.SDK
         private void GetBCUBinaryLocation()
         {
             // The 64-bit registry view is read first, then the Wow6432Node view.
-            string mikInstallPath = WinRegistry.Read(RegistryHive.LocalMachine, "SOFTWARE\\IXVEVO\\MIK\\Paths", "BcuBinaryPath");
-            if (mikInstallPath == null)
+            string bcuBinaryPath = WinRegistry.Read(RegistryHive.LocalMachine, "SOFTWARE\\IXVEVO\\MIK\\Paths", "BcuBinaryPath");
+            if (bcuBinaryPath == null)
             {
-                mikInstallPath = WinRegistry.Read(RegistryHive.LocalMachine, "SOFTWARE\\Wow6432Node\\IXVEVO\\MIK\\Paths", "BcuBinaryPath");
-                if (mikInstallPath == null)
+                bcuBinaryPath = WinRegistry.Read(RegistryHive.LocalMachine, "SOFTWARE\\Wow6432Node\\IXVEVO\\MIK\\Paths", "BcuBinaryPath");
+                if (bcuBinaryPath == null)
                 {
                     log.Error(String.Format("Failed to read the registry value for BCU binary path from \"IXVEVO\\MIK\\Paths\""), "GetBCUBinaryLocation");
                 }
             }
 
-            if (mikInstallPath != null)
+            if (bcuBinaryPath != null)
             {
-                mikInstallPath = System.Environment.ExpandEnvironmentVariables(mikInstallPath);
-                String hpPasswordUtilityPath = System.IO.Path.Combine(mikInstallPath, m_HPPasswordUtility);
+                bcuBinaryPath = System.Environment.ExpandEnvironmentVariables(bcuBinaryPath);
+                String hpPasswordUtilityPath = System.IO.Path.Combine(bcuBinaryPath, m_HPPasswordUtility);
 
                 // The registry path is kept only if the utility binary is actually present there.
                 if (false == System.IO.File.Exists(hpPasswordUtilityPath))
@@ -58,7 +58,7 @@ namespace IXVEVO.Server.MIK.SDK
                 }
                 else
                 {
-                    m_BCUInstallLocation = mikInstallPath;
+                    m_BCUInstallLocation = bcuBinaryPath;
                     return;
                 }
             }

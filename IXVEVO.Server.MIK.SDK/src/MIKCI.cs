@@ -504,13 +504,13 @@ namespace IXVEVO.Server.MIK.SDK
 
             // A ConfigurationBaselineProperties argument is turned into a
             // BaselineConfigurationItem. UniqueID must hold at least one '/', as in
-            // "scope/logicalName", or baselineInfo[1] throws. Version 0 is passed to the lookup.
+            // "scope/logicalName", or uniqueIdParts[1] throws. Version 0 is passed to the lookup.
             if (configurationBaseline.GetType().Name.Equals("ConfigurationBaselineProperties"))
             {
-                string[] baselineInfo = configurationBaseline.UniqueID.Split('/');
-                string baselineName = baselineInfo[0];
-                string baselineID = baselineInfo[1];
-                configurationBaseline = GetConfigurationItem(baselineName, baselineID, 0);
+                string[] uniqueIdParts = configurationBaseline.UniqueID.Split('/');
+                string authoringScopeID = uniqueIdParts[0];
+                string logicalName = uniqueIdParts[1];
+                configurationBaseline = GetConfigurationItem(authoringScopeID, logicalName, 0);
             }
 
             // Only one CI per feature type is allowed in a baseline. The duplicate check is done
@@ -569,10 +569,10 @@ namespace IXVEVO.Server.MIK.SDK
 
             if (configurationBaseline.GetType().Name.Equals("ConfigurationBaselineProperties"))
             {
-                string[] baselineInfo = configurationBaseline.UniqueID.Split('/');
-                string baselineName = baselineInfo[0];
-                string baselineID = baselineInfo[1];
-                configurationBaseline = GetConfigurationItem(baselineName, baselineID, 0);
+                string[] uniqueIdParts = configurationBaseline.UniqueID.Split('/');
+                string authoringScopeID = uniqueIdParts[0];
+                string logicalName = uniqueIdParts[1];
+                configurationBaseline = GetConfigurationItem(authoringScopeID, logicalName, 0);
             }
 
             ConnectionManagerBase connectionObject = m_MIKSCCM.GetConnectionObject();
@@ -638,10 +638,10 @@ namespace IXVEVO.Server.MIK.SDK
             string sConfigurationBaselineName = null;
             if (configurationBaseline.GetType().Name.Equals("ConfigurationBaselineProperties"))
             {
-                string[] baselineInfo = configurationBaseline.UniqueID.Split('/');
-                string baselineName = baselineInfo[0];
-                string baselineID = baselineInfo[1];
-                configurationBaseline = GetConfigurationItem(baselineName, baselineID, 0);
+                string[] uniqueIdParts = configurationBaseline.UniqueID.Split('/');
+                string authoringScopeID = uniqueIdParts[0];
+                string logicalName = uniqueIdParts[1];
+                configurationBaseline = GetConfigurationItem(authoringScopeID, logicalName, 0);
             }
 
             if (configurationBaseline.GetType().Name.Equals("String"))
@@ -915,14 +915,14 @@ namespace IXVEVO.Server.MIK.SDK
             {
                 string sCIUniqueID = configurationItem["CI_UniqueID"].StringValue;
                 // CI_UniqueID is split into scope and logical name at the first '/'. With no '/',
-                // baselineInfo[1] throws, and nothing in this loop catches it.
-                string[] baselineInfo = sCIUniqueID.Split('/');
-                string baselineName = baselineInfo[0];
-                string baselineID = baselineInfo[1];
+                // uniqueIdParts[1] throws, and nothing in this loop catches it.
+                string[] uniqueIdParts = sCIUniqueID.Split('/');
+                string authoringScopeID = uniqueIdParts[0];
+                string logicalName = uniqueIdParts[1];
                 int iVersion = configurationItem["CIVersion"].IntegerValue;
                 // The baseline is loaded at its current CIVersion. A null result is skipped, not
                 // treated as an error.
-                BaselineConfigurationItem newBaseline = (BaselineConfigurationItem)dcmStore.GetConfigurationItem(baselineName, baselineID, iVersion);
+                BaselineConfigurationItem newBaseline = (BaselineConfigurationItem)dcmStore.GetConfigurationItem(authoringScopeID, logicalName, iVersion);
                 if (newBaseline != null)
                 {
                     configurationBaselineList.Add(newBaseline);
@@ -993,10 +993,10 @@ namespace IXVEVO.Server.MIK.SDK
             else if (configurationBaseline.GetType().Name.Equals("ConfigurationBaselineProperties"))
             {
                 configurationBaselineName = configurationBaseline.Name;
-                string[] baselineInfo = configurationBaseline.UniqueID.Split('/');
-                string baselineName = baselineInfo[0];
-                string baselineID = baselineInfo[1];
-                configurationBaseline = GetConfigurationItem(baselineName, baselineID, 0);
+                string[] uniqueIdParts = configurationBaseline.UniqueID.Split('/');
+                string authoringScopeID = uniqueIdParts[0];
+                string logicalName = uniqueIdParts[1];
+                configurationBaseline = GetConfigurationItem(authoringScopeID, logicalName, 0);
             }
             else
             {
@@ -1090,13 +1090,13 @@ namespace IXVEVO.Server.MIK.SDK
                 if (configurationItemObject == null)
                     return null;
                 string sCIUniqueID = configurationItemObject["CI_UniqueID"].StringValue;
-                string[] configurationItemInfo = sCIUniqueID.Split('/');
+                string[] uniqueIdParts = sCIUniqueID.Split('/');
                 // The first part of the unique ID is the authoring scope, not the name, and it is
                 // passed as the scope argument below.
-                string configurationItemName1 = configurationItemInfo[0];
-                string configurationItemID = configurationItemInfo[1];
+                string authoringScopeID = uniqueIdParts[0];
+                string logicalName = uniqueIdParts[1];
                 int iVersion = configurationItemObject["CIVersion"].IntegerValue;
-                configurationItem = dcmConnection.GetConfigurationItem(configurationItemName1, configurationItemID, iVersion);
+                configurationItem = dcmConnection.GetConfigurationItem(authoringScopeID, logicalName, iVersion);
             }
             catch (Exception err)
             {

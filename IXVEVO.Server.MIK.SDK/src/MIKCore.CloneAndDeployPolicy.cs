@@ -73,13 +73,13 @@ namespace IXVEVO.Server.MIK.SDK
         {
             log.Info(string.Format("Processing the clone plugin request for feature {0}", featureType.ToString()));
 
-            ConfigurationItemInfo baselineInfo;
+            ConfigurationItemInfo configurationItemInfo;
             // A non-success code from the lookup is returned as it is, so the caller sees the
-            // exact cause. A success that still leaves baselineInfo null is reported as an invalid
+            // exact cause. A success that still leaves configurationItemInfo null is reported as an invalid
             // policy name.
-            MIKResult result = GetConfigurationItemInfoFromBaseline(featureType, configurationBaseline, out baselineInfo);
+            MIKResult result = GetConfigurationItemInfoFromBaseline(featureType, configurationBaseline, out configurationItemInfo);
             if (result != MIKResult.SUCCESS) { return result; }
-            if (baselineInfo == null)
+            if (configurationItemInfo == null)
             {
                 log.Error("Invalid policy details. Please send correct policy details.");
                 return MIKResult.INVALID_POLICY_NAME;

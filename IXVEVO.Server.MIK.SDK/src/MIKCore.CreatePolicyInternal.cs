@@ -21,7 +21,7 @@ namespace IXVEVO.Server.MIK.SDK {
             // Works on a copy so the caller's dictionary is left unchanged by the plugin.
             Dictionary<string, Object> pluginPropertiesDictionary = Utils.CloneDictionary(receivedPluginPropertiesDictionary);
 
-            string cbName = "";
+            string configurationBaselineName = "";
 
             Type baselineType = configurationBaseline.GetType();
 
@@ -30,14 +30,14 @@ namespace IXVEVO.Server.MIK.SDK {
             // The match is on the simple type name only, so a type from another namespace with one
             // of these names also passes this check.
             if (baselineType.Name.Equals("String")) {
-                cbName = (String)configurationBaseline;
-                log.Info(string.Format("Configuration Baseline Name = {0}", cbName));
+                configurationBaselineName = (String)configurationBaseline;
+                log.Info(string.Format("Configuration Baseline Name = {0}", configurationBaselineName));
             } else if (baselineType.Name.Equals("BaselineConfigurationItem")) {
-                cbName = (String)configurationBaseline.Name;
-                log.Info(string.Format("Configuration Baseline Name = {0}", cbName));
+                configurationBaselineName = (String)configurationBaseline.Name;
+                log.Info(string.Format("Configuration Baseline Name = {0}", configurationBaselineName));
             } else if (baselineType.Name.Equals("ConfigurationBaselineProperties")) {
-                cbName = (String)configurationBaseline.Name;
-                log.Info(string.Format("Configuration Baseline Name = {0}", cbName));
+                configurationBaselineName = (String)configurationBaseline.Name;
+                log.Info(string.Format("Configuration Baseline Name = {0}", configurationBaselineName));
             } else {
                 log.Error("Invalid Configuration Baseline passed as a parameter");
                 return MIKResult.INVALID_BASELINE_NAME;
@@ -62,10 +62,10 @@ namespace IXVEVO.Server.MIK.SDK {
 
 
             string sPluginName = null; string sPluginDescription = null;
-            MIKResult bReturnValue = MIKResult.SUCCESS;
+            MIKResult result = MIKResult.SUCCESS;
 
             // Obtain the Plugin Object which has the methods to create a Policy and to compare and type the baselines and the policies.
-            MIKPlugin mikPlugin = MIKPlugin.CreatePlugin(mikSCCM, featureType, cbName);
+            MIKPlugin mikPlugin = MIKPlugin.CreatePlugin(mikSCCM, featureType, configurationBaselineName);
             if (mikPlugin == null) {
                 log.Error(String.Format(@"Unable to instantiate plugin class for feature type ""{0}""", featureType.ToString()));
                 return MIKResult.INVALID_FEATURE_TYPE;
@@ -86,9 +86,9 @@ namespace IXVEVO.Server.MIK.SDK {
             // The plugin fills in its name during initialization; without a name no configuration
             // item can be stored.
             if (sPluginName == null) {
-                bReturnValue = MIKResult.INVALID_POLICY_NAME;
-                log.Error(String.Format("Error occurred - {0}", bReturnValue.ToString()));
-                return bReturnValue;
+                result = MIKResult.INVALID_POLICY_NAME;
+                log.Error(String.Format("Error occurred - {0}", result.ToString()));
+                return result;
             }
 
             try {
@@ -101,20 +101,20 @@ namespace IXVEVO.Server.MIK.SDK {
 
                 // Assignment inside the condition keeps the failing result so the caller receives
                 // the exact reason.
-                if ((bReturnValue = CreatePolicy(mikConfigItem, configurationBaseline, sPluginName, mikPlugin)) != MIKResult.SUCCESS) {
+                if ((result = CreatePolicy(mikConfigItem, configurationBaseline, sPluginName, mikPlugin)) != MIKResult.SUCCESS) {
                     log.Error(String.Format(@"Failed to create the Configuration Item ""{0}"" and link it to Configuration Baseline ""{1}""",
-                        sPluginName, cbName));
-                    return bReturnValue;
+                        sPluginName, configurationBaselineName));
+                    return result;
                 }
 
                 // Retrigger the Hardware Inventory Deployment.
                 RetriggerHardwareInventoryDeployment(configurationBaseline);
 
                 log.Info(String.Format(@"Successfully stored the Configuration Item ""{0}"" and linked it to Configuration Baseline ""{1}""",
-                    sPluginName, cbName));
-            } catch (Exception ex1) {
+                    sPluginName, configurationBaselineName));
+            } catch (Exception ex) {
                 log.Error(String.Format(@"Failed to create the Configuration Item ""{0}"" and link it to Configuration Baseline ""{1}""",
-                    sPluginName, cbName), ex1);
+                    sPluginName, configurationBaselineName), ex);
                 return MIKResult.FAILED_TO_CREATE_POLICY;
             }
 

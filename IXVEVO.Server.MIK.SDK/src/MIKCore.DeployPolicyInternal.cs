@@ -61,10 +61,10 @@ namespace IXVEVO.Server.MIK.SDK
                 // This fixed name is both the lookup key and the created profile's name, so
                 // repeated calls reuse one profile instead of creating duplicates.
                 string customClientSettingsName = "MIK CI Deployment";
-                bool customClientSetting = mikCI.CheckForExistenceOfClientSettings(customClientSettingsName);
+                bool clientSettingsExist = mikCI.CheckForExistenceOfClientSettings(customClientSettingsName);
                 // Creation happens only when the lookup finds no profile with this name; an
                 // existing one is deployed as it stands.
-                if (!customClientSetting)
+                if (!clientSettingsExist)
                 {
                     mikReturnTypeValue = mikCI.CreateCustomClientSettingsForComputerAgent(customClientSettingsName);
                     if (mikReturnTypeValue != Common.ReturnType.SUCCESS)

@@ -288,8 +288,8 @@ namespace IXVEVO.Server.MIK.SDK
             HardwareInventoryStatus hardwareInventoryStatus = HardwareInventoryStatus.ENABLE;
 
             // Enable hardware inventory of the client agent
-            ReturnType bReturnType = hardwareInventory.EnableOrDisableHardwareInventoryClientAgent(connectionBase, sSiteServerCode, hardwareInventoryStatus);
-            if (bReturnType == ReturnType.FAILURE)
+            ReturnType returnStatus = hardwareInventory.EnableOrDisableHardwareInventoryClientAgent(connectionBase, sSiteServerCode, hardwareInventoryStatus);
+            if (returnStatus == ReturnType.FAILURE)
             {
                 return MIKResult.FAILED;
             }
@@ -308,14 +308,14 @@ namespace IXVEVO.Server.MIK.SDK
 
                 // The MOF has to be imported before the client settings are created, because the
                 // settings refer to the class that the import adds.
-                bReturnType = hardwareInventory.ImportInventoryReport(sSiteServerCode, sMOFPath, "{00000000-0000-0000-0000-000000000001}", InventoryImportType.BOTH_CLASS_AND_REPORT);
-                if (bReturnType == ReturnType.FAILURE)
+                returnStatus = hardwareInventory.ImportInventoryReport(sSiteServerCode, sMOFPath, "{00000000-0000-0000-0000-000000000001}", InventoryImportType.BOTH_CLASS_AND_REPORT);
+                if (returnStatus == ReturnType.FAILURE)
                 {
                     return MIKResult.FAILED_TO_IMPORT_MOF_FILE;
                 }
                 //create client settings for the class
-                bReturnType = hardwareInventory.CreateCustomClientSettings(connectionBase, logClientSettingsName);
-                if (bReturnType == ReturnType.FAILURE)
+                returnStatus = hardwareInventory.CreateCustomClientSettings(connectionBase, logClientSettingsName);
+                if (returnStatus == ReturnType.FAILURE)
                 {
                     return MIKResult.FAILED_TO_CREATE_CUSTOM_CLIENT_SETTINGS;
                 }
@@ -396,8 +396,8 @@ namespace IXVEVO.Server.MIK.SDK
             }
 
             //deploy custom client settings
-            ReturnType bReturn = hardwareInventory.DeployCustomClientSettings(connectionBase, logClientSettingsName, collectionID, bEnableFlag);
-            if (bReturn == ReturnType.FAILURE)
+            ReturnType returnStatus = hardwareInventory.DeployCustomClientSettings(connectionBase, logClientSettingsName, collectionID, bEnableFlag);
+            if (returnStatus == ReturnType.FAILURE)
             {
                 return MIKResult.FAILED_TO_DEPLOY_CUSTOM_CLIENT_SETTINGS;
             }

@@ -19,7 +19,7 @@ namespace IXVEVO.Server.MIK.SDK
 
             // Works on a clone so the plugin and the configuration item receive this method's copy
             // rather than the caller's dictionary.
-            Dictionary<string, dynamic> receiverdPluginPropertiesDictionarty = Utils.CloneDictionary(receivedPluginPropertiesDictionary);
+            Dictionary<string, dynamic> pluginPropertiesDictionary = Utils.CloneDictionary(receivedPluginPropertiesDictionary);
 
             ConfigurationItemInfo configurationItemInfo;
             MIKResult returnCode = GetConfigurationItemInfoFromBaseline(featureType, configurationBaseline, out configurationItemInfo);
@@ -29,7 +29,7 @@ namespace IXVEVO.Server.MIK.SDK
             }
 
             log.Info("Plugin Properties =");
-            foreach (KeyValuePair<string, dynamic> keyValue in receiverdPluginPropertiesDictionarty)
+            foreach (KeyValuePair<string, dynamic> keyValue in pluginPropertiesDictionary)
             {
                 // Password keys are matched exactly and case-sensitively; any other spelling of a
                 // password key would reach the log in plain text.
@@ -43,20 +43,20 @@ namespace IXVEVO.Server.MIK.SDK
             string PolicyVersion = "";
 
             // Retrieve information relevant to the plugin
-            returnCode = RetrievePluginProperties(featureType, configurationBaseline, out Dictionary<string, dynamic> nameSpaceInstancePropertiesDictionary, false);
+            returnCode = RetrievePluginProperties(featureType, configurationBaseline, out Dictionary<string, dynamic> storedPluginProperties, false);
             if (returnCode != MIKResult.SUCCESS)
             {
                 return returnCode;
             }
 
             // A missing key leaves the value empty, and the empty-string case below is then used.
-            if (nameSpaceInstancePropertiesDictionary.ContainsKey("PolicyGUID"))
+            if (storedPluginProperties.ContainsKey("PolicyGUID"))
             {
-                PolicyGUID = nameSpaceInstancePropertiesDictionary["PolicyGUID"];
+                PolicyGUID = storedPluginProperties["PolicyGUID"];
             }
-            if (nameSpaceInstancePropertiesDictionary.ContainsKey("PolicyVersion"))
+            if (storedPluginProperties.ContainsKey("PolicyVersion"))
             {
-                PolicyVersion = nameSpaceInstancePropertiesDictionary["PolicyVersion"];
+                PolicyVersion = storedPluginProperties["PolicyVersion"];
             }
 
             // Create an instance of the plugin class for this feature
@@ -72,7 +72,7 @@ namespace IXVEVO.Server.MIK.SDK
             //Initialize instance of Plugin's CISettingsDictionary
             if (PolicyGUID != "" && PolicyVersion != "")
             {
-                if (mikPlugin.InitializeCISettingsDictionary(receiverdPluginPropertiesDictionarty, PolicyGUID, PolicyVersion) != ReturnType.SUCCESS)
+                if (mikPlugin.InitializeCISettingsDictionary(pluginPropertiesDictionary, PolicyGUID, PolicyVersion) != ReturnType.SUCCESS)
                 {
                     log.Error("Unable to initialize CISettingsDictionary");
                     return MIKResult.FAILED_TO_CREATE_POLICY;
@@ -80,7 +80,7 @@ namespace IXVEVO.Server.MIK.SDK
             }
             else
             {
-                if (mikPlugin.InitializeCISettingsDictionary(receiverdPluginPropertiesDictionarty, "", "") != ReturnType.SUCCESS)
+                if (mikPlugin.InitializeCISettingsDictionary(pluginPropertiesDictionary, "", "") != ReturnType.SUCCESS)
                 {
                     log.Error("Unable to initialize CISettingsDictionary");
                     return MIKResult.FAILED_TO_CREATE_POLICY;
@@ -104,7 +104,7 @@ namespace IXVEVO.Server.MIK.SDK
                 }
 
                 // Modify the Configuration Item
-                returnCode = mikCI.ModifyPolicy(configurationBaseline, configurationItemInfo, receiverdPluginPropertiesDictionarty, mikPlugin);
+                returnCode = mikCI.ModifyPolicy(configurationBaseline, configurationItemInfo, pluginPropertiesDictionary, mikPlugin);
                 if (returnCode != MIKResult.SUCCESS)
                 {
                     // Failed to modify the Configuration Item

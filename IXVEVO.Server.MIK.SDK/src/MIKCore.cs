@@ -169,17 +169,17 @@ namespace IXVEVO.Server.MIK.SDK
 
             //Create installer for msi and script
 
-            var msiApp = new ScriptInstaller();
-            msiApp.RequiresElevatedRights = true;
-            msiApp.InstallCommandLine = sInstallCommandLine;
-            msiApp.DetectionMethod = DetectionMethod.Enhanced;
+            var scriptInstaller = new ScriptInstaller();
+            scriptInstaller.RequiresElevatedRights = true;
+            scriptInstaller.InstallCommandLine = sInstallCommandLine;
+            scriptInstaller.DetectionMethod = DetectionMethod.Enhanced;
 
             // Define the detection method as a registry key.
-            var context = new EnhancedDetectionMethod();
+            var detectionMethod = new EnhancedDetectionMethod();
             // Detection reads IsInstalled under a key named after the application title in the
             // 64-bit HKLM view. A title containing a backslash therefore produces a deeper key
             // path.
-            var reg = new RegistrySetting(null)
+            var registrySetting = new RegistrySetting(null)
                           {
                               RootKey = RegistryRootKey.LocalMachine,
                               Key = "SOFTWARE\\IXVEVO\\MIK\\Applications\\" + sAppTitle,
@@ -191,19 +191,19 @@ namespace IXVEVO.Server.MIK.SDK
                                                     Expressions.DataType.
                                                     Int64
                           };
-            context.Settings.Add(reg);
+            detectionMethod.Settings.Add(registrySetting);
 
             // Detection for our application
-            var const1 = new ConstantValue("1",
+            var installedValue = new ConstantValue("1",
                                            Microsoft.SystemsManagementServer.
                                                DesiredConfigurationManagement.
                                                Expressions.DataType.Int64);
             // The setting reference is tied to this application's scope, name and version. The
             // application must already be saved so that these values exist.
-            var ref1 = new SettingReference(application.Scope,
+            var registryValueReference = new SettingReference(application.Scope,
                                             application.Name,
                                             application.Version.GetValueOrDefault(),
-                                            reg.LogicalName, reg.SettingDataType, reg.SourceType, false)
+                                            registrySetting.LogicalName, registrySetting.SettingDataType, registrySetting.SourceType, false)
                            {
                                MethodType =
                                    ConfigurationItemSettingMethodType.
@@ -212,8 +212,8 @@ namespace IXVEVO.Server.MIK.SDK
 
             // The rule reports the application as installed only when the registry value equals 1
             // as an Int64. A missing value or any other number counts as not installed.
-            var operands = new CustomCollection<ExpressionBase> { ref1, const1 };
-            var oper = new Microsoft.SystemsManagementServer.
+            var operands = new CustomCollection<ExpressionBase> { registryValueReference, installedValue };
+            var detectionExpression = new Microsoft.SystemsManagementServer.
                            DesiredConfigurationManagement.Expressions.
                            Expression(Microsoft.ConfigurationManagement.
                                           DesiredConfigurationManagement.
@@ -221,17 +221,15 @@ namespace IXVEVO.Server.MIK.SDK
                                           ExpressionOperator.IsEquals,
                                       operands);
             var rule = new Rule("MyRuleId", NoncomplianceSeverity.None,
-                                null, oper);
-            var dt1 = new DeploymentType(msiApp, "Script", "Native");
-            dt1.Title = sAppTitle + " Installer";
-            context.Rule = rule;
-            msiApp.EnhancedDetectionMethod = context;
+                                null, detectionExpression);
+            detectionMethod.Rule = rule;
+            scriptInstaller.EnhancedDetectionMethod = detectionMethod;
 
-            msiApp.UserInteractionMode = UserInteractionMode.Hidden;
+            scriptInstaller.UserInteractionMode = UserInteractionMode.Hidden;
             // Runs in the system context with no user interface, so the script cannot prompt for
             // input.
-            msiApp.ExecutionContext = ExecutionContext.System;
-            msiApp.ExecuteTime = 1;
+            scriptInstaller.ExecutionContext = ExecutionContext.System;
+            scriptInstaller.ExecuteTime = 1;
 
             // Retrieve content
             var sContentFileName = Path.GetFileName(sContentPath);
@@ -245,9 +243,7 @@ namespace IXVEVO.Server.MIK.SDK
             if (Directory.Exists(sContentPackagePath))
             {
                 // Content will be copied from this folder
-                var dtContent = new Content();
-                dtContent.Location = sContentPackagePath;
-                dtContent = ContentImporter.CreateContentFromFolder(sContentPackagePath);
+                var dtContent = ContentImporter.CreateContentFromFolder(sContentPackagePath);
                 var InstallContentRef = new ContentRef(dtContent);
                 // Clients on a fast network download the content before running it. On a slow
                 // network nothing is done, and there is no fallback to unprotected distribution
@@ -255,10 +251,10 @@ namespace IXVEVO.Server.MIK.SDK
                 dtContent.OnFastNetwork = ContentHandlingMode.Download;
                 dtContent.OnSlowNetwork = ContentHandlingMode.DoNothing;
                 dtContent.FallbackToUnprotectedDP = false;
-                msiApp.Contents.Add(dtContent);
+                scriptInstaller.Contents.Add(dtContent);
                 // InstallContent has to reference the same Content object that was added to
                 // Contents.
-                msiApp.InstallContent = InstallContentRef;
+                scriptInstaller.InstallContent = InstallContentRef;
             }
             else {
                 log.Error(string.Format("The content folder \"{0}\" doesn't exist", sContentPackagePath));
@@ -267,7 +263,7 @@ namespace IXVEVO.Server.MIK.SDK
 
             // This deployment type, built on the script installer, is the one returned to the
             // caller.
-            dt = new DeploymentType(msiApp, "Script", "Native");
+            dt = new DeploymentType(scriptInstaller, "Script", "Native");
             dt.Title = sAppTitle;
             dt.Description = sAppDescription;
             log.Info("Successfully created the deployment type");
@@ -324,7 +320,7 @@ namespace IXVEVO.Server.MIK.SDK
             // method.
             var wqlResultObject = GetApplicationWQLFromName(sApplicationName);
             if (wqlResultObject == null)
-                return 1;
+                return (int)MIKResult.FAILED;
 
             // Retrieve PackageID from SMS_ObjectContentInfo using "ObjectID" = application id retrieved                
             var sPackageIDQuery = "SELECT PackageID FROM SMS_ObjectContentInfo WHERE ObjectID='" + EscapeWqlString(wqlResultObject.PropertyList["ModelName"]) + "'";
@@ -335,7 +331,7 @@ namespace IXVEVO.Server.MIK.SDK
             if (queryResults == null)
             {
                 log.Error(string.Format("Error occurred while executing query \"{0}\"", sPackageIDQuery));
-                return 1;
+                return (int)MIKResult.FAILED;
             }
 
             // Only the first PackageID returned is used.
@@ -348,7 +344,7 @@ namespace IXVEVO.Server.MIK.SDK
             if (sPackageID == null)
             {
                 log.Error("Retrieved PackageID is null");
-                return 1;
+                return (int)MIKResult.FAILED;
             }
 
             var distributionObject = connectionManager.CreateInstance("SMS_DistributionPoint");
@@ -386,22 +382,22 @@ namespace IXVEVO.Server.MIK.SDK
             var wqlResultObject = GetApplicationWQLFromName(sApplicationName);
 
             if (wqlResultObject == null)
-                return 1;
+                return (int)MIKResult.FAILED;
 
             var CollectionQuery = "SELECT * FROM SMS_Collection Where Name = '" + EscapeWqlString(sCollectionName) + "'";
             var CollectionQueryResult = connectionManager.QueryProcessor.ExecuteQuery(CollectionQuery) as WqlQueryResultsObject;
             WqlResultObject CollectionObj = null;
 
             // If several collections share the name, the last one returned is the one used.
-            foreach (var dps in CollectionQueryResult)
+            foreach (var collection in CollectionQueryResult)
             {
-                CollectionObj = dps;
+                CollectionObj = collection;
             }
 
             if (CollectionObj == null)
             {
                 log.Error(string.Format("Unable to retrieve the collection \"{0}\"", sCollectionName));
-                return 1;
+                return (int)MIKResult.FAILED;
             }
             var deploymentObject = connectionManager.CreateInstance("SMS_ApplicationAssignment");
             // The same local time is used for both the start and the deadline, so the install is
@@ -474,7 +470,7 @@ namespace IXVEVO.Server.MIK.SDK
                 }
                
                 // Any nonzero result from OpenConnection is treated as a failed connection.
-                if (mikCore.mikSCCM.OpenConnection() != 0)
+                if (mikCore.mikSCCM.OpenConnection() != Common.ReturnType.SUCCESS)
                 {
                     log.Error(string.Format("Unable to connect to \"{0}\" SCCM Server", mikCore.mikSCCM.GetSiteServerName()));
                     return null;
@@ -513,19 +509,19 @@ namespace IXVEVO.Server.MIK.SDK
         public IResultObject GetAllDistributionPoints()
         {
             log.Info("Querying for the set of all distribution points");
-            IResultObject RootClasses;
+            IResultObject distributionPoints;
             // Any query failure is swallowed and returned as null, so callers must check for null
             // before enumerating.
             try
             {
                 string wqlQuery = "select * from SMS_DistributionPointInfo";
-                RootClasses = mikSCCM.RunQuery(wqlQuery);
+                distributionPoints = mikSCCM.RunQuery(wqlQuery);
             }
             catch (Exception)
             {
                 return null;
             }
-            return RootClasses;
+            return distributionPoints;
         }
 
         /// <summary>
@@ -536,19 +532,19 @@ namespace IXVEVO.Server.MIK.SDK
         public IResultObject GetAllCollections()
         {
             log.Info("Querying for the set of all collection pools");
-            IResultObject RootClasses;
+            IResultObject collections;
             // Any query failure is swallowed and returned as null, so callers must check for null
             // before enumerating.
             try
             {
                 string wqlQuery = "select * from SMS_Collection";
-                RootClasses = mikSCCM.RunQuery(wqlQuery);
+                collections = mikSCCM.RunQuery(wqlQuery);
             }
             catch (Exception)
             {
                 return null;
             }
-            return RootClasses;
+            return collections;
         }
 
         /// <summary>
@@ -563,12 +559,12 @@ namespace IXVEVO.Server.MIK.SDK
             try
             {
                 string wqlQuery = string.Format("select * from SMS_Collection where Name = '{0}'", EscapeWqlString(sCollectionName));
-                var clObj = mikSCCM.RunQuery(wqlQuery);
+                var collections = mikSCCM.RunQuery(wqlQuery);
                 // Only the first collection with the name is used. A failed query or no match both
                 // give null.
-                foreach (var collObj in clObj)
+                foreach (var collection in collections)
                 {
-                    sCollId = collObj["CollectionID"].StringValue;
+                    sCollId = collection["CollectionID"].StringValue;
                     break;
                 }
             }

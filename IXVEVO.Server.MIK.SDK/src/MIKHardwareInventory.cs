@@ -99,8 +99,8 @@ namespace IXVEVO.Server.MIK.SDK
             string sMOFFileWithExtensionTags = null;
             string sEndMOFFileData = null;
 
-            String sLogMIM = String.Format("Adding Data Class present at \"{0}\" to configuration.mof", sDataClassPath);
-            log.Info(sLogMIM, "AddDataClassToConfigurationMOF", "C:\\PROG\\MIK\\IXVEVO.Server.MIK.SDK\\MIKHardwareInventory.cs", 114);
+            String sLogMessage = String.Format("Adding Data Class present at \"{0}\" to configuration.mof", sDataClassPath);
+            log.Info(sLogMessage, "AddDataClassToConfigurationMOF", "C:\\PROG\\MIK\\IXVEVO.Server.MIK.SDK\\MIKHardwareInventory.cs", 114);
 
 
 
@@ -269,9 +269,9 @@ namespace IXVEVO.Server.MIK.SDK
                 methodParams["ImportType"] = (UInt32)importOption;
                 methodParams["MofBuffer"] = sMOFFileData;
 
-                IResultObject teststr = connection.ExecuteMethod("SMS_InventoryReport", "ImportInventoryReport", methodParams);
+                IResultObject methodResult = connection.ExecuteMethod("SMS_InventoryReport", "ImportInventoryReport", methodParams);
 
-                UInt32 retValue = (UInt32)teststr["StatusCode"].IntegerValue;
+                UInt32 retValue = (UInt32)methodResult["StatusCode"].IntegerValue;
 
                 // Only a StatusCode of 0 counts as success. Any other code is logged together with
                 // the file name.
@@ -341,7 +341,7 @@ namespace IXVEVO.Server.MIK.SDK
         public ReturnType DeployCustomClientSettings(ConnectionManagerBase connection, string sClientSettingsName, string sTargetCollectionID, bool bEnableFlag = true)
         {
             log.Info("Deploying custom client settings with name \"" + sClientSettingsName + "\"" + " on collection id \"" + sTargetCollectionID + "\"", "DeployCustomClientSettings", "C:\\PROG\\MIK\\IXVEVO.Server.MIK.SDK\\MIKHardwareInventory.cs", 299);
-            IResultObject collectionDetails;
+            IResultObject clientSettings;
             int iClientSettingsId = 0;
 
             //Retrieve the client settings ID
@@ -350,22 +350,22 @@ namespace IXVEVO.Server.MIK.SDK
                 string strQuery = "select * from SMS_ClientSettings";
                 // Every client settings object is fetched and filtered here by name. A failed
                 // query returns FAILURE without logging.
-                collectionDetails = mikSCCM.RunQuery(strQuery);
+                clientSettings = mikSCCM.RunQuery(strQuery);
             }
             catch (Exception ex)
             {
                 return ReturnType.FAILURE;
             }
 
-            foreach (IResultObject sms in collectionDetails)
+            foreach (IResultObject clientSetting in clientSettings)
             {
-                string collName = sms["Name"].StringValue;
+                string settingsName = clientSetting["Name"].StringValue;
 
                 // The name match is exact and case-sensitive, and the first match wins. A
                 // SettingsID of 0 after the loop means no match was found.
-                if (collName.Equals(sClientSettingsName))
+                if (settingsName.Equals(sClientSettingsName))
                 {
-                    iClientSettingsId = sms["SettingsID"].IntegerValue;
+                    iClientSettingsId = clientSetting["SettingsID"].IntegerValue;
                     break;
                 }
             }

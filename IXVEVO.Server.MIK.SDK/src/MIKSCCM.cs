@@ -256,24 +256,24 @@ namespace IXVEVO.Server.MIK.SDK
         {
             try
             {
-                IResultObject wqlResults_QR = null;
-                IResultObject tmpQRRO = CreateQuery(query);
+                IResultObject queryResults = null;
+                IResultObject queryObject = CreateQuery(query);
 
                 if (m_bIsConnected)
                 {
                     try
                     {
-                        wqlResults_QR = m_SCCMConnection.QueryProcessor.ExecuteQuery(tmpQRRO["Expression"].StringValue);
+                        queryResults = m_SCCMConnection.QueryProcessor.ExecuteQuery(queryObject["Expression"].StringValue);
                     }
                     catch (SmsException e)
                     {
-                        tmpQRRO.Delete();
+                        queryObject.Delete();
                         log.Error("Exception occurred. Failed to run the query", e);
                         throw e;
                     }
                 }
-                tmpQRRO.Delete();
-                return wqlResults_QR;
+                queryObject.Delete();
+                return queryResults;
             }
             catch (Exception)
             {
@@ -305,8 +305,8 @@ namespace IXVEVO.Server.MIK.SDK
                 {
                     /* setup query */
                     string collectionID = "";
-                    string sqlCommand = string.Format("select * from SMS_Collection where Name = '{0}'", EscapeWqlString(collectionName));
-                    IResultObject wqlResult = RunQuery(sqlCommand);
+                    string wqlQuery = string.Format("select * from SMS_Collection where Name = '{0}'", EscapeWqlString(collectionName));
+                    IResultObject wqlResult = RunQuery(wqlQuery);
                     foreach(IResultObject ro in wqlResult)
                     {
                         collectionID = ro["CollectionID"].StringValue;
@@ -353,8 +353,8 @@ namespace IXVEVO.Server.MIK.SDK
                 {
                     /* setup query */
                     string collectionID = "";
-                    string sqlCommand = string.Format("select * from SMS_Collection where Name = '{0}'", EscapeWqlString(collectionName));
-                    IResultObject wqlResult = RunQuery(sqlCommand);
+                    string wqlQuery = string.Format("select * from SMS_Collection where Name = '{0}'", EscapeWqlString(collectionName));
+                    IResultObject wqlResult = RunQuery(wqlQuery);
                     foreach (IResultObject ro in wqlResult)
                     {
                         collectionID = ro["CollectionID"].StringValue;
