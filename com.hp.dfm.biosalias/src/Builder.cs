@@ -387,14 +387,14 @@ namespace com.hp.dfm.biosalias
             p.Settings                  = new List<AliasSetting.SettingDefinition>();
 
             // translation tables
-            var grl                     = from xe in e.Elements(hpns1_aliases + "label")
+            var labelsByLanguage                     = from xe in e.Elements(hpns1_aliases + "label")
                                           from gr in e.Elements(hpns1_aliases + "label").GroupBy(a => a.Attribute("lang").Value) where gr.Contains(xe)
                                           select new { lang = gr.Key, value = xe.Value };
-            p.Labels                    = grl.ToDictionary(r => r.lang, r => r.value);
-            grl                         = from xe in e.Elements(hpns1_aliases + "description")
+            p.Labels                    = labelsByLanguage.ToDictionary(r => r.lang, r => r.value);
+            labelsByLanguage                         = from xe in e.Elements(hpns1_aliases + "description")
                                           from gr in e.Elements(hpns1_aliases + "description").GroupBy(a => a.Attribute("lang").Value) where gr.Contains(xe)
                                           select new { lang = gr.Key, value = xe.Value };
-            p.Descriptions              = grl.ToDictionary(r => r.lang, r => r.value);
+            p.Descriptions              = labelsByLanguage.ToDictionary(r => r.lang, r => r.value);
 
             foreach (XElement g in element.Elements(hpns1_aliases + "settings").Elements())
             {
@@ -436,8 +436,8 @@ namespace com.hp.dfm.biosalias
         /// define the actual options to be presented to the user for the chosen alias. The multiple values are defined in the
         /// root node for enumerations and lists. The setting simply refers to which values are picked.
         /// </summary>
-        /// <param name="element">bios-aliases.xml node to convert</param>
-        /// <param name="root">The root node of bios-aliases.xml</param>
+        /// <param name="element">aliases.xml node to convert</param>
+        /// <param name="root">The root node of aliases.xml</param>
         /// <returns>Setting definition</returns>
         private AliasSetting.SettingDefinition elementSettingToSetting(XElement element, XElement root)
         {
@@ -491,13 +491,13 @@ namespace com.hp.dfm.biosalias
             raise(MessageType.Debug, "Cross-referencing alias to constrait '{0}'", constraintName);
 
             List<SettingValue> ret          = new List<SettingValue>();
-            string xdef                     = fromAttribute(element.Attribute("default"), (string)null);
+            string defaultKey                     = fromAttribute(element.Attribute("default"), (string)null);
             @default                        = null;
 
             // Without a constraint, the default is kept as raw text with no label.
-            if (string.IsNullOrEmpty(constraintName) && (xdef != null))
+            if (string.IsNullOrEmpty(constraintName) && (defaultKey != null))
             {
-                @default                    = new System.Tuple<string, string>(xdef.ToString(), null);
+                @default                    = new System.Tuple<string, string>(defaultKey.ToString(), null);
             }
 
             IEnumerable<XElement> found;
@@ -522,7 +522,7 @@ namespace com.hp.dfm.biosalias
                 return new List<SettingValue>();
             }
 
-            var cat                          = from xe in element.Elements(hpns1_aliases + "values").Elements(hpns1_aliases + "value")
+            var valueLinks                          = from xe in element.Elements(hpns1_aliases + "values").Elements(hpns1_aliases + "value")
                                                select new
                                                {
                                                    // A value with no id attribute becomes the wildcard
@@ -534,8 +534,8 @@ namespace com.hp.dfm.biosalias
 
             // The ToDictionary call throws if two value elements share an id, including two
             // without an id.
-            Dictionary<string, Tuple<List<Tuple<string, string, string>>, List<Tuple<string, string, string>>>> catd =
-                                               cat.ToDictionary(p => p.id, p => new Tuple<List<Tuple<string, string, string>>, List<Tuple<string, string, string>>>(p.cascade, p.depends));
+            Dictionary<string, Tuple<List<Tuple<string, string, string>>, List<Tuple<string, string, string>>>> valueLinksById =
+                                               valueLinks.ToDictionary(p => p.id, p => new Tuple<List<Tuple<string, string, string>>, List<Tuple<string, string, string>>>(p.cascade, p.depends));
 
 
             var result                       = from xe in found.Elements(hpns1_aliases + "options").Elements(hpns1_aliases + "option")
@@ -552,34 +552,34 @@ namespace com.hp.dfm.biosalias
                 // An option listed several times under the same key yields one SettingValue per
                 // listing, and Values holds every value under that key. Distinct below collapses
                 // them to the first.
-                if (catd.Keys.Contains(record.ckey))
+                if (valueLinksById.Keys.Contains(record.ckey))
                 {
                     ret.Add(new SettingValue
                     {
                         Name                    = record.ckey,
                         Label                   = record.clabel,
                         Values                  = (from xv in resultlist where xv.ckey == record.ckey select xv.cval).ToArray(),
-                        Cascade                 = catd[record.ckey].Item1,
-                        Depends                 = catd[record.ckey].Item2
+                        Cascade                 = valueLinksById[record.ckey].Item1,
+                        Depends                 = valueLinksById[record.ckey].Item2
                     });
                     // The default is only reported when it names a kept option key. The label
                     // comes from that option's text.
-                    if ( ! string.IsNullOrEmpty(xdef) && ( record.ckey == xdef ) )
+                    if ( ! string.IsNullOrEmpty(defaultKey) && ( record.ckey == defaultKey ) )
                         @default                = new Tuple<string, string>(record.ckey, record.clabel);
                 }
             }
 
             // The wildcard carries cascades that apply regardless of the chosen option. It has no
             // label and no Values.
-            foreach (var cdr in catd)
+            foreach (var valueLinkEntry in valueLinksById)
             {
-                if (cdr.Key == "*")
+                if (valueLinkEntry.Key == "*")
                 {
                     SettingValue sv = new SettingValue
                     {
-                        Name = cdr.Key,
+                        Name = valueLinkEntry.Key,
                         Label = null,
-                        Cascade = cdr.Value.Item1
+                        Cascade = valueLinkEntry.Value.Item1
                     };
                     ret.Add(sv);
                 }
@@ -685,10 +685,10 @@ namespace com.hp.dfm.biosalias
 
             // Names, categories and values are XML-escaped through X, so "A&B" is stored as
             // "A&amp;B".
-            v.Name                      = X(obj.Properties["Name"].Value).Trim();
+            v.Name                      = XmlEscape(obj.Properties["Name"].Value).Trim();
             v.AccessPermissions         = ((UInt32)obj.Properties["IsReadOnly"].Value == 1) ? AccessEnumeration.@readonly : AccessEnumeration.readwrite;
             v.IsVisibleInUI             = ((UInt32)obj.Properties["DisplayInUI"].Value == 1) ? true : false;
-            v.Category                  = X(obj.Properties["Path"].Value).Trim();
+            v.Category                  = XmlEscape(obj.Properties["Path"].Value).Trim();
             v.SequenceInUI              = (UInt32)obj.Properties["Sequence"].Value;
             v.RequiresPhysicalPresence  = ((UInt32)obj.Properties["RequiresPhysicalPresence"].Value == 1) ? true : false;
             v.ListOfEncodings           = new List<string>();
@@ -714,7 +714,7 @@ namespace com.hp.dfm.biosalias
                                         continue;
                                     v.ListOfValues.Add(new SettingValue()
                                     {
-                                        Name = X(s.Trim()),
+                                        Name = XmlEscape(s.Trim()),
                                         Cascade = null
                                     });
                                 }
@@ -739,7 +739,7 @@ namespace com.hp.dfm.biosalias
                                         continue;
                                     v.ListOfValues.Add(new SettingValue()
                                     {
-                                        Name = X(s.Trim()),
+                                        Name = XmlEscape(s.Trim()),
                                         Cascade = null
                                     });
                                 }
@@ -776,7 +776,7 @@ namespace com.hp.dfm.biosalias
                                 {
                                     if (string.IsNullOrEmpty(s.Trim()))
                                         continue;
-                                    v.ListOfEncodings.Add(X(s.Trim()));
+                                    v.ListOfEncodings.Add(XmlEscape(s.Trim()));
                                 }
                             }
                         }
@@ -796,9 +796,9 @@ namespace com.hp.dfm.biosalias
         // discover what (sub)class this node in the object graph is identified as
         private DatatypeEnumeration getDatatype(ManagementBaseObject setting, ref TypeEnumeration xsdType )
         {
-            string classInBeginning = setting.SystemProperties["__SUPERCLASS"].Value as string;
+            string superclassName = setting.SystemProperties["__SUPERCLASS"].Value as string;
 
-            switch (classInBeginning)
+            switch (superclassName)
             {
                 case "HP_BIOSString":
                     xsdType     = TypeEnumeration.GenericStringType;
@@ -822,7 +822,7 @@ namespace com.hp.dfm.biosalias
             }
 
             xsdType             = TypeEnumeration.Unknown;
-            raise(MessageType.Error, "Unsupported type: {0}", classInBeginning);
+            raise(MessageType.Error, "Unsupported type: {0}", superclassName);
             return DatatypeEnumeration.Unknown;
         }
 
@@ -831,7 +831,7 @@ namespace com.hp.dfm.biosalias
         /// would be escaped again, for example "&lt;" would become "&amp;amp;lt;". "a&lt;b&amp;c"
         /// becomes "a&amp;lt;b&amp;amp;c".
         /// </summary>
-        private string X(string s)
+        private string XmlEscape(string s)
         {
             s = s.Replace("&",      "&amp;");
             s = s.Replace("\"",     "&quot;");
@@ -842,9 +842,9 @@ namespace com.hp.dfm.biosalias
             return s;
         }
 
-        private string X(object s)
+        private string XmlEscape(object s)
         {
-            return X(s as string);
+            return XmlEscape(s as string);
         }
 
         /// <summary>
@@ -941,15 +941,14 @@ namespace com.hp.dfm.biosalias
             foreach (XElement xa in xdocument.Root.Elements("BIOSSettings").Elements())
             {
                 BiosSetting p               = new BiosSetting();
-                XElement xx                 = xa;
 
-                p.Name                      = fromElement(xx.Element("Name"), "");
+                p.Name                      = fromElement(xa.Element("Name"), "");
 
                 raise(MessageType.Debug, "Parsing object number {0}: {1}", _counter, p.Name);
 
-                p.Category                  = fromElement(xx.Element("Path"), "");
+                p.Category                  = fromElement(xa.Element("Path"), "");
 
-                string sType                = fromElement(xx.Element("Class"), "");
+                string sType                = fromElement(xa.Element("Class"), "");
 
                 switch (sType)
                 {
@@ -979,14 +978,14 @@ namespace com.hp.dfm.biosalias
                         continue;
                 }
     
-                p.Current                   = fromElement(xx.Element("Value"), "");
+                p.Current                   = fromElement(xa.Element("Value"), "");
 
-                p.IsVisibleInUI             = fromElement(xx.Element("DisplayInUI"), false);
+                p.IsVisibleInUI             = fromElement(xa.Element("DisplayInUI"), false);
                 // The hidden filter is applied before the read-only filter. Entries removed by
                 // either are not counted.
                 if ((p.IsVisibleInUI == true) || (includeHidden))
                 {
-                    p.RequiresPhysicalPresence  = fromElement(xx.Element("RequiresPhysicalPresence"), false);
+                    p.RequiresPhysicalPresence  = fromElement(xa.Element("RequiresPhysicalPresence"), false);
                     if (p.Type == TypeEnumeration.GenericPasswordType)
                     {
                         // Passwords are always treated as write-only, so includeReadOnly never
@@ -995,22 +994,22 @@ namespace com.hp.dfm.biosalias
                     }
                     else
                     {
-                        p.AccessPermissions         = fromElement(xx.Element("IsReadOnly"), false) ? AccessEnumeration.@readonly : AccessEnumeration.readwrite;
+                        p.AccessPermissions         = fromElement(xa.Element("IsReadOnly"), false) ? AccessEnumeration.@readonly : AccessEnumeration.readwrite;
                     }
                     if ((p.AccessPermissions != AccessEnumeration.@readonly) || includeReadOnly )
                     {
                         // A missing or unparsable Sequence becomes 0. Negative values are cast to
                         // uint and wrap.
-                        p.SequenceInUI              = (uint)fromElement(xx.Element("Sequence"), 0);
-                        p.Min                       = (uint?)(fromElement(xx.Element("Min"), (int?)null));
-                        p.Max                       = (uint?)(fromElement(xx.Element("Max"), (int?)null));
+                        p.SequenceInUI              = (uint)fromElement(xa.Element("Sequence"), 0);
+                        p.Min                       = (uint?)(fromElement(xa.Element("Min"), (int?)null));
+                        p.Max                       = (uint?)(fromElement(xa.Element("Max"), (int?)null));
 
                         // handle encodings
-                        IEnumerable<XElement> encodings = xx.Elements("SupportedEncodings").Elements("Encoding");
+                        IEnumerable<XElement> encodings = xa.Elements("SupportedEncodings").Elements("Encoding");
                         p.ListOfEncodings               = new List<string>();
                         foreach          (XElement xe in encodings) p.ListOfEncodings.Add(xe.Value.Trim());
 
-                        IEnumerable<XElement> values    = xx.Elements("ValueList").Elements("Value");
+                        IEnumerable<XElement> values    = xa.Elements("ValueList").Elements("Value");
                         p.ListOfValues                  = new List<SettingValue>();
 
                         foreach          (XElement xe in values)
@@ -1020,10 +1019,10 @@ namespace com.hp.dfm.biosalias
 
                         // The Count attribute overrides the number of listed values. When it is
                         // missing or unparsable, the list length is used.
-                        if (p.ListOfValues.Count > 0) p.ExpectedNumberOfValues = (uint)fromAttribute(xx.Element("ValueList").Attribute("Count"), p.ListOfValues.Count);
+                        if (p.ListOfValues.Count > 0) p.ExpectedNumberOfValues = (uint)fromAttribute(xa.Element("ValueList").Attribute("Count"), p.ListOfValues.Count);
 
                         // Only Prerequisites elements in the ia namespace are read.
-                        IEnumerable<XElement> prerequisites = xx.Elements(hpns1_settings + "Prerequisites");
+                        IEnumerable<XElement> prerequisites = xa.Elements(hpns1_settings + "Prerequisites");
                         p.Prerequisites                     = new List<string>();
 
                         foreach          (XElement xe in prerequisites)

@@ -195,8 +195,8 @@ namespace com.hp.dfm.biosalias
         {
             // Copied to a local so a handler removed on another thread between the check and the
             // call does not cause a null invocation.
-            var EH = OnComparerMessage;
-            if (EH != null)
+            var handler = OnComparerMessage;
+            if (handler != null)
             {
                 var comparerEventArgs = new ComparerEventArgs();
                 // The pattern is run through string.Format, so literal braces in it must be
@@ -205,7 +205,7 @@ namespace com.hp.dfm.biosalias
                 comparerEventArgs.Severity = severity;
                 comparerEventArgs.LeftSource = _leftSource;
                 comparerEventArgs.RightSource = _rightSource;
-                EH(this, comparerEventArgs);
+                handler(this, comparerEventArgs);
             }
 
         }

@@ -70,14 +70,14 @@ namespace com.hp.dfm.biosalias
 
         private static void LogStartupInfo()
         {
-            Assembly ex = Assembly.GetExecutingAssembly();
+            Assembly assembly = Assembly.GetExecutingAssembly();
             Log.Information("---------------------------------------------------------------------------------------------------");
-            Log.Information("Assembly Location  : {0}", ex.Location);
+            Log.Information("Assembly Location  : {0}", assembly.Location);
             Log.Information("CommandLine:         {0}", Environment.CommandLine);
-            Log.Information("Assembly Version   : {0}", ex.GetName().Version);
-            Log.Information("File Version       : {0}", System.Diagnostics.FileVersionInfo.GetVersionInfo(ex.Location).FileVersion);
+            Log.Information("Assembly Version   : {0}", assembly.GetName().Version);
+            Log.Information("File Version       : {0}", System.Diagnostics.FileVersionInfo.GetVersionInfo(assembly.Location).FileVersion);
 
-            Log.Information("Assembly Timestamp : {0}", new FileInfo(ex.Location).LastWriteTime);
+            Log.Information("Assembly Timestamp : {0}", new FileInfo(assembly.Location).LastWriteTime);
             Log.Information("---------------------------------------------------------------------------------------------------");
         }
 

@@ -228,8 +228,8 @@ namespace com.hp.dfm.biosalias
                         {
                             //
                             // Get the directory containing all the pass files
-                            var sInstallPassDir = cFileInfo.DirectoryName;
-                            var cFilenames = Directory.GetFiles(sInstallPassDir,
+                            var sLogDirectory = cFileInfo.DirectoryName;
+                            var cFilenames = Directory.GetFiles(sLogDirectory,
                                 Path.GetFileNameWithoutExtension(m_sLogFilePath) + "_*.log");
 
                             // Index to use for this file
@@ -265,19 +265,19 @@ namespace com.hp.dfm.biosalias
                             {
                                 // Find the earliest written profile
                                 // and replace it
-                                var oNewestTime = File.GetLastWriteTime(cFilenames[0]);
-                                var sNewestPassPath = cFilenames[0];
+                                var oOldestTime = File.GetLastWriteTime(cFilenames[0]);
+                                var sOldestLogPath = cFilenames[0];
 
                                 foreach (var sInputFile in cFilenames)
                                 {
                                     var cTime = File.GetLastWriteTime(sInputFile);
-                                    if (cTime.CompareTo(oNewestTime) < 0)
+                                    if (cTime.CompareTo(oOldestTime) < 0)
                                     {
-                                        oNewestTime = cTime;
-                                        sNewestPassPath = sInputFile;
+                                        oOldestTime = cTime;
+                                        sOldestLogPath = sInputFile;
                                     }
                                 }
-                                sFilename = sNewestPassPath;
+                                sFilename = sOldestLogPath;
                             }
 
                             //

@@ -98,11 +98,8 @@ namespace com.hp.siam.biosconfig
         {
             State.logger.tracein("operation.Name = '{0}'", operation.Name);
 
-            // evaluate in namespace
-            SiamGetItemResponse resp = new SiamGetItemResponse();
-
             // get the requested BIOS settings
-            resp = GetBiosSettingValue(operation.Name);
+            SiamGetItemResponse resp = GetBiosSettingValue(operation.Name);
 
             State.logger.traceout("SiamGetItemResponse.Code = {0}", resp.Code);
 
@@ -125,7 +122,7 @@ namespace com.hp.siam.biosconfig
         }
 
         // Returns the Alias Setting Value by mapping the input string (contains native setting value) 
-        // with the Alias.json file. 
+        // with the aliases.xml file. 
         private static String getBootOrderDeviceAliasValue(String sAliasName, String sNativeValue)                                     
         {
             State.logger.verbose("Alias setting name = '{0}' sNativeValue = '{1}'", sAliasName, sNativeValue);
@@ -147,7 +144,7 @@ namespace com.hp.siam.biosconfig
                         return sAliasSettingValue;
                     }
 
-                    // get list of setting values for the alias setting from Alias.json
+                    // get list of setting values for the alias setting from aliases.xml
                     IEnumerable<AliasSetting> settingsByNames = AliasSettings.Where(p => string.Compare(p.Name, sAliasName, true) == 0);
                     AliasSetting setting = settingsByNames.FirstOrDefault();
 
@@ -163,7 +160,7 @@ namespace com.hp.siam.biosconfig
                         {
                             foreach (String nativeVal in settings.Values)
                             {
-                                // if the native value matches then setting value in Alias.json contains the alias value
+                                // if the native value matches then setting value in aliases.xml contains the alias value
                                 // e.g. Device Nickname1 for device native value HD(1,MBR,0x5F1B2863,0x800,0x6DF1F800)/WD(1)
                                 if (nativeVal == sNativeValue)
                                 {
@@ -195,7 +192,7 @@ namespace com.hp.siam.biosconfig
 
         // Input string may contain 1 or more than 1 alias values which can be comma separated. 
         // It might also contain whitespaces. This method creates a sanitized copy, then maps this
-        // copy with Alias.json and fills the dictionary where alias values are mapped to native values.
+        // copy with aliases.xml and fills the dictionary where alias values are mapped to native values.
         // This native value is used to update in Legacy Boot Order/UEFI Boot Order setting 
         // Finally it returns the aliasCommaSepratedVal.
         private static String getAliasValueCreateDictionary(String sSettingName, string[] asValues)
@@ -210,7 +207,7 @@ namespace com.hp.siam.biosconfig
                 {                    
                     string nativeValue = strVal.Trim();
 
-                    // Get the Alias Setting Value by mapping the input string with the Alias.json file
+                    // Get the Alias Setting Value by mapping the input string with the aliases.xml file
                     String sAliasValue = getBootOrderDeviceAliasValue(sSettingName, nativeValue);
 
                     // If the alias value is not valid, don't put it in the dictionary
@@ -292,7 +289,7 @@ namespace com.hp.siam.biosconfig
                 {
                     State.logger.verbose("Raw policy value = '{0}'", sValue);
 
-                    // translate to alias value using Alias.json file by looking up native value
+                    // translate to alias value using aliases.xml file by looking up native value
                     val = AliasUtils.GetAliasSettingValue(sSettingName, sValue);
 
                     State.logger.verbose("Translated setting value = '{0}'", val);
@@ -330,9 +327,9 @@ namespace com.hp.siam.biosconfig
         // This API receives request from SIAM put(xml_doc) which is based on siamput class. 
         // The request looks like <setting name='Legacy Boot Key	' value='800,Floppy Drive,801,HP Disk-to-Disk'/> or 
         // <setting name='USB Port' value='Enable'/>. It checks the type of request. If it is boot order setting it translates
-        // the comma separated alias values into native alue using Alias.json, then it uses SetBiosSettings API of 
+        // the comma separated alias values into native alue using aliases.xml, then it uses SetBiosSettings API of 
         // Hp_Manageability_wmi class to communicate with BIOS for updating boot setting. 
-        // For non boot devices, the alias value is translated to matching native value using Alias.json and passed
+        // For non boot devices, the alias value is translated to matching native value using aliases.xml and passed
         // to SetBiosSettings API of Hp_Manageability_wmi class.
         private static SiamPutItemResponse SetBiosSettingValue(String sSettingName, String sSettingValue)
         {
@@ -415,7 +412,7 @@ namespace com.hp.siam.biosconfig
             }
                 else
             {   
-                // Translate the new alias value to a native value using Alias.json for rest of the cases
+                // Translate the new alias value to a native value using aliases.xml for rest of the cases
                 sValueList = AliasUtils.GetActualSettingValueList(sSettingName, sSettingValue);
 
                 State.logger.verbose("sValueList.Count = '{0}'", sValueList.Count);
@@ -478,7 +475,7 @@ namespace com.hp.siam.biosconfig
             State.logger.tracein();
             DocumentParser documentParser = new DocumentParser();
 
-            // Use zDocumentParser to parse and verify the input request XML document
+            // Use DocumentParser to parse and verify the input request XML document
             List<SiamDirective> siamDirectives;
             Boolean bRollback = false;
             // A document flagged for rollback is refused as a whole before any directive runs, and
@@ -520,7 +517,7 @@ namespace com.hp.siam.biosconfig
             }
 
             State.logger.traceout("iRet = {0}", iRet);
-            return (Int32)iRet;
+            return iRet;
         }
 
         /// <summary>
@@ -536,7 +533,7 @@ namespace com.hp.siam.biosconfig
 
             DocumentParser documentParser = new DocumentParser();
 
-            // Use zDocumentParser to parse and verify the input request XML document
+            // Use DocumentParser to parse and verify the input request XML document
             List<SiamDirective> siamDirectives;
             Boolean bRollback = false;
             DocumentDispositionCode docDispCode = documentParser.DecodeRequestDirectives(xmlDocument, out siamDirectives, out bRollback, SiamRequestDirectiveType.PUT);
@@ -573,7 +570,7 @@ namespace com.hp.siam.biosconfig
             }
 
             State.logger.traceout("iRet = {0}", iRet);
-            return (Int32)iRet;
+            return iRet;
         }
 
         /// <summary>
@@ -589,7 +586,7 @@ namespace com.hp.siam.biosconfig
 
             DocumentParser documentParser = new DocumentParser();
 
-            // Use zDocumentParser to parse and verify the input request XML document
+            // Use DocumentParser to parse and verify the input request XML document
             List<SiamDirective> siamDirectives;
             Boolean bRollback = false;
             DocumentDispositionCode docDispCode = documentParser.DecodeRequestDirectives(xmlDocument, out siamDirectives, out bRollback, SiamRequestDirectiveType.EXEC);
@@ -629,7 +626,7 @@ namespace com.hp.siam.biosconfig
                 }
             }
             State.logger.traceout("iRet = {0}", iRet);
-            return (Int32)iRet;
+            return iRet;
         }
     }
 }

@@ -107,18 +107,18 @@ namespace com.hp.siam.tpm
         public HP_TPMFirmware()
         {
             State.logger.tracein();
-            ((SW_BaseObject)this).ID = HP_TPMFirmware.correlationId;
+            ID = HP_TPMFirmware.correlationId;
             // Registration happens only once per process. Later instances created by WMI binds
             // skip it.
             if (!State.IsRegistered)
             {
-                System.Reflection.Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-                System.Version version = thisExe.GetName().Version;
+                System.Reflection.Assembly thisAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+                System.Version version = thisAssembly.GetName().Version;
                 // The GUID is read from the runtime type of the Assembly object, not from a type
                 // defined in this file.
-                Guid typeLibGUID = thisExe.GetType().GUID;
+                Guid classId = thisAssembly.GetType().GUID;
 
-                State.Register(HP_TPMFirmware.identifier, HP_TPMFirmware.name, version.ToString(), HP_TPMFirmware.publisher, HP_TPMFirmware.correlationId, typeLibGUID);
+                State.Register(HP_TPMFirmware.identifier, HP_TPMFirmware.name, version.ToString(), HP_TPMFirmware.publisher, HP_TPMFirmware.correlationId, classId);
             }
 
             State.logger.traceout();
@@ -160,7 +160,7 @@ namespace com.hp.siam.tpm
                 xmlResponse = "";
                 // Code 7 is returned for any rollback request, with an empty response. No
                 // directive is evaluated.
-                iRet = 7;
+                iRet = (int)DocumentDispositionCode.RollbackNotSupported;
             }
             else
             {
@@ -303,7 +303,7 @@ namespace com.hp.siam.tpm
             {
                 State.logger.warning("Rollback not supported");
                 xmlResponse = "";
-                iRet = 7;
+                iRet = (int)DocumentDispositionCode.RollbackNotSupported;
             }
             else
             {
@@ -385,7 +385,7 @@ namespace com.hp.siam.tpm
                 {
                     State.logger.warning("Rollback not supported");
                     xmlResponse = "";
-                    iRet = 7;
+                    iRet = (int)DocumentDispositionCode.RollbackNotSupported;
                 }
                 else
                 {
@@ -931,7 +931,7 @@ namespace com.hp.siam.tpm
         private static string GetErrorTextForTPMStatusCode(enTPM_STATUS_CODE eTPMStatusCode)
         {
             string sErrorText;
-            Dictionary<enTPM_STATUS_CODE, string> diTPMStatusCode = new Dictionary<enTPM_STATUS_CODE, string>()
+            Dictionary<enTPM_STATUS_CODE, string> statusTexts = new Dictionary<enTPM_STATUS_CODE, string>()
             {
                 {enTPM_STATUS_CODE.TPM_STATUS_SUCCESS, "OK"},
                 {enTPM_STATUS_CODE.TPM_STATUS_MISSING_PARAMETERS, "Missing required parameters for UpdateTPMFirmware method"},
@@ -967,7 +967,7 @@ namespace com.hp.siam.tpm
                 {enTPM_STATUS_CODE.TPM_STATUS_UNSIGNED_TPM_FIRMWARE, "TPM firmware is not signed by HP.  Re-install MIK Client."}
             };
 
-            if (false == diTPMStatusCode.TryGetValue(eTPMStatusCode, out sErrorText))
+            if (false == statusTexts.TryGetValue(eTPMStatusCode, out sErrorText))
             {
                 State.logger.verbose("Unknows status code ({0}). Consider adding an explicit mapping.", eTPMStatusCode);
                 sErrorText = "Unknown status code: " + eTPMStatusCode;
