@@ -119,10 +119,10 @@ namespace IXVEVO.Server.MIK.SDK
         FAILED_TO_CREATE_BIOS_PASSWORD = 31,                //!< Failed to create BIOS password
         FAILED_TO_STORE_BIOS_PASSWORD = 32,                 //!< Failed to store BIOS password
         FAILED_TO_RETRIEVE_BIOS_PASSWORD = 33,              //!< Failed to retrieve BIOS password
-        FAILED_TO_STORE_IA_CERTIFICATE = 34,                //!< Failed to store Intel Active Certificate
-        FAILED_TO_RETRIEVE_IA_CERTIFICATE = 35,             //!< Failed to retrieve Intel Active Certificate
-        FAILED_TO_STORE_IA_POLICY_VERSION = 36,             //!< Failed to store Intel Active Policy Version
-        FAILED_TO_RETRIEVE_IA_POLICY_VERSION = 37,          //!< Failed to retrieve Intel Active Policy Version
+        FAILED_TO_STORE_IA_CERTIFICATE = 34,                //!< Failed to store Intel Authenticate Certificate
+        FAILED_TO_RETRIEVE_IA_CERTIFICATE = 35,             //!< Failed to retrieve Intel Authenticate Certificate
+        FAILED_TO_STORE_IA_POLICY_VERSION = 36,             //!< Failed to store Intel Authenticate Policy Version
+        FAILED_TO_RETRIEVE_IA_POLICY_VERSION = 37,          //!< Failed to retrieve Intel Authenticate Policy Version
     };
 
     /// <summary>

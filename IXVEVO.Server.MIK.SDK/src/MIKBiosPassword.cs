@@ -35,7 +35,7 @@ namespace IXVEVO.Server.MIK.SDK
         private void GetBCUBinaryLocation()
         {
             // The 64-bit registry view is read first, then the Wow6432Node view.
-            string bcuBinaryPath = WinRegistry.Read(RegistryHive.LocalMachine, "SOFTWARE\\IXVEVO\\MIK\\Paths", "BcuBinaryPath");
+            string bcuBinaryPath = WinRegistry.Read(RegistryHive.LocalMachine, MIKSDKGlobals.sPathKey, "BcuBinaryPath");
             if (bcuBinaryPath == null)
             {
                 bcuBinaryPath = WinRegistry.Read(RegistryHive.LocalMachine, "SOFTWARE\\Wow6432Node\\IXVEVO\\MIK\\Paths", "BcuBinaryPath");

@@ -560,7 +560,7 @@ namespace IXVEVO.Server.MIK.SDK
 
             // eResult is never assigned after this line, so the FAILURE branch below is not
             // reached by the shown code.
-            ReturnType eResult = 0;
+            ReturnType eResult = ReturnType.SUCCESS;
             if (!m_MIKSCCM.m_bIsConnected)
             {
                 log.Error("Unable to perform action because no connection found to SCCM server");
@@ -680,7 +680,7 @@ namespace IXVEVO.Server.MIK.SDK
             MIKResult eResult = AssignConfigurationBaseline(configurationBaseline, sCollectionID);
             // This compares against 0, so any result other than SUCCESS is logged and returned as
             // it is. Both paths return eResult.
-            if (eResult != 0)
+            if (eResult != MIKResult.SUCCESS)
             {
                 log.Error("Error occurred while assigning Configuration Baseline");
                 return eResult;

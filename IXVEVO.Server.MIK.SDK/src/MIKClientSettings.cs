@@ -41,7 +41,7 @@ namespace IXVEVO.Server.MIK.SDK
             try
             {
                 string sQuery = @"select * from SMS_ClientSettings";
-                clientSettings = (IResultObject)m_MIKSCCM.RunQuery(sQuery);
+                clientSettings = m_MIKSCCM.RunQuery(sQuery);
             }
             catch (Exception)
             {
@@ -134,7 +134,7 @@ namespace IXVEVO.Server.MIK.SDK
             try
             {
                 string sQuery = @"select * from SMS_ClientSettings";
-                clientSettings = (IResultObject)m_MIKSCCM.RunQuery(sQuery);
+                clientSettings = m_MIKSCCM.RunQuery(sQuery);
             }
             catch (Exception)
             {

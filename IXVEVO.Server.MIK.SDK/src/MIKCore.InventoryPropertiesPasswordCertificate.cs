@@ -308,7 +308,7 @@ namespace IXVEVO.Server.MIK.SDK
 
                 // The MOF has to be imported before the client settings are created, because the
                 // settings refer to the class that the import adds.
-                returnStatus = hardwareInventory.ImportInventoryReport(sSiteServerCode, sMOFPath, "{00000000-0000-0000-0000-000000000001}", InventoryImportType.BOTH_CLASS_AND_REPORT);
+                returnStatus = hardwareInventory.ImportInventoryReport(sSiteServerCode, sMOFPath, MIKHardwareInventory.sHardwareInventoryReportID, InventoryImportType.BOTH_CLASS_AND_REPORT);
                 if (returnStatus == ReturnType.FAILURE)
                 {
                     return MIKResult.FAILED_TO_IMPORT_MOF_FILE;

@@ -47,8 +47,8 @@ namespace IXVEVO.Server.MIK.SDK
         private string GetHardwareInventoryInboxPath()
         {
             String sHardwareInventoryInboxPath = WinRegistry.Read(Microsoft.Win32.RegistryHive.LocalMachine,
-                @"SOFTWARE\IXVEVO\MIK\Paths",
-                "HardwareInventoryInboxPath");
+                MIKSDKGlobals.sPathKey,
+                MIKSDKGlobals.sHardwareInventoryInboxPathValue);
 
             String sDefaultInventoryInboxPath = this.sHardwareInventoryInboxPath;
 

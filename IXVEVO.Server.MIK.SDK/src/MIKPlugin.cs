@@ -346,23 +346,23 @@ namespace IXVEVO.Server.MIK.SDK
         {
             if(pluginPropertiesDictionary.ContainsKey("Unmanage"))
             {
-                dynamic getPropertyValue = pluginPropertiesDictionary["Unmanage"];
-                Type getType = ((object)getPropertyValue).GetType();
-                string getPropertyStringValue = "False";
+                dynamic unmanageValue = pluginPropertiesDictionary["Unmanage"];
+                Type valueType = ((object)unmanageValue).GetType();
+                string unmanageText = "False";
                 // The type is compared by simple name, so any class named BCUData in any namespace
                 // matches. That object is then accessed dynamically, and it must expose a string
                 // propertyValue.
-                if (getType.Name.Equals("BCUData"))
+                if (valueType.Name.Equals("BCUData"))
                 {
                     // If propertyValue is null, the Equals call below throws.
-                    getPropertyStringValue = getPropertyValue.propertyValue;
+                    unmanageText = unmanageValue.propertyValue;
                 }
-                else if (getType.Name.Equals("String"))
+                else if (valueType.Name.Equals("String"))
                 {
-                    getPropertyStringValue = (string)getPropertyValue;
+                    unmanageText = (string)unmanageValue;
                 }
 
-                if (getPropertyStringValue.Equals("True"))
+                if (unmanageText.Equals("True"))
                 {
                     return true;
                 }
@@ -496,26 +496,26 @@ namespace IXVEVO.Server.MIK.SDK
             // which detects the byte order mark, so the returned text round-trips correctly. Any
             // error in parsing or writing returns the input unchanged, so a caller can never tell
             // whether formatting happened.
-            System.IO.MemoryStream mS = new System.IO.MemoryStream();
-            XmlTextWriter xtW = new XmlTextWriter(mS, System.Text.Encoding.Unicode);
-            XmlDocument xD = new XmlDocument();
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            XmlTextWriter writer = new XmlTextWriter(stream, System.Text.Encoding.Unicode);
+            XmlDocument document = new XmlDocument();
             // With no resolver, external entities and DTDs are not fetched while loading.
-            xD.XmlResolver = null;
+            document.XmlResolver = null;
 
             try
             {
-                xD.LoadXml(xmlString);
-                xtW.Formatting = Formatting.Indented;
-                xD.WriteContentTo(xtW);
-                xtW.Flush();
-                mS.Flush();
-                mS.Position = 0;
-                System.IO.StreamReader sR = new System.IO.StreamReader(mS);
+                document.LoadXml(xmlString);
+                writer.Formatting = Formatting.Indented;
+                document.WriteContentTo(writer);
+                writer.Flush();
+                stream.Flush();
+                stream.Position = 0;
+                System.IO.StreamReader reader = new System.IO.StreamReader(stream);
 
                 // All double quotes become single quotes in the result. Both are valid XML
                 // attribute delimiters, but a double quote inside text content or inside a
                 // single-quoted attribute value is changed too.
-                return sR.ReadToEnd().Replace("\"", "'");
+                return reader.ReadToEnd().Replace("\"", "'");
             }
             catch (Exception)
             {

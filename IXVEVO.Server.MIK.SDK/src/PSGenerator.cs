@@ -49,7 +49,7 @@ namespace IXVEVO.Server.MIK.SDK
             log.Info("Initializing the PSGenerator Object");
             
             // Retrieve the PluginLog Path from registry
-            string sPluginLogPath = WinRegistry.Read(RegistryHive.LocalMachine, @"SOFTWARE\IXVEVO\MIK\Paths", "ClientPluginLogPath");
+            string sPluginLogPath = WinRegistry.Read(RegistryHive.LocalMachine, MIKSDKGlobals.sPathKey, MIKSDKGlobals.sPluginLogPathValue);
             // A registry value replaces the default: a "$Env:" expression is spliced into the script
             // as written, a plain path is quoted (GetClientLogFolder).
             if (sPluginLogPath != null)
@@ -102,7 +102,7 @@ namespace IXVEVO.Server.MIK.SDK
                 }
 
                 // The cleaned name is used both for the log folder and as {1}.
-                sConfigurationItemName = ConfirmToFolderNameConventions(sConfigurationItemName);
+                sConfigurationItemName = ConformToFolderNameConventions(sConfigurationItemName);
                 string sLogFolder = GetClientLogFolder(sConfigurationItemName);
                 object[] objectPSDiscoveryParamArray = new object[] { sLogFolder, sConfigurationItemName, providerInfo.sProviderNamespace, providerInfo.sProviderClassName, 
                                                                       sPropertyName, sPropertyValue, sXMLPayload };
@@ -169,7 +169,7 @@ namespace IXVEVO.Server.MIK.SDK
                     return null;
                 }
 
-                sConfigurationItemName = ConfirmToFolderNameConventions(sConfigurationItemName);
+                sConfigurationItemName = ConformToFolderNameConventions(sConfigurationItemName);
                 string sLogFolder = GetClientLogFolder(sConfigurationItemName);
 
                 object[] objectPSRemediationParamArray = new object[] { sLogFolder, sConfigurationItemName, providerInfo.sProviderNamespace, providerInfo.sProviderClassName, 
@@ -199,10 +199,10 @@ namespace IXVEVO.Server.MIK.SDK
         /// Replaces \ * / : ? " &lt; &gt; and | with "-". For example, "App:1/2" becomes "App-1-2".
         /// A null name throws, and the callers' catch turns that into null.
         /// </summary>
-        private string ConfirmToFolderNameConventions(string sLogFolder)
+        private string ConformToFolderNameConventions(string sName)
         {
             //Detecting crazy filename and changing with - replacement
-            return Regex.Replace(sLogFolder, @"[\\|*|/|:|?|""|<|>|||]", "-");
+            return Regex.Replace(sName, @"[\\|*|/|:|?|""|<|>|||]", "-");
         }
 
         private string GetClientLogFolder(string sConfigurationItemName)
@@ -217,7 +217,7 @@ namespace IXVEVO.Server.MIK.SDK
             }
             else
             {
-                sClientLogFolder = @"'" + QuotePSLiteral(sPluginLogFolder) + @"\" + QuotePSLiteral(sConfigurationItemName.ToString()) + @"'";
+                sClientLogFolder = @"'" + QuotePSLiteral(sPluginLogFolder) + @"\" + QuotePSLiteral(sConfigurationItemName) + @"'";
             }
             return sClientLogFolder;
         }

@@ -830,12 +830,12 @@ namespace IXVEVO.Server.MIK.SDK
         /// </summary>
         private static void CreateAuditLogInventory(MIKCore mikCore)
         {
-            List<string> slPlatform = new List<string>();
-            slPlatform.Add("Windows 8.1");
+            List<string> collectionNames = new List<string>();
+            collectionNames.Add("Windows 8.1");
             // The boolean passed here and to the deploy call below is true, while the delete
             // method passes false to the same deploy call.
             mikCore.CreateHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, true);
-            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, slPlatform, true);
+            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, collectionNames, true);
         }
         /// <summary>
         /// Removal here is only the deploy call with false for the same platform list.
@@ -843,9 +843,9 @@ namespace IXVEVO.Server.MIK.SDK
         /// </summary>
         private static void DeleteAuditLogInventory(MIKCore mikCore)
         {
-            List<string> slPlatform = new List<string>();
-            slPlatform.Add("Windows 8.1");
-            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, slPlatform, false);
+            List<string> collectionNames = new List<string>();
+            collectionNames.Add("Windows 8.1");
+            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.SS_AUDIT_LOG, collectionNames, false);
         }
 
         /// <summary>
@@ -854,10 +854,10 @@ namespace IXVEVO.Server.MIK.SDK
         /// </summary>
         private static void CreateIPMLogInventory(MIKCore mikCore)
         {
-            List<string> slPlatform = new List<string>();
-            slPlatform.Add("Windows 8.1");
+            List<string> collectionNames = new List<string>();
+            collectionNames.Add("Windows 8.1");
             mikCore.CreateHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, true);
-            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, slPlatform, true);
+            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, collectionNames, true);
         }
         /// <summary>
         /// Mirrors DeleteAuditLogInventory for the IPM log class, deploying with false for the same
@@ -865,9 +865,9 @@ namespace IXVEVO.Server.MIK.SDK
         /// </summary>
         private static void DeleteIPMLogInventory(MIKCore mikCore)
         {
-            List<string> slPlatform = new List<string>();
-            slPlatform.Add("Windows 8.1");
-            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, slPlatform, false);
+            List<string> collectionNames = new List<string>();
+            collectionNames.Add("Windows 8.1");
+            mikCore.DeployHardwareInventory(HardwareInventoryFeatureType.IPM_PLUS_LOG, collectionNames, false);
         }
     }
 }

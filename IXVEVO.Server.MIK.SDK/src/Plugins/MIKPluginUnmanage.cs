@@ -112,7 +112,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
         }
 
         /// <summary>
-        /// This method creates the CMInstanceSettingDictionary Object.
+        /// This method creates the ciPropertiesDictionary object.
         /// 
         /// </summary>
         /// <param name="pluginPropertiesDictionary">Plugin properties</param>
@@ -128,7 +128,7 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
 
 
         /// <summary>
-        /// This method creates the CMInstanceSettingDictionary Object.
+        /// This method creates the ciPropertiesDictionary object.
         /// 
         /// </summary>
         /// <param name="pluginPropertiesDictionary">Plugin properties</param>
@@ -230,8 +230,8 @@ namespace IXVEVO.Server.MIK.SDK.Plugins
                 ciPropertiesDictionary.Add(key, scriptSettingProperty);                
             }
 
-            // Returns the enum's zero value even when some settings were skipped.
-            return 0;
+            // Returns SUCCESS even when some settings were skipped.
+            return ReturnType.SUCCESS;
         }
 
         /// <summary>
