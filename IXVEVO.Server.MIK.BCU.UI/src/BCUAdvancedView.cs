@@ -222,7 +222,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
             try
             {
                 //write selectedvalue with combined string of bootdevices
-                _tempAliasSetting.Settings[0].SelectedValue = (object)CreateBootOrderList(orderedBootDevices);
+                _tempAliasSetting.Settings[0].SelectedValue = CreateBootOrderString(orderedBootDevices);
                
             }
             catch
@@ -611,22 +611,22 @@ namespace IXVEVO.Server.MIK.BCU.UI
         /// <summary>
         /// initializes the order of all bootdevices as it appears in the uri
         /// </summary>
-        /// <param name="_tempAliasSetting">AliasSetting to retrieve bootdevices enrolled in the order they appear in the uri</param>
+        /// <param name="aliasSetting">AliasSetting to retrieve bootdevices enrolled in the order they appear in the uri</param>
         /// <returns> List of boot devices</returns>
-        private List<string> CreateBootDevicesList(AliasSetting _tempAliasSetting)
+        private List<string> CreateBootDevicesList(AliasSetting aliasSetting)
         {
             List<string> data = null;
             try
             {
                 // A stored order wins. Only when it is empty are the device names taken from the
                 // value definitions, in their defined order.
-                if (!string.IsNullOrWhiteSpace(_tempAliasSetting.Settings[0].SelectedValue.ToString()))
+                if (!string.IsNullOrWhiteSpace(aliasSetting.Settings[0].SelectedValue.ToString()))
                 {
-                    data = _tempAliasSetting.Settings[0].SelectedValue.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList();
+                    data = aliasSetting.Settings[0].SelectedValue.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList();
                 }
-                else if (_tempAliasSetting.Settings[0].Values != null && _tempAliasSetting.Settings[0].Values.Count > 0)
+                else if (aliasSetting.Settings[0].Values != null && aliasSetting.Settings[0].Values.Count > 0)
                 {
-                    data = _tempAliasSetting.Settings[0].Values.Select(s => s.Name).ToList();
+                    data = aliasSetting.Settings[0].Values.Select(s => s.Name).ToList();
                 }
             }
             catch
@@ -641,7 +641,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
         /// </summary>
         /// <param name="orderedBootDevices">updated List of boot devices</param>
         /// <returns>combined devices string</returns>
-        private string CreateBootOrderList(List<string> orderedBootDevices)
+        private string CreateBootOrderString(List<string> orderedBootDevices)
         {          
             // Aggregate throws when the list is empty; a single device is returned as it is.
             return orderedBootDevices.Aggregate((string current, string next) =>

@@ -43,11 +43,11 @@ namespace IXVEVO.Server.MIK.BCU.UI
         {
             // cascade target is a row.  each cascade target has a cascaded value for each value in the setting in the columns
             List<string> cascadeTargets = CascadeHelper.GetCascadeSettingList(settingDef);
-            foreach (string sourceLabel in cascadeTargets)
+            foreach (string targetSettingName in cascadeTargets)
             {
                 CascadeInfo info = new CascadeInfo()
                 {
-                    Target = CascadeHelper.GetSettingLabelString(sourceLabel)
+                    Target = CascadeHelper.GetSettingLabelString(targetSettingName)
                 };
                 info.Values = new List<string>();
                 if (settingDef.Values != null)
@@ -56,7 +56,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
                     {
                         // Each cell is the value the target setting takes when the source setting
                         // is set to this value.
-                        string cascadeTargetValue = CascadeHelper.GetCascadeTargetValueForSourceValue(settingDef, sourceLabel, value);
+                        string cascadeTargetValue = CascadeHelper.GetCascadeTargetValueForSourceValue(settingDef, targetSettingName, value);
                         info.Values.Add(cascadeTargetValue);
                     }
                 }

@@ -136,9 +136,9 @@ namespace IXVEVO.Server.MIK.UI.ConsoleView
                     return;
             }
 
-            Form WizardTemplateForm = new IXVEVO.Server.MIK.UI.Templates.WizardTemplate.WizardTemplateForm(ConnectionManager, changetype);
-            WizardTemplateForm.Show();
-            WizardTemplateForm.BringToFront();
+            Form wizardTemplateForm = new IXVEVO.Server.MIK.UI.Templates.WizardTemplate.WizardTemplateForm(ConnectionManager, changetype);
+            wizardTemplateForm.Show();
+            wizardTemplateForm.BringToFront();
         }        
     }
 }

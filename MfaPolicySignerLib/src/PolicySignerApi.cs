@@ -75,17 +75,17 @@ namespace MfaPolicySignerLib
 
         string IPolicySigner.GetCertificateThumbprintBase64(X509Certificate2 cert)
         {
-            string certData = null;
+            string thumbprintBase64 = null;
             try
             {
                 // A 40-digit hex thumbprint becomes 20 bytes, which is 28 Base64 characters.
-                certData = Signer.GetHexToBase64(cert.Thumbprint);
+                thumbprintBase64 = Signer.GetHexToBase64(cert.Thumbprint);
             }
             catch (Exception ex)
             {
                 throw new MfaPolicySignerLibException("Problem with input certificate object", ex);
             }
-            return certData;
+            return thumbprintBase64;
         }
 
         bool IPolicySigner.IsValidCertificate(X509Certificate2 cert)

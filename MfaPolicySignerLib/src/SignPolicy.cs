@@ -24,10 +24,10 @@ namespace MfaPolicySignerLib
                 {
                     // Takes the first store match for the same thumbprint, CurrentUser before
                     // LocalMachine.
-                    X509Certificate2Collection cs = GetCertificates(cert.Thumbprint);
-                    if (cs.Count > 0)
+                    X509Certificate2Collection storeCertificates = GetCertificates(cert.Thumbprint);
+                    if (storeCertificates.Count > 0)
                     {
-                        cert = cs[0];
+                        cert = storeCertificates[0];
                     }
 
                     privateKey_rsa = cert.PrivateKey as RSACryptoServiceProvider;
@@ -43,23 +43,23 @@ namespace MfaPolicySignerLib
                 CspParameters csp = new CspParameters(publickey_rsa.CspKeyContainerInfo.ProviderType, publickey_rsa.CspKeyContainerInfo.ProviderName, privateKey_rsa.CspKeyContainerInfo.UniqueKeyContainerName) { KeyNumber = (int)privateKey_rsa.CspKeyContainerInfo.KeyNumber };
 
                 // Opens the private key's container by name under the public key's provider type.
-                RSACryptoServiceProvider publickey_privatekey_rsa = new RSACryptoServiceProvider(privateKey_rsa.KeySize, csp);
+                RSACryptoServiceProvider reopenedKeyProvider = new RSACryptoServiceProvider(privateKey_rsa.KeySize, csp);
                 try
                 {
                     // A non-exportable key is not copied, so the reopened container must already
                     // hold it.
-                    if (privateKey_rsa.CspKeyContainerInfo.Exportable) publickey_privatekey_rsa.ImportParameters(privateKey_rsa.ExportParameters(true));
+                    if (privateKey_rsa.CspKeyContainerInfo.Exportable) reopenedKeyProvider.ImportParameters(privateKey_rsa.ExportParameters(true));
                     // If the reopened provider reports a different key size, it holds another key,
                     // so the original key signs instead.
-                    if (publickey_privatekey_rsa.KeySize == privateKey_rsa.KeySize)
+                    if (reopenedKeyProvider.KeySize == privateKey_rsa.KeySize)
                     {
-                        return publickey_privatekey_rsa.SignData(data, CryptoConfig.MapNameToOID("SHA256"));
+                        return reopenedKeyProvider.SignData(data, CryptoConfig.MapNameToOID("SHA256"));
                     }
                     return privateKey_rsa.SignData(data, CryptoConfig.MapNameToOID("SHA256"));
                 }
                 finally
                 {
-                    if (publickey_privatekey_rsa != null) publickey_privatekey_rsa.Dispose();
+                    if (reopenedKeyProvider != null) reopenedKeyProvider.Dispose();
                 }
             }
             return null;
