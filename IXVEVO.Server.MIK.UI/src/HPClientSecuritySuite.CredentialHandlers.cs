@@ -27,7 +27,7 @@ namespace IXVEVO.Server.MIK.UI
             if (logonAdminPrimaryCredComboBox.SelectedItem != null)
             {
                 string logonPrimaryCredValue = logonAdminPrimaryCredComboBox.SelectedItem.ToString();
-                List<string> compatiblePrimaryCred = new List<string>();
+                List<string> compatibleAuxiliaryCreds = new List<string>();
 
                 if (UIFactorName.Bluetooth == logonPrimaryCredValue)
                 {
@@ -37,12 +37,12 @@ namespace IXVEVO.Server.MIK.UI
                         {
                             if (Cred == UIFactorName.PIN )
                             {
-                                compatiblePrimaryCred.Add(Cred);
+                                compatibleAuxiliaryCreds.Add(Cred);
                                 
                             }
                         }
                     }
-                    logonAdminAuxiliaryCredComboBox.DataSource = compatiblePrimaryCred;
+                    logonAdminAuxiliaryCredComboBox.DataSource = compatibleAuxiliaryCreds;
                     logonAdminAuxiliaryCredComboBox.SelectedIndex = 0;
                 }
                 else if (UIFactorName.IABluetooth == logonPrimaryCredValue)
@@ -51,10 +51,10 @@ namespace IXVEVO.Server.MIK.UI
                     {
                         if (validateEntryToAdd(Cred, logonPrimaryCredValue))
                         {
-                            compatiblePrimaryCred.Add(Cred);
+                            compatibleAuxiliaryCreds.Add(Cred);
                         }
                     }
-                    logonAdminAuxiliaryCredComboBox.DataSource = compatiblePrimaryCred;
+                    logonAdminAuxiliaryCredComboBox.DataSource = compatibleAuxiliaryCreds;
                     logonAdminAuxiliaryCredComboBox.SelectedIndex = 0;
                 }
                 else if (UIFactorName.SpareKey == logonPrimaryCredValue)
@@ -63,10 +63,10 @@ namespace IXVEVO.Server.MIK.UI
                     {
                         if (Cred == UIFactorName.NoCredential)
                         {
-                            compatiblePrimaryCred.Add(Cred);
+                            compatibleAuxiliaryCreds.Add(Cred);
                         }
                     }
-                    logonAdminAuxiliaryCredComboBox.DataSource = compatiblePrimaryCred;
+                    logonAdminAuxiliaryCredComboBox.DataSource = compatibleAuxiliaryCreds;
                     logonAdminAuxiliaryCredComboBox.SelectedIndex = 0;
                 }
 
@@ -83,11 +83,11 @@ namespace IXVEVO.Server.MIK.UI
         {
             string maxValue = pinMaxComboBox.SelectedItem.ToString();
             string minValue = pinMinComboBox.SelectedItem.ToString();
-            int minValue1 = int.Parse(minValue);
+            int minPinLength = int.Parse(minValue);
             pinMaxComboBox.Items.Clear();
-            for (int itr = minValue1; itr <= 12; itr++)
+            for (int length = minPinLength; length <= 12; length++)
             {
-                pinMaxComboBox.Items.Add(itr.ToString());
+                pinMaxComboBox.Items.Add(length.ToString());
             }
             pinMaxComboBox.SelectedItem = maxValue;
 
@@ -105,11 +105,11 @@ namespace IXVEVO.Server.MIK.UI
         {
             string minValue = pinMinComboBox.SelectedItem.ToString();
             string maxValue = pinMaxComboBox.SelectedItem.ToString();
-            int maxValue1 = int.Parse(maxValue);
+            int maxPinLength = int.Parse(maxValue);
             pinMinComboBox.Items.Clear();
-            for (int itr = 4; itr <= maxValue1 && itr < 11; itr++)
+            for (int length = 4; length <= maxPinLength && length < 11; length++)
             {
-                pinMinComboBox.Items.Add(itr.ToString());
+                pinMinComboBox.Items.Add(length.ToString());
             }
             pinMinComboBox.SelectedItem = minValue;
             if (pinMinComboBox.SelectedItem == null)
@@ -124,14 +124,14 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         private void minNumFingerPrintComboBox_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            string selectedIndex = maxNumFingerPrintComboBox.SelectedItem.ToString();
+            string previousMax = maxNumFingerPrintComboBox.SelectedItem.ToString();
             int minNumFinger = Convert.ToInt32(minNumFingerPrintComboBox.SelectedItem.ToString());
             maxNumFingerPrintComboBox.Items.Clear();
             for (int i = minNumFinger + 1; i <= 10; i++)
             {
                 maxNumFingerPrintComboBox.Items.Add(i.ToString());
             }
-            maxNumFingerPrintComboBox.SelectedItem = selectedIndex;
+            maxNumFingerPrintComboBox.SelectedItem = previousMax;
             if (maxNumFingerPrintComboBox.SelectedItem == null)
             {
                 maxNumFingerPrintComboBox.SelectedIndex = 0;
@@ -144,14 +144,14 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         private void maxNumFingerPrintComboBox_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            string selectedIndex = minNumFingerPrintComboBox.SelectedItem.ToString();
+            string previousMin = minNumFingerPrintComboBox.SelectedItem.ToString();
             int maxNumFinger = Convert.ToInt32(maxNumFingerPrintComboBox.SelectedItem.ToString());
             minNumFingerPrintComboBox.Items.Clear();
             for (int i = 1; i < maxNumFinger; i++)
             {
                 minNumFingerPrintComboBox.Items.Add(i.ToString());
             }
-            minNumFingerPrintComboBox.SelectedItem = selectedIndex;
+            minNumFingerPrintComboBox.SelectedItem = previousMin;
             if (minNumFingerPrintComboBox.SelectedItem == null)
             {
                 minNumFingerPrintComboBox.SelectedIndex = 0;
@@ -407,9 +407,9 @@ namespace IXVEVO.Server.MIK.UI
             {
                 
                 pinMinComboBox.Items.Clear();
-                for (int itr = 4; itr < 11; itr++)
+                for (int length = 4; length < 11; length++)
                 {
-                    pinMinComboBox.Items.Add(itr.ToString());
+                    pinMinComboBox.Items.Add(length.ToString());
                 }
                 pinMinComboBox.SelectedIndex = 0;
                 enableIntelAuthenticatePanel.Enabled = true;

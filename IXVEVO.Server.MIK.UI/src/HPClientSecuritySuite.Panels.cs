@@ -1097,7 +1097,7 @@ namespace IXVEVO.Server.MIK.UI
                 foreach (IResultObject dp in distributionPoints)
                 {
                     {
-                        this.distributionPoint.Add((string)dp[CsConstant.NameTag].StringValue);
+                        this.distributionPoint.Add(dp[CsConstant.NameTag].StringValue);
                             log.Info(string.Format(CultureInfo.InvariantCulture, "distributionPoint = {0}", dp[CsConstant.NameTag].StringValue));
                         }
                 }
@@ -1110,7 +1110,7 @@ namespace IXVEVO.Server.MIK.UI
                 foreach (IResultObject deviceCol in deviceCollections)
                 {
                     {
-                        this.deviceCollection.Add((string)deviceCol[CsConstant.NameTag].StringValue);
+                        this.deviceCollection.Add(deviceCol[CsConstant.NameTag].StringValue);
                             log.Info(string.Format(CultureInfo.InvariantCulture, "deviceCollection = {0}", deviceCol[CsConstant.NameTag].StringValue));
                         }
                 }
@@ -1149,7 +1149,6 @@ namespace IXVEVO.Server.MIK.UI
                     return;
                 }
             }
-            MIKUIXmlBuilder clientSecurityXmlBuilder = new MIKUIXmlBuilder();
             ClientSecuritySuiteData inputClientSecurityData = gatherClientSecurityData();
 
             // Order matters: the client security step clears pluginPropertiesDictionaryList before
@@ -1167,18 +1166,18 @@ namespace IXVEVO.Server.MIK.UI
             inputClientSecurityData.logonPolicy = this.winLogCredBox;
             inputClientSecurityData.sessionPolicy = this.winSessionCredBox;
 
-            MIKResult isPolicySavedSuccessfully = 
+            MIKResult saveResult = 
                 PluginHelper.ClientSecuritySavePolicyHandler(this.startupData, this.pluginPropertiesDictionaryList,
                                             this.lblStatus, this.objMIKCore);
             // The saved settings become the base data only on success. They are gathered again so
             // the snapshot reflects the controls as they are now.
-            if (MIKResult.Success == isPolicySavedSuccessfully)
+            if (MIKResult.Success == saveResult)
             {
                 //Record the current settings as the plugin base data
                 this.mikUICommonObj.setPluginBaseData(gatherClientSecurityData());
             }
 
-            if (MIKResult.Success != isPolicySavedSuccessfully)
+            if (MIKResult.Success != saveResult)
             {
                 return;
             }

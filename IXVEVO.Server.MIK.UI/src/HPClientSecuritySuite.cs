@@ -38,8 +38,6 @@ namespace IXVEVO.Server.MIK.UI
                 return;
             }
 
-            int sw = SystemInformation.VerticalScrollBarWidth;
-
             this.clientSecurityTreeView.ExpandAll();
 
             // load combo box values.
@@ -92,28 +90,28 @@ namespace IXVEVO.Server.MIK.UI
             else
             {
                 ClientSecuritySuiteData clientSecurityData = new ClientSecuritySuiteData();
-                Dictionary<string, dynamic> AdminPluginProperties;
-                objMIKCore.RetrievePluginProperties(FeatureType.Client_Security, startupData.configurationBaselineItem, out AdminPluginProperties, true);
+                Dictionary<string, dynamic> damProperties;
+                objMIKCore.RetrievePluginProperties(FeatureType.DeviceAccessManager, startupData.configurationBaselineItem, out damProperties, true);
 
-                Dictionary<string, dynamic> pluginProperties;
-                objMIKCore.RetrievePluginProperties(FeatureType.Client_Security_PP, this.startupData.configurationBaselineItem, out pluginProperties, true);
+                Dictionary<string, dynamic> clientSecurityProperties;
+                objMIKCore.RetrievePluginProperties(FeatureType.ClientSecurity, this.startupData.configurationBaselineItem, out clientSecurityProperties, true);
 
-                // Index 0 holds the Client_Security_PP properties and index 1 the admin
-                // properties, so keep this order.
-                this.pluginPropertiesDictionaryList.Add(pluginProperties);
-                this.pluginPropertiesDictionaryList.Add(AdminPluginProperties);
+                // Index 0 holds the Client Security properties and index 1 the Device Access
+                // Manager properties, so keep this order.
+                this.pluginPropertiesDictionaryList.Add(clientSecurityProperties);
+                this.pluginPropertiesDictionaryList.Add(damProperties);
 
                 // validate dictionary data, generating log data is dictionary does not contain proper key-value pairs.
-                if(!mikUICommonObj.validateDictionaryData(this.pluginDefaultDictionaryData,pluginProperties))
+                if(!mikUICommonObj.validateDictionaryData(this.pluginDefaultDictionaryData,clientSecurityProperties))
                 {
                     log.Error(string.Format("MIK SDK Client Security plugin properties dictionary validation failed due to missing key-value pair."));
-                    mikUICommonObj.updateDictionaryData(this.pluginDefaultDictionaryData, pluginProperties);
+                    mikUICommonObj.updateDictionaryData(this.pluginDefaultDictionaryData, clientSecurityProperties);
                 }
 
-                if (!mikUICommonObj.validateDictionaryData(this.pluginDefaultDictionaryData, AdminPluginProperties))
+                if (!mikUICommonObj.validateDictionaryData(this.pluginDefaultDictionaryData, damProperties))
                 {
                     log.Error(string.Format("MIK SDK Client Security plugin properties dictionary validation failed due to missing key-value pair."));
-                    mikUICommonObj.updateDictionaryData(this.pluginDefaultDictionaryData, AdminPluginProperties);
+                    mikUICommonObj.updateDictionaryData(this.pluginDefaultDictionaryData, damProperties);
                 }
 
                 // If any key is missing or a value fails to convert, the remaining assignments are
@@ -121,31 +119,31 @@ namespace IXVEVO.Server.MIK.UI
                 // fields keep their initial values.
                 try
                 {
-                    clientSecurityData.authWindowsLogin = pluginProperties["MFAWindowsLogonEnabled"];
-                    clientSecurityData.authOneStepLogon = pluginProperties["MFAOneStepLogonEnabled"];
-                    clientSecurityData.authPowerOnAuthentication = pluginProperties["MFAPreBootLogonEnabled"];
-                    clientSecurityData.authPasswordManager = pluginProperties["PasswordManagerDisabled"];
-                    clientSecurityData.authSpareKey = pluginProperties["SpareKeyEnabled"];
+                    clientSecurityData.authWindowsLogin = clientSecurityProperties["MFAWindowsLogonEnabled"];
+                    clientSecurityData.authOneStepLogon = clientSecurityProperties["MFAOneStepLogonEnabled"];
+                    clientSecurityData.authPowerOnAuthentication = clientSecurityProperties["MFAPreBootLogonEnabled"];
+                    clientSecurityData.authPasswordManager = clientSecurityProperties["PasswordManagerDisabled"];
+                    clientSecurityData.authSpareKey = clientSecurityProperties["SpareKeyEnabled"];
                     // Only ForceFingerPrintEnrolled and UseLogonPolicy are optional here, falling
                     // back to "0" and "Unknown". Every other missing key throws.
-                    if (pluginProperties.ContainsKey("ForceFingerPrintEnrolled"))
-                        clientSecurityData.forceFingerPrintBeEnrolled = pluginProperties["ForceFingerPrintEnrolled"];
+                    if (clientSecurityProperties.ContainsKey("ForceFingerPrintEnrolled"))
+                        clientSecurityData.forceFingerPrintBeEnrolled = clientSecurityProperties["ForceFingerPrintEnrolled"];
                     else
                         clientSecurityData.forceFingerPrintBeEnrolled = "0";
-                    clientSecurityData.minimumNumberOfFingerPrints = pluginProperties["FingerprintsMinFingers"];
-                    clientSecurityData.maximumNumberOfFingerPrints = pluginProperties["FingerprintsMaxFingers"];
-                    clientSecurityData.fingerPrintsRecognitionAccuracy = pluginProperties["FingerprintsFalseAcceptRate"];
-                    clientSecurityData.lockPCWhenSmartCardRemoved = pluginProperties["SmartcardLockUponRemoval"];
-                    clientSecurityData.minAllowedPINLength = pluginProperties["PinMinLength"];
-                    clientSecurityData.maxAllowedPINLength = pluginProperties["PinMaxLength"];
-                    if (pluginProperties.ContainsKey("UseLogonPolicy"))
-                        clientSecurityData.useLogonPolicyFlag = pluginProperties["UseLogonPolicy"];
+                    clientSecurityData.minimumNumberOfFingerPrints = clientSecurityProperties["FingerprintsMinFingers"];
+                    clientSecurityData.maximumNumberOfFingerPrints = clientSecurityProperties["FingerprintsMaxFingers"];
+                    clientSecurityData.fingerPrintsRecognitionAccuracy = clientSecurityProperties["FingerprintsFalseAcceptRate"];
+                    clientSecurityData.lockPCWhenSmartCardRemoved = clientSecurityProperties["SmartcardLockUponRemoval"];
+                    clientSecurityData.minAllowedPINLength = clientSecurityProperties["PinMinLength"];
+                    clientSecurityData.maxAllowedPINLength = clientSecurityProperties["PinMaxLength"];
+                    if (clientSecurityProperties.ContainsKey("UseLogonPolicy"))
+                        clientSecurityData.useLogonPolicyFlag = clientSecurityProperties["UseLogonPolicy"];
                     else
                         clientSecurityData.useLogonPolicyFlag = "Unknown";
                     bool intelAuthenticate = false;
                     // Only the presence of the IA key matters, not its value. It sets both the
                     // checkbox and how the policy strings are parsed.
-                    if (pluginProperties.ContainsKey("IA"))
+                    if (clientSecurityProperties.ContainsKey("IA"))
                     {
                         this.enableIntelAuthenticateCheckBox.Checked = true;
                         intelAuthenticate = true;
@@ -158,31 +156,31 @@ namespace IXVEVO.Server.MIK.UI
                     // string fails, the session string is never parsed.
                     try
                     {
-                        clientSecurityData.logonPolicy = getAdminLogonAuthPolicyListFromString(clientSecurityData, pluginProperties["LogonPolicyAdmin"], intelAuthenticate);
-                        clientSecurityData.sessionPolicy = getAdminSessionAuthPolicyListFromString(clientSecurityData, pluginProperties["RuntimePolicyAdmin"], intelAuthenticate);
+                        clientSecurityData.logonPolicy = getAdminLogonAuthPolicyListFromString(clientSecurityData, clientSecurityProperties["LogonPolicyAdmin"], intelAuthenticate);
+                        clientSecurityData.sessionPolicy = getAdminSessionAuthPolicyListFromString(clientSecurityData, clientSecurityProperties["RuntimePolicyAdmin"], intelAuthenticate);
                     }
                     catch
                     {
                         log.Error(string.Format("Failed to get Logon/Session policy."));
                     }
-                    clientSecurityData.biometricDevicesAllowForAdmin = AdminPluginProperties["BiometricAccessAdmin"];
-                    clientSecurityData.biometricDevicesAllowForUser = AdminPluginProperties["BiometricAccessUser"];
-                    clientSecurityData.bluetoothAllowForAdmin = AdminPluginProperties["BluetoothAccessAdmin"];
-                    clientSecurityData.bluetoothAllowForUser = AdminPluginProperties["BluetoothAccessUser"];
-                    clientSecurityData.imagingDevicesAllowForAdmin = AdminPluginProperties["ImagingDevicesAccessAdmin"];
-                    clientSecurityData.imagingDevicesAllowForUser = AdminPluginProperties["ImagingDevicesAccessUser"];
-                    clientSecurityData.networkAdaptersAllowForAdmin = AdminPluginProperties["NetworkAccessAdmin"];
-                    clientSecurityData.networkAdaptersAllowForUser = AdminPluginProperties["NetworkAccessUser"];
-                    clientSecurityData.portCOMLPTAllowForAdmin = AdminPluginProperties["PortsAccessAdmin"];
-                    clientSecurityData.portCOMLPTAllowForUser = AdminPluginProperties["PortsAccessUser"];
-                    clientSecurityData.removableStorageAllowForAdmin = AdminPluginProperties["RemovableStorageAccessAdmin"];
-                    clientSecurityData.removableStorageAllowForUser = AdminPluginProperties["RemovableStorageAccessUser"];
-                    clientSecurityData.cdDvdRomDriveAllowForAdmin = AdminPluginProperties["CdDvdAccessAdmin"];
-                    clientSecurityData.cdDvdRomDriveAllowForUser = AdminPluginProperties["CdDvdAccessUser"];
-                    clientSecurityData.CdDvdJitaDurationAdmin = AdminPluginProperties["CdDvdJitaDurationAdmin"];
-                    clientSecurityData.CdDvdJitaDurationUser = AdminPluginProperties["CdDvdJitaDurationUser"];
-                    clientSecurityData.RemovableStorageJitaDurationAdmin = AdminPluginProperties["RemovableStorageJitaDurationAdmin"];
-                    clientSecurityData.RemovableStorageJitaDurationUser = AdminPluginProperties["RemovableStorageJitaDurationUser"];
+                    clientSecurityData.biometricDevicesAllowForAdmin = damProperties["BiometricAccessAdmin"];
+                    clientSecurityData.biometricDevicesAllowForUser = damProperties["BiometricAccessUser"];
+                    clientSecurityData.bluetoothAllowForAdmin = damProperties["BluetoothAccessAdmin"];
+                    clientSecurityData.bluetoothAllowForUser = damProperties["BluetoothAccessUser"];
+                    clientSecurityData.imagingDevicesAllowForAdmin = damProperties["ImagingDevicesAccessAdmin"];
+                    clientSecurityData.imagingDevicesAllowForUser = damProperties["ImagingDevicesAccessUser"];
+                    clientSecurityData.networkAdaptersAllowForAdmin = damProperties["NetworkAccessAdmin"];
+                    clientSecurityData.networkAdaptersAllowForUser = damProperties["NetworkAccessUser"];
+                    clientSecurityData.portCOMLPTAllowForAdmin = damProperties["PortsAccessAdmin"];
+                    clientSecurityData.portCOMLPTAllowForUser = damProperties["PortsAccessUser"];
+                    clientSecurityData.removableStorageAllowForAdmin = damProperties["RemovableStorageAccessAdmin"];
+                    clientSecurityData.removableStorageAllowForUser = damProperties["RemovableStorageAccessUser"];
+                    clientSecurityData.cdDvdRomDriveAllowForAdmin = damProperties["CdDvdAccessAdmin"];
+                    clientSecurityData.cdDvdRomDriveAllowForUser = damProperties["CdDvdAccessUser"];
+                    clientSecurityData.CdDvdJitaDurationAdmin = damProperties["CdDvdJitaDurationAdmin"];
+                    clientSecurityData.CdDvdJitaDurationUser = damProperties["CdDvdJitaDurationUser"];
+                    clientSecurityData.RemovableStorageJitaDurationAdmin = damProperties["RemovableStorageJitaDurationAdmin"];
+                    clientSecurityData.RemovableStorageJitaDurationUser = damProperties["RemovableStorageJitaDurationUser"];
                     // In edit mode the credential boxes take the parsed policy lists, which may be
                     // unset if parsing failed.
                     this.winLogCredBox = clientSecurityData.logonPolicy;

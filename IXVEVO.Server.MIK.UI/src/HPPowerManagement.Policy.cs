@@ -15,7 +15,7 @@ namespace IXVEVO.Server.MIK.UI {
     public partial class HPPowerManagement : SmsCustomDialog {
         private void createPolicyButton_Click(object sender, EventArgs e) {
             this.WaitForThreadCompletion();
-            DeploymentData obj = new DeploymentData();
+            DeploymentData deploymentData = new DeploymentData();
             log.Info("IXVEVO Power Management Create Policy is called.");
 
             // Reads the controls and rebuilds pluginPropertiesDictionary before the dictionary is
@@ -24,29 +24,29 @@ namespace IXVEVO.Server.MIK.UI {
 
             bool loggingEnabled = this.powerManagementLogcheckBox.Checked ? true : false;
 
-            obj.objMIKCore = this.objMIKCore;
-            obj.pluginPropertiesDictionary = pluginPropertiesDictionary;
-            obj.type = FeatureType.PowerManagement;
-            obj.deviceCollection = this.deviceCollection;
-            obj.auditLogEnable = loggingEnabled;
-            obj.baselineInfo = this.psData.configurationBaselineInfo;
-            obj.policyName = this.psData.policyName;
+            deploymentData.objMIKCore = this.objMIKCore;
+            deploymentData.pluginPropertiesDictionary = pluginPropertiesDictionary;
+            deploymentData.type = FeatureType.PowerManagement;
+            deploymentData.deviceCollection = this.deviceCollection;
+            deploymentData.auditLogEnable = loggingEnabled;
+            deploymentData.baselineInfo = this.psData.configurationBaselineInfo;
+            deploymentData.policyName = this.psData.policyName;
 
             if (this.psData.isNewBaseline) {
-                obj.baselineInfo = this.psData.baselineName;
+                deploymentData.baselineInfo = this.psData.baselineName;
             }
             else {
-                obj.baselineInfo = this.psData.configurationBaselineInfo;
+                deploymentData.baselineInfo = this.psData.configurationBaselineInfo;
             }
 
             // Editing takes precedence. Assignments to baselineInfo run in order, so here the
             // existing baseline replaces whatever the new-baseline branch chose.
             if (psData.editPolicyFlag) {
-                obj.pluginOperation = PluginOperation.MODIFY_POLICY;
-                obj.configurationItemInfoForEdit = this.psData.configurationItemInfoForEdit;
-                obj.baselineInfo = this.psData.configurationBaselineInfo;
+                deploymentData.pluginOperation = PluginOperation.MODIFY_POLICY;
+                deploymentData.configurationItemInfoForEdit = this.psData.configurationItemInfoForEdit;
+                deploymentData.baselineInfo = this.psData.configurationBaselineInfo;
             }
-            PluginHelper.SavePolicyHandler(this.psData.configurationBaselineItem, ref this.psData.editPolicyFlag, obj.type, obj.pluginPropertiesDictionary, null, obj.objMIKCore);
+            PluginHelper.SavePolicyHandler(this.psData.configurationBaselineItem, ref this.psData.editPolicyFlag, deploymentData.type, deploymentData.pluginPropertiesDictionary, null, deploymentData.objMIKCore);
         }
 
         private bool SetPowerMgmtProperties(object sender, EventArgs e) {
@@ -59,7 +59,6 @@ namespace IXVEVO.Server.MIK.UI {
             // rebuilds the set instead of adding keys that are already present.
             pluginPropertiesDictionary.Clear();
             try {
-                MIKUIXmlBuilder xmlBuilder = new MIKUIXmlBuilder();
                 pluginPropertiesDictionary.Add("PowerSchemeName", data.energySavingScheme);
                 pluginPropertiesDictionary.Add("AutoBrightnessFlag", data.autoBrightness);
                 pluginPropertiesDictionary.Add("WorkingBrightnessValue", data.brightnessSettingsSystemWorking);
@@ -149,15 +148,15 @@ namespace IXVEVO.Server.MIK.UI {
                 // templates must be doubled too, or Format throws a FormatException, which is
                 // caught below and becomes a null result.
                 string peakPowerString = "{{{0},{1},{2}}}";
-                string chargingTimeSpansString = "\"ChargingTimeSpans\":{{\"Sunday\":{0},\"Monday\":{1},\"Tuesday\":{2},\"Wednesday\":{3},\"Thursday\":{4},\"Friday\":{5},\"Saturday\":{6}}}";
-                string shiftTimeSpansString = "\"PeakShiftTimeSpans\":{{\"Sunday\":{0},\"Monday\":{1},\"Tuesday\":{2},\"Wednesday\":{3},\"Thursday\":{4},\"Friday\":{5},\"Saturday\":{6}}}";
+                string chargingTemplate = "\"ChargingTimeSpans\":{{\"Sunday\":{0},\"Monday\":{1},\"Tuesday\":{2},\"Wednesday\":{3},\"Thursday\":{4},\"Friday\":{5},\"Saturday\":{6}}}";
+                string peakShiftTemplate = "\"PeakShiftTimeSpans\":{{\"Sunday\":{0},\"Monday\":{1},\"Tuesday\":{2},\"Wednesday\":{3},\"Thursday\":{4},\"Friday\":{5},\"Saturday\":{6}}}";
                 string shiftToACPowerString = "\"ShiftToACPower\":\"{0}\"";
-                string chargingTimeSpanString = this.GenerateTimeSpanString(data.ppmSettingsACPC, chargingTimeSpansString);
-                string shiftTimeSpanString = this.GenerateTimeSpanString(data.ppmSettingsBCC, shiftTimeSpansString);
+                string chargingJson = this.GenerateTimeSpanString(data.ppmSettingsACPC, chargingTemplate);
+                string peakShiftJson = this.GenerateTimeSpanString(data.ppmSettingsBCC, peakShiftTemplate);
                 string shiftToACPower = string.Format(shiftToACPowerString, data.switchACPowerAt);
                 // Removing every space also strips the spaces inside time values, so "09:00 AM" is
                 // sent as "09:00AM". Whatever reads PeakPower must accept that form.
-                return string.Format(peakPowerString, chargingTimeSpanString, shiftTimeSpanString, shiftToACPower).Replace(" ", "");
+                return string.Format(peakPowerString, chargingJson, peakShiftJson, shiftToACPower).Replace(" ", "");
             } catch (Exception exception) {
                 log.Error("Exception occurred", exception);
                 // A null result makes the caller leave the PeakPower key out rather than fail the

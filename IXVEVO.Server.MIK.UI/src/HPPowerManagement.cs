@@ -420,7 +420,7 @@ namespace IXVEVO.Server.MIK.UI
             // success.
             if (threadCompleteFlag)
             {
-                return 0;
+                return UIResultCode.UIResultSuccess;
             }
             else
             {
@@ -733,7 +733,7 @@ namespace IXVEVO.Server.MIK.UI
             this.selectedESLabel5.Text = selectedES + " - Customized";
             this.selectedESLabel6.Text = selectedES;
 
-            // Bug Fix - 59029: When customized is clicked first time.
+            // On a new policy, Customize fills the pages with these defaults.
             if (!psData.editPolicyFlag)
             {
                 // Track bar units are tenths of the stored value, the scale that setUIData

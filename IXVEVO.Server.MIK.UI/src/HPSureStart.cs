@@ -262,7 +262,7 @@ namespace IXVEVO.Server.MIK.UI
                 waitTime = waitTime + 200;
             }
             if (threadCompleteFlag)
-                return 0;
+                return UIResultCode.UIResultSuccess;
             else
                 return -1;
         }
@@ -305,10 +305,10 @@ namespace IXVEVO.Server.MIK.UI
 
             // Only the exact value "Disable" skips the home page; a missing value or any other
             // text shows it.
-            String GetRegData = WinRegistry.Read(Microsoft.Win32.RegistryHive.LocalMachine,
+            String homePageDisplay = WinRegistry.Read(Microsoft.Win32.RegistryHive.LocalMachine,
             "SOFTWARE\\IXVEVO\\MIKUI\\SURESTART", "HomePageDisplay");
 
-            if ("Disable" == GetRegData)
+            if ("Disable" == homePageDisplay)
 
             {
 
@@ -328,10 +328,10 @@ namespace IXVEVO.Server.MIK.UI
             string siteCode = (string)startupData.cmBase.NamedValueDictionary["ConnectedSiteCode"];
             log
                 .Info($"Server Name = {serverName}, Site Code = {siteCode}");
-            TreeNode BIOSnode = sureStartTreeView.FindNodeFromName(SureStartTreeNodeName.HpSureStart);
-            if (BIOSnode != null)
+            TreeNode homeNode = sureStartTreeView.FindNodeFromName(SureStartTreeNodeName.HpSureStart);
+            if (homeNode != null)
             {
-                BIOSnode.ForeColor = Color.Black;
+                homeNode.ForeColor = Color.Black;
             }
 
 
@@ -1004,7 +1004,7 @@ namespace IXVEVO.Server.MIK.UI
         private void sureStartTab_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            if (sureStartTab.SelectedTab == (TabPage)this.summaryTabPage)
+            if (sureStartTab.SelectedTab == this.summaryTabPage)
             {
                 Dictionary<string, object> data = new Dictionary<string, object>();
                 Dictionary<string, string> groupDic = new Dictionary<string, string>();
@@ -1125,10 +1125,10 @@ namespace IXVEVO.Server.MIK.UI
         private void HPSureStart_Shown(object sender, EventArgs e)
 
         {
-            String GetRegData = WinRegistry.Read(Microsoft.Win32.RegistryHive.LocalMachine,
+            String homePageDisplay = WinRegistry.Read(Microsoft.Win32.RegistryHive.LocalMachine,
             "SOFTWARE\\IXVEVO\\MIKUI\\SURESTART", "HomePageDisplay");
 
-            if ("Disable" == GetRegData)
+            if ("Disable" == homePageDisplay)
 
             {
 
@@ -1186,8 +1186,8 @@ namespace IXVEVO.Server.MIK.UI
 
         private void biosAdminPassWarningPicBox_MouseHover(object sender, EventArgs e)
         {
-            ToolTip pluginInfo = new ToolTip();
-            pluginInfo.SetToolTip(biosAdminPassWarningPicBox, "BIOS Admin Password requires for applying this setting");
+            ToolTip toolTip = new ToolTip();
+            toolTip.SetToolTip(biosAdminPassWarningPicBox, "BIOS Admin Password requires for applying this setting");
         }
 
         protected override void Dispose(bool disposing)

@@ -209,20 +209,20 @@ namespace IXVEVO.Server.MIK.UI
             try
             {
                 // <si:put_value name="BootImageRuntimeVerification">Enable</si:put_value>
-                XmlElement piElement = xmlDoc.CreateElement(prefix, "put_value", hpSiamNameSpace);
-                parent.AppendChild(piElement);
+                XmlElement putValueElement = xmlDoc.CreateElement(prefix, "put_value", hpSiamNameSpace);
+                parent.AppendChild(putValueElement);
 
-                piElement.SetAttribute("name", propertyName);
+                putValueElement.SetAttribute("name", propertyName);
 
                 // The value goes in as a text node, so markup in it is escaped on output and never
                 // becomes child elements.
-                XmlText NameText = xmlDoc.CreateTextNode(propertyVal);
-                piElement.AppendChild(NameText);
+                XmlText valueText = xmlDoc.CreateTextNode(propertyVal);
+                putValueElement.AppendChild(valueText);
                 // The attribute is left out only for null; an empty string still writes
                 // interpretAs="".
                 if (interpretAsVal != null)
                 {
-                    piElement.SetAttribute("interpretAs", interpretAsVal);
+                    putValueElement.SetAttribute("interpretAs", interpretAsVal);
                 }
             }
             catch (Exception e)
@@ -241,17 +241,17 @@ namespace IXVEVO.Server.MIK.UI
             {
                 // <si:param name="targetVersion">[Target PID]</si:param>
 
-                XmlElement piElement = xmlDoc.CreateElement(prefix, "param", hpSiamNameSpace);
-                methodParams.AppendChild(piElement);
+                XmlElement paramElement = xmlDoc.CreateElement(prefix, "param", hpSiamNameSpace);
+                methodParams.AppendChild(paramElement);
 
-                piElement.SetAttribute("name", propertyName);
+                paramElement.SetAttribute("name", propertyName);
 
-                XmlText NameText = xmlDoc.CreateTextNode(propertyVal);
-                piElement.AppendChild(NameText);
+                XmlText valueText = xmlDoc.CreateTextNode(propertyVal);
+                paramElement.AppendChild(valueText);
 
                 if (interpretAsVal != null)
                 {
-                    piElement.SetAttribute("interpretAs", interpretAsVal);
+                    paramElement.SetAttribute("interpretAs", interpretAsVal);
                 }
             }
             catch (Exception e)
@@ -384,8 +384,8 @@ namespace IXVEVO.Server.MIK.UI
         public void addChildNodesWithText(System.Xml.XmlDocument doc, XmlElement parent, string nodeName, string nodeText)
         {
             System.Xml.XmlElement node = doc.CreateElement(string.Empty, nodeName, string.Empty);
-            System.Xml.XmlText text1 = doc.CreateTextNode(nodeText);
-            node.AppendChild(text1);
+            System.Xml.XmlText textNode = doc.CreateTextNode(nodeText);
+            node.AppendChild(textNode);
             parent.AppendChild(node);
         }
 
@@ -424,42 +424,41 @@ namespace IXVEVO.Server.MIK.UI
 
             XmlDocument doc = new System.Xml.XmlDocument();
  
-            XmlElement root = doc.DocumentElement;
             //Create PeakPower root node
-            XmlElement pP = doc.CreateElement(string.Empty, "PeakPower", string.Empty);
-            doc.AppendChild(pP);
+            XmlElement peakPowerElement = doc.CreateElement(string.Empty, "PeakPower", string.Empty);
+            doc.AppendChild(peakPowerElement);
             //Create ChargingTimeSpans node
-            XmlElement cTS = doc.CreateElement(string.Empty, "ChargingTimeSpans", string.Empty);
+            XmlElement chargingTimeSpansElement = doc.CreateElement(string.Empty, "ChargingTimeSpans", string.Empty);
             // Both day arrays need at least seven entries, with index 0 for Monday through 6 for
             // Sunday; fewer throws. ppmSettingsACPC goes to ChargingTimeSpans and ppmSettingsBCC
             // to PeakShiftTimeSpans.
-            pP.AppendChild(cTS);
+            peakPowerElement.AppendChild(chargingTimeSpansElement);
 
             // add Day settings for AC
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[0], "Monday");
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[1], "Tuesday");
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[2], "Wednesday");
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[3], "Thursday");
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[4], "Friday");
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[5], "Saturday");
-            addDaysToPeakPower(doc, cTS, data.ppmSettingsACPC[6], "Sunday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[0], "Monday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[1], "Tuesday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[2], "Wednesday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[3], "Thursday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[4], "Friday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[5], "Saturday");
+            addDaysToPeakPower(doc, chargingTimeSpansElement, data.ppmSettingsACPC[6], "Sunday");
 
             //Create PeakShiftTimeSpans node
-            XmlElement pSTS = doc.CreateElement(string.Empty, "PeakShiftTimeSpans", string.Empty);
-            pP.AppendChild(pSTS);
+            XmlElement peakShiftTimeSpansElement = doc.CreateElement(string.Empty, "PeakShiftTimeSpans", string.Empty);
+            peakPowerElement.AppendChild(peakShiftTimeSpansElement);
 
             // add Day settings for Battery
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[0], "Monday");
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[1], "Tuesday");
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[2], "Wednesday");
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[3], "Thursday");
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[4], "Friday");
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[5], "Saturday");
-            addDaysToPeakPower(doc, pSTS, data.ppmSettingsBCC[6], "Sunday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[0], "Monday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[1], "Tuesday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[2], "Wednesday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[3], "Thursday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[4], "Friday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[5], "Saturday");
+            addDaysToPeakPower(doc, peakShiftTimeSpansElement, data.ppmSettingsBCC[6], "Sunday");
 
 
             // switchACPowerAt is written as text after both span lists.
-            addChildNodesWithText(doc, pP, "ShiftToACPower", data.switchACPowerAt);
+            addChildNodesWithText(doc, peakPowerElement, "ShiftToACPower", data.switchACPowerAt);
               
 
             log.Info(String.Format("Peak Power generated XML = {0}", doc.OuterXml));
@@ -476,40 +475,39 @@ namespace IXVEVO.Server.MIK.UI
         {
             XmlDocument doc = new System.Xml.XmlDocument();
           
-            XmlElement root = doc.DocumentElement;
             //Create PowerSettingsCustom root node
-            XmlElement pS = doc.CreateElement(string.Empty, "PowerSettingsCustom", string.Empty);
-            doc.AppendChild(pS);
+            XmlElement powerSettingsCustomElement = doc.CreateElement(string.Empty, "PowerSettingsCustom", string.Empty);
+            doc.AppendChild(powerSettingsCustomElement);
             //Create PowerSettings node
-            XmlElement ps = doc.CreateElement(string.Empty, "PowerSettings", string.Empty);
-            pS.AppendChild(ps);
+            XmlElement powerSettingsElement = doc.CreateElement(string.Empty, "PowerSettings", string.Empty);
+            powerSettingsCustomElement.AppendChild(powerSettingsElement);
 
 
-            addChildNodesWithText(doc, ps, "PowerSchemeName", data.energySavingScheme);
-            addChildNodesWithText(doc, ps, "AutoBrightnessFlag", data.autoBrightness);
-            addChildNodesWithText(doc, ps, "WorkingBrightnessValue", data.brightnessSettingsSystemWorking);
-            addChildNodesWithText(doc, ps, "IdleBrightnessValue", data.brightnessSettingsSystemIdle);
-            addChildNodesWithText(doc, ps, "DimTime", data.dimMonitorBrightness);
-            addChildNodesWithText(doc, ps, "MonitorTime", data.turnOffMonitor);
-            addChildNodesWithText(doc, ps, "LockScreentime", data.lockScreen);
-            addChildNodesWithText(doc, ps, "Screensaver", data.screenSaver);
-            addChildNodesWithText(doc, ps, "HardDiskTimeout", data.turnOffHardDiskAfter);
-            addChildNodesWithText(doc, ps, "LogoffTime", data.logOffAfter);
-            addChildNodesWithText(doc, ps, "StandByTime", data.systemStandByAfter);
-            addChildNodesWithText(doc, ps, "HibernateTime", data.hibernateAfter);
-            addChildNodesWithText(doc, ps, "PowerOffPasswordProtect", data.passwordProtectOnResume);
-            addChildNodesWithText(doc, ps, "IdleCpuLoad", data.notStandByIfCPUUtilizationAbove);
-            addChildNodesWithText(doc, ps, "IdleCPULoadFlag", data.notStandByIfAnyActivity);
-            addChildNodesWithText(doc, ps, "TrackingPrinterFlag", data.notStandByIfConPrinterOn);
-            addChildNodesWithText(doc, ps, "CpuSpeed", data.cpuPowerSavingMode);
-            addChildNodesWithText(doc, ps, "AppSensorName", data.applicationSensorPolicy);
+            addChildNodesWithText(doc, powerSettingsElement, "PowerSchemeName", data.energySavingScheme);
+            addChildNodesWithText(doc, powerSettingsElement, "AutoBrightnessFlag", data.autoBrightness);
+            addChildNodesWithText(doc, powerSettingsElement, "WorkingBrightnessValue", data.brightnessSettingsSystemWorking);
+            addChildNodesWithText(doc, powerSettingsElement, "IdleBrightnessValue", data.brightnessSettingsSystemIdle);
+            addChildNodesWithText(doc, powerSettingsElement, "DimTime", data.dimMonitorBrightness);
+            addChildNodesWithText(doc, powerSettingsElement, "MonitorTime", data.turnOffMonitor);
+            addChildNodesWithText(doc, powerSettingsElement, "LockScreentime", data.lockScreen);
+            addChildNodesWithText(doc, powerSettingsElement, "Screensaver", data.screenSaver);
+            addChildNodesWithText(doc, powerSettingsElement, "HardDiskTimeout", data.turnOffHardDiskAfter);
+            addChildNodesWithText(doc, powerSettingsElement, "LogoffTime", data.logOffAfter);
+            addChildNodesWithText(doc, powerSettingsElement, "StandByTime", data.systemStandByAfter);
+            addChildNodesWithText(doc, powerSettingsElement, "HibernateTime", data.hibernateAfter);
+            addChildNodesWithText(doc, powerSettingsElement, "PowerOffPasswordProtect", data.passwordProtectOnResume);
+            addChildNodesWithText(doc, powerSettingsElement, "IdleCpuLoad", data.notStandByIfCPUUtilizationAbove);
+            addChildNodesWithText(doc, powerSettingsElement, "IdleCPULoadFlag", data.notStandByIfAnyActivity);
+            addChildNodesWithText(doc, powerSettingsElement, "TrackingPrinterFlag", data.notStandByIfConPrinterOn);
+            addChildNodesWithText(doc, powerSettingsElement, "CpuSpeed", data.cpuPowerSavingMode);
+            addChildNodesWithText(doc, powerSettingsElement, "AppSensorName", data.applicationSensorPolicy);
 
 
             // This part started for building PeakPower portion of the string
             //Create PeakPower root node
             XmlElement peakPower = doc.CreateElement(string.Empty, "PeakPower", string.Empty);
             // PeakPower sits inside PowerSettingsCustom as a sibling of PowerSettings.
-            pS.AppendChild(peakPower);
+            powerSettingsCustomElement.AppendChild(peakPower);
 
             //Create ChargingTimeSpans node
             XmlElement chargingTimeSpan = doc.CreateElement(string.Empty, "ChargingTimeSpans", string.Empty);

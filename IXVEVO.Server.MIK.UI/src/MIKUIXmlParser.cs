@@ -30,7 +30,7 @@ namespace IXVEVO.Server.MIK.UI
         /// GetElementsByTagName matches the qualified name, so only elements written with the si
         /// prefix are found; the same namespace under another prefix gives no matches.
         /// </summary>
-        private void getPulValueNodeList()
+        private void getPutValueNodeList()
         {
             // <si:put_value name="BootImageRuntimeVerification">Enable</si:put_value>
             putValNodeList = doc.GetElementsByTagName("si:put_value");
@@ -59,7 +59,7 @@ namespace IXVEVO.Server.MIK.UI
             LoadXmlDocument(xmlStr);
 
             // Empty or malformed XML throws from LoadXml, which is not caught here.
-            getPulValueNodeList();
+            getPutValueNodeList();
 
             for (int i = 0; i < putValNodeList.Count; i++)
             {
@@ -118,7 +118,7 @@ namespace IXVEVO.Server.MIK.UI
 
             LoadXmlDocument(xmlStr);
 
-            getPulValueNodeList();
+            getPutValueNodeList();
 
             for (int i = 0; i < putValNodeList.Count; i++)
             {

@@ -38,8 +38,8 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         public string baselineName;
         /// <summary>
-        /// plugin is launching for create a new policy (true),
-        /// or to edit an existing one (false)
+        /// plugin is launching to edit an existing policy (true),
+        /// or to create a new one (false)
         /// </summary>
         public bool editPolicyFlag;       
        

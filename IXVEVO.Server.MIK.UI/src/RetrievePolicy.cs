@@ -191,7 +191,7 @@ namespace IXVEVO.Server.MIK.UI
             }
             // When the custom data matches neither string, the feature type stays 0 and is passed
             // on unchanged.
-            FeatureType editFeatureType = 0;
+            FeatureType editFeatureType = FeatureType.None;
             // The match is exact and case-sensitive.
             switch(customDataParam)
             {
@@ -338,14 +338,14 @@ namespace IXVEVO.Server.MIK.UI
         {
             if (viewTabControl.SelectedTab == ciTabPage)
             {
-                RetrivePolicySummaryData obj = new RetrivePolicySummaryData();
+                RetrivePolicySummaryData summaryData = new RetrivePolicySummaryData();
                 DeploymentData depData = new DeploymentData();
                 // The hidden Index column is used rather than the visible row position, so the
                 // lookup into configurationItemInfoList follows the order the rows were added in.
                 selectedCIIndex = int.Parse(ciGridView.CurrentRow.Cells[5].Value.ToString());
                 ConfigurationItemInfo baselineInfo;
                 ConfigurationItemInfo ciInfo = configurationItemInfoList[selectedCIIndex];
-                obj.sccmConnection = this.ConnectionManager;
+                summaryData.sccmConnection = this.ConnectionManager;
                 depData.configurationItemInfoForEdit = ciInfo;
                 depData.objMIKCore = mikCore;
                 depData.rdialog = this;
@@ -386,7 +386,7 @@ namespace IXVEVO.Server.MIK.UI
                         savePartitionTalbleonHD = pluginPropertiesDictionary["SaveRestoreSystemHardDrivePartitionTable"],
                         logFlag = pluginPropertiesDictionary["AuditLog"]
                     };                                         
-                    obj.pluginData = ssdata;
+                    summaryData.pluginData = ssdata;
                 }
                 else if (ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("TPM"))
                 {
@@ -407,7 +407,7 @@ namespace IXVEVO.Server.MIK.UI
                     {                        
                         TPMFirmwareVersion=pluginPropertiesDictionary["TPMVersion"]
                     };
-                    obj.pluginData = tpmData;
+                    summaryData.pluginData = tpmData;
                 }
                 else if (ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("Device Guard"))
                 {
@@ -428,7 +428,7 @@ namespace IXVEVO.Server.MIK.UI
                     {
                         activateDeviceGuard = pluginPropertiesDictionary["DeviceGuardStatus"],
                     };
-                    obj.pluginData = dgData;
+                    summaryData.pluginData = dgData;
                 }
                 else if ((ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("Device Access Manager")) || (ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("Client Security")))
                 {                 
@@ -496,7 +496,7 @@ namespace IXVEVO.Server.MIK.UI
                     dataObj.CdDvdJitaDurationUser = pluginPropertiesDictionaryDAM["CdDvdJitaDurationUser"];
                     dataObj.RemovableStorageJitaDurationAdmin = pluginPropertiesDictionaryDAM["RemovableStorageJitaDurationAdmin"];
                     dataObj.RemovableStorageJitaDurationUser = pluginPropertiesDictionaryDAM["RemovableStorageJitaDurationUser"];
-                    obj.pluginData = dataObj;
+                    summaryData.pluginData = dataObj;
                 }
                 else if (ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("Power Management"))
                 {                                       
@@ -534,7 +534,7 @@ namespace IXVEVO.Server.MIK.UI
                         applicationSensorPolicy = pluginPropertiesDictionary["AppSensorName"],
                         logFlag=pluginPropertiesDictionary["IPMLog"]
                     };
-                    obj.pluginData = powerData;
+                    summaryData.pluginData = powerData;
                 }
                 else if (ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("Work Wise"))
                 {
@@ -564,7 +564,7 @@ namespace IXVEVO.Server.MIK.UI
                         printer = pluginPropertiesDictionary["Print"],
                         printerDriverInstaller = pluginPropertiesDictionary["AddPrinter"]
                     };
-                    obj.pluginData = workWiseData;
+                    summaryData.pluginData = workWiseData;
                 }
                 else if (ciGridView.CurrentRow.Cells[1].Value.ToString().Contains("BCU"))
                 {
@@ -583,10 +583,10 @@ namespace IXVEVO.Server.MIK.UI
                     depData.pluginPropertiesDictionary = pluginPropertiesDictionary;
                     // BCU settings are not mapped to a typed object; the raw property dictionary
                     // becomes the plugin data.
-                    obj.pluginData = pluginPropertiesDictionary;
+                    summaryData.pluginData = pluginPropertiesDictionary;
                 }
                 
-                obj.deploymentData = depData;
+                summaryData.deploymentData = depData;
                 return;
             }
             else if ((viewTabControl.SelectedTab == cbTabPage)&&(cbGridView.CurrentRow != null))

@@ -153,7 +153,7 @@ namespace IXVEVO.Server.MIK.UI
         {
             // This baseline will be assigned to the selectedBaseline property.
             if (!createBaselineWorker.IsBusy)
-                createBaselineWorker.RunWorkerAsync((object)baselineName);
+                createBaselineWorker.RunWorkerAsync(baselineName);
 
         }
 
@@ -240,8 +240,8 @@ namespace IXVEVO.Server.MIK.UI
                         lblNoBaseline.Text = "There are no Configuration Baselines available. Please create a Configuration Baseline first.";
                     else
                     {
-                        string pluginNotSelectedMessage = "There are no Configuration Baselines available to add " + MIKPlugin.GetPluginName(specifiedFeatureType) + " policy. Please create a Configuration Baseline first.";
-                        lblNoBaseline.Text = pluginNotSelectedMessage;
+                        string noBaselineMessage = "There are no Configuration Baselines available to add " + MIKPlugin.GetPluginName(specifiedFeatureType) + " policy. Please create a Configuration Baseline first.";
+                        lblNoBaseline.Text = noBaselineMessage;
                     }
                 }
             }

@@ -15,8 +15,8 @@ namespace IXVEVO.Server.MIK.UI
         /// </summary>
         private readonly TreeView Tree;                     // The tree view to filter with
 
-        private TreeView HiddenTree;               // The tree will be used to save the origianl list
-        private TreeView HiddenTree2;              // The tree will be used to save the filtered list
+        private TreeView originalTree;               // The tree will be used to save the origianl list
+        private TreeView filteredTree;              // The tree will be used to save the filtered list
         private TreeNodeCollection OriginalNodes;
         private TreeNodeCollection FilteredNodes;
 
@@ -32,18 +32,16 @@ namespace IXVEVO.Server.MIK.UI
             Tree = tree;                                        // The one with search box
             // TreeNodeCollection has no public constructor, so never-shown TreeViews supply the
             // collections for the snapshot and for the working copy.
-            HiddenTree = new TreeView();
-            HiddenTree.Hide();
-            HiddenTree2 = new TreeView();
-            HiddenTree2.Hide();
+            originalTree = new TreeView();
+            originalTree.Hide();
+            filteredTree = new TreeView();
+            filteredTree.Hide();
 
             // Step 2. Point to the right place
-            OriginalNodes = HiddenTree.Nodes;
-            FilteredNodes = HiddenTree2.Nodes;
+            OriginalNodes = originalTree.Nodes;
+            FilteredNodes = filteredTree.Nodes;
 
             // Step 3. Function Call: Save the original nodes for future usage.
-            TreeNode[] CurrentNodes = new TreeNode[Tree.Nodes.Count];
-            tree.Nodes.CopyTo(CurrentNodes, 0);
             // The snapshot is taken only here, so nodes added to Tree after construction are not
             // part of later filtering.
             CopyTreeNodes(Tree.Nodes, ref OriginalNodes);       // Copy the original nodes.
@@ -55,7 +53,7 @@ namespace IXVEVO.Server.MIK.UI
         /// <param name="ItemList"></param>
         public void FilterItems(List<object>ItemList)
         {
-            // Step 1. Function Call for copy nodes to HiddenTree2 for filter
+            // Step 1. Function Call for copy nodes to filteredTree for filter
             CopyTreeNodes(OriginalNodes, ref FilteredNodes);
 
             // Step 3. Filter the treeview but remove unselected nodes
