@@ -8,7 +8,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 {
     /// <summary>
     /// Wizard information manager for the client-security policy; also saves and loads the
-    /// drive-encryption policy kept beside it in the same baseline.
+    /// Device Access Manager policy kept beside it in the same baseline.
     /// </summary>
     public class CSMInformationManager : CommonInformationManager
     {
@@ -38,7 +38,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 
         private bool damPolicyRetrieved = false;
         /// <summary>
-        /// Starts true so a new baseline gets the drive-encryption policy too; RetrievePolicy
+        /// Starts true so a new baseline gets the Device Access Manager policy too; RetrievePolicy
         /// resets it to whether that policy loaded.
         /// </summary>
         private bool saveDAMPolicy = true;
@@ -101,22 +101,22 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             }
 
 
-            // The drive-encryption policy is created or modified by its own presence in the
+            // The Device Access Manager policy is created or modified by its own presence in the
             // baseline, not by editFlag, since an edited baseline may not yet hold it.
             if (saveDAMPolicy)
             {
                 MIKResult damResult;
-                if (BaselineHelper.IsPolicyPresent(FeatureType.DriveSelfEncryption, configurationBaseline, mikCore))
+                if (BaselineHelper.IsPolicyPresent(FeatureType.DeviceAccessManager, configurationBaseline, mikCore))
                 {
-                    damResult = mikCore.ModifyPolicy(FeatureType.DriveSelfEncryption, configurationBaseline, dictionaryMap[FeatureType.DriveSelfEncryption]);
+                    damResult = mikCore.ModifyPolicy(FeatureType.DeviceAccessManager, configurationBaseline, dictionaryMap[FeatureType.DeviceAccessManager]);
                 }
                 else
                 {
-                    damResult = mikCore.CreatePolicy(FeatureType.DriveSelfEncryption, configurationBaseline, dictionaryMap[FeatureType.DriveSelfEncryption]);
+                    damResult = mikCore.CreatePolicy(FeatureType.DeviceAccessManager, configurationBaseline, dictionaryMap[FeatureType.DeviceAccessManager]);
                 }
                 if (damResult != MIKResult.Success)
                 {
-                    failedPolicies.Add(MIKPlugin.GetPluginName(FeatureType.DriveSelfEncryption));
+                    failedPolicies.Add(MIKPlugin.GetPluginName(FeatureType.DeviceAccessManager));
                 }
             }
 
@@ -137,9 +137,9 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             Dictionary<string, object> damParams;
             // Loaded even when the client-security load fails, so the flags below always reflect
             // this baseline.
-            MIKResult damResult = mikCore.RetrievePluginProperties(FeatureType.DriveSelfEncryption, baselineConfigurationItem, out damParams, true);
+            MIKResult damResult = mikCore.RetrievePluginProperties(FeatureType.DeviceAccessManager, baselineConfigurationItem, out damParams, true);
             DAMPolicyRetrieved = damResult == MIKResult.Success;
-            // If the drive-encryption policy could not be read, later saves skip it rather than
+            // If the Device Access Manager policy could not be read, later saves skip it rather than
             // overwrite it with defaults.
             SaveDAMPolicy = DAMPolicyRetrieved;
 
@@ -156,7 +156,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                 if (damResult == MIKResult.Success)
                 {
                     damParams.Remove("FeatureType");
-                    this[FeatureType.DriveSelfEncryption] = damParams;
+                    this[FeatureType.DeviceAccessManager] = damParams;
                 }
                 return true;
             }

@@ -60,21 +60,21 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                 Dictionary<string, object> dict = new Dictionary<string, object>();
                 Dictionary<string, dynamic> csDict = pluginInfoManager[FeatureType.ClientSecurity];
                 Dictionary<string, dynamic> damDict = pluginInfoManager[FeatureType.DeviceAccessManager];
-                dict.Add("Windows Logon", ((bool)(csDict["MFAWindowsLogonEnabled"] == "True")) ? "Enabled" : "Disabled");
-                dict.Add("Power On Authentication", ((bool)(csDict["MFAPreBootLogonEnabled"] == "True")) ? "Enabled" : "Disabled");
-                dict.Add("One Step Logon", ((bool)(csDict["MFAOneStepLogonEnabled"] == "True")) ? "Enabled" : "Disabled");
+                dict.Add("Windows Logon", (csDict["MFAWindowsLogonEnabled"] == "True") ? "Enabled" : "Disabled");
+                dict.Add("Power On Authentication", (csDict["MFAPreBootLogonEnabled"] == "True") ? "Enabled" : "Disabled");
+                dict.Add("One Step Logon", (csDict["MFAOneStepLogonEnabled"] == "True") ? "Enabled" : "Disabled");
                 // The stored flag is inverted: "PasswordManagerDisabled" equal to "False" is shown
                 // as Enabled.
-                dict.Add("Password Manager", ((bool)(csDict["PasswordManagerDisabled"] == "False")) ? "Enabled" : "Disabled");
-                dict.Add(UIFactorName.SpareKey, ((bool)(csDict["SpareKeyEnabled"] == "True")) ? "Enabled" : "Disabled");
+                dict.Add("Password Manager", (csDict["PasswordManagerDisabled"] == "False") ? "Enabled" : "Disabled");
+                dict.Add(UIFactorName.SpareKey, (csDict["SpareKeyEnabled"] == "True") ? "Enabled" : "Disabled");
                 dict.Add("Enable Intel Authenticate", iaPage.IntelAuthenticateEnabled ? "Enabled" : "Disabled");
                 //Session policy
                 dict.Add("Windows Logon Policy", wlPage.LogonSettingSumaryString);
                 dict.Add("Session policy credentials", wsPage.LogonSettingSumaryString); 
-                dict.Add("Use logon policy", ((bool)(csDict["UseLogonPolicy"] == "True")) ? "Yes" : "No");
+                dict.Add("Use logon policy", (csDict["UseLogonPolicy"] == "True") ? "Yes" : "No");
                 
                 //advanced options
-                dict.Add("Force number of fingerprints to be enrolled", (bool)(csDict["ForceFingerPrintEnrolled"] == "1") ? "Enabled" : "Disabled");
+                dict.Add("Force number of fingerprints to be enrolled", (csDict["ForceFingerPrintEnrolled"] == "1") ? "Enabled" : "Disabled");
                 // The fingerprint counts are optional keys; the summary rows appear only when the
                 // keys are present.
                 if (csDict.ContainsKey("FingerprintsMinFingers"))
@@ -86,7 +86,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                     dict.Add("Maximum number of fingerprints", csDict["FingerprintsMaxFingers"]);
                 }
                 dict.Add("Fingerprint recognition accuracy", csDict["FingerprintsFalseAcceptRate"]);                
-                dict.Add("Lock PC when smart card is removed", ((bool)(csDict["SmartcardLockUponRemoval"] == "True")) ? "Enabled" : "Disabled");
+                dict.Add("Lock PC when smart card is removed", (csDict["SmartcardLockUponRemoval"] == "True") ? "Enabled" : "Disabled");
                 dict.Add("Set minimum allowed PIN length", csDict["PinMinLength"]);
             
                 //if IA is disabled, expose the max pin length control
@@ -111,31 +111,31 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                     dict.Add("Ports (COM & LPT) (Standard User)", TranslateEnableDisable(damDict["PortsAccessUser"]));
 
                     // Removable Media - Administrator
-                    JITAccess temp = (JITAccess)int.Parse(damDict["RemovableStorageAccessAdmin"]);
-                    dict.Add("Removable Storage (e.g. USB drive) (Administrator)", EnumUtils.GetDescriptionString(temp));
-                    if(temp == JITAccess.JustInTime)
+                    JITAccess access = (JITAccess)int.Parse(damDict["RemovableStorageAccessAdmin"]);
+                    dict.Add("Removable Storage (e.g. USB drive) (Administrator)", EnumUtils.GetDescriptionString(access));
+                    if(access == JITAccess.JustInTime)
                     {
                         dict.Add("Set Removable Storage (e.g. USB drive) JITA duration for Admin", damDict["RemovableStorageJitaDurationAdmin"] + " Min");
                     }
 
-                    temp = (JITAccess)int.Parse(damDict["CdDvdAccessAdmin"]);
-                    dict.Add("CD/DVD-ROM Drive (Administrator)", EnumUtils.GetDescriptionString(temp));
-                    if (temp == JITAccess.JustInTime)
+                    access = (JITAccess)int.Parse(damDict["CdDvdAccessAdmin"]);
+                    dict.Add("CD/DVD-ROM Drive (Administrator)", EnumUtils.GetDescriptionString(access));
+                    if (access == JITAccess.JustInTime)
                     {
                         dict.Add("Set CD/DVD-ROM Drive JITA duration for Admin", damDict["CdDvdJitaDurationAdmin"] + " Min");
                     }
 
                     // Removable Media - User
-                    temp = (JITAccess)int.Parse(damDict["RemovableStorageAccessUser"]);
-                    dict.Add("Removable Storage (e.g. USB drive) (Standard User)", EnumUtils.GetDescriptionString(temp));
-                    if (temp == JITAccess.JustInTime)
+                    access = (JITAccess)int.Parse(damDict["RemovableStorageAccessUser"]);
+                    dict.Add("Removable Storage (e.g. USB drive) (Standard User)", EnumUtils.GetDescriptionString(access));
+                    if (access == JITAccess.JustInTime)
                     {
                         dict.Add("Set Removable Storage (e.g. USB drive) JITA duration for User", damDict["RemovableStorageJitaDurationUser"] + " Min");
                     }
 
-                    temp = (JITAccess)int.Parse(damDict["CdDvdAccessUser"]);
-                    dict.Add("CD/DVD-ROM Drive (Standard User)", EnumUtils.GetDescriptionString(temp));
-                    if (temp == JITAccess.JustInTime)
+                    access = (JITAccess)int.Parse(damDict["CdDvdAccessUser"]);
+                    dict.Add("CD/DVD-ROM Drive (Standard User)", EnumUtils.GetDescriptionString(access));
+                    if (access == JITAccess.JustInTime)
                     {
                         dict.Add("Set CD/DVD-ROM Drive JITA duration for User", damDict["CdDvdJitaDurationUser"] + " Min");
                     }
@@ -244,7 +244,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             //session policy UI
             wlPage.WinLogonPolicy = dict["LogonPolicyAdmin"];
             wsPage.WinSessionPolicy = dict["RuntimePolicyAdmin"];
-            wsPage.UseLogonPolicy = ((bool)(dict["UseLogonPolicy"] == "True"));
+            wsPage.UseLogonPolicy = (dict["UseLogonPolicy"] == "True");
             // This must follow the assignment to wlPage, because it copies the logon policy that
             // was just loaded into the session page.
             wsPage.WinLogonPolicy = wlPage.WinLogonPolicy;
@@ -342,14 +342,14 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                     else
                     {
                         //damLite policy is enable, insert back tab into proper location
-                        NavigationNode node1 = new NavigationNode()
+                        NavigationNode hardwareNode = new NavigationNode()
                         {
                             Children = null,
                             Parent = navController.Nodes[1],
                             Title = "Hardware"
                         };
 
-                        NavigationNode node2 = new NavigationNode()
+                        NavigationNode removableMediaNode = new NavigationNode()
                         {
                             Children = null,
                             Parent = navController.Nodes[1],
@@ -357,8 +357,8 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                         };
                         // Inserting at 0 and then 1 puts Hardware and Removable Media back at the
                         // front of the Device Access Manager children, in that order.
-                        navController.Nodes[1].Children.Insert(0, node1);
-                        navController.Nodes[1].Children.Insert(1, node2);
+                        navController.Nodes[1].Children.Insert(0, hardwareNode);
+                        navController.Nodes[1].Children.Insert(1, removableMediaNode);
                     }
                     // The tree-changed notification is raised only when a handler is attached.
                     if (notifyNavigationTreeChanged != null)
@@ -629,7 +629,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 
         #region ITabPageNavigationNotifier
 
-        bool ITabPageNavigationNotifier.PreInitialise(string currentTabPageName, object objParamn)
+        bool ITabPageNavigationNotifier.PreInitialise(string currentTabPageName, object objParam)
         {
             switch (currentTabPageName)
             {
@@ -648,7 +648,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                     wsPage.IntelAuthenticateEnabled = iaPage.IntelAuthenticateEnabled;
                     // The "use logon policy" checkbox is offered only when Windows Logon is
                     // enabled on the Authentication page.
-                    wsPage.LogonPolicyCheckVisible = (bool)authPage.MFAWindowsLogonEnabled;
+                    wsPage.LogonPolicyCheckVisible = authPage.MFAWindowsLogonEnabled;
                     break;
             }
             return true;
@@ -705,8 +705,8 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
 
                 dict2.TryGetValue(pair.Key, out value);
 
-                bool test = value != null && (bool)(value.Equals(pair.Value));
-                if (!test)
+                bool valuesMatch = value != null && value.Equals(pair.Value);
+                if (!valuesMatch)
                 {
                     if (pair.Key == "IA")
                     {

@@ -71,13 +71,13 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             char[] delimiters = new char[] { ' ', ',' };
             // Accepts "5,130" as well as "5, 130". uint.Parse throws on a token that is not a
             // non-negative integer or that exceeds uint.
-            String[] intArray = credString.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
+            String[] codeTokens = credString.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 
             Dictionary<uint, String> factorPairList = (isIntelAuthEnabled)? factorPairListIAEnabled : factorPairListIADisabled;
 
-            foreach (String str in intArray)
+            foreach (String token in codeTokens)
             {
-                CredentialPair pair = ConvertIntToCredentialPair(uint.Parse(str), factorPairList);
+                CredentialPair pair = ConvertIntToCredentialPair(uint.Parse(token), factorPairList);
                 convertResult.Add(pair);               
             }
 

@@ -320,12 +320,12 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                 IAFactorSecurityType factorType = factorDefinition.factorType;
                 Dictionary<string, IAParameterDefinition> parameterDefinitions = factorDefinition.iaParameterDefinitions;
 
-                XmlElement factorDefinition_ = iaPolicyXML.CreateFactorDefinition(factorDefinitions, factorName, ui.ToString(),
+                XmlElement factorDefinitionElement = iaPolicyXML.CreateFactorDefinition(factorDefinitions, factorName, ui.ToString(),
                     isContinuous, isHardened, factorType.ToString());
 
                 // The ParameterDefinitions element is always created, even for factors with a null
                 // parameter dictionary, which the null check below allows.
-                XmlElement xmlParameterDefinitions = iaPolicyXML.CreateParameterDefinitions(factorDefinition_);
+                XmlElement xmlParameterDefinitions = iaPolicyXML.CreateParameterDefinitions(factorDefinitionElement);
 
                 if (parameterDefinitions != null)
                 {

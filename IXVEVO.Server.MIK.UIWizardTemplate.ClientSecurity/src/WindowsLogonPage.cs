@@ -256,11 +256,11 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
             // read for the two PRIMARY_PRESENT results.
             List<string> credentialStrings;
 
-            CredentialPair obj = new CredentialPair();
-            obj.Primary = logonAdminPrimaryCredComboBox.Text;
-            obj.Auxilliary = logonAdminAuxiliaryCredComboBox.Text;
+            CredentialPair newPair = new CredentialPair();
+            newPair.Primary = logonAdminPrimaryCredComboBox.Text;
+            newPair.Auxilliary = logonAdminAuxiliaryCredComboBox.Text;
 
-            CredentialValidationResult result = AddCredential(obj, out credentialStrings);
+            CredentialValidationResult result = AddCredential(newPair, out credentialStrings);
 
             if (result == CredentialValidationResult.INVALID)
             {
@@ -273,11 +273,11 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
                 // NoCredential is left out of the message. Example: a standalone "A" gives "A
                 // policy already exists.", while the pair "A"/"B" gives "A and B policy already
                 // exists."
-                string messageString = obj.Primary;
-                if (obj.Auxilliary.Equals(UIFactorName.NoCredential) == false)
+                string messageString = newPair.Primary;
+                if (newPair.Auxilliary.Equals(UIFactorName.NoCredential) == false)
                 {
                     messageString += " and ";
-                    messageString += obj.Auxilliary;
+                    messageString += newPair.Auxilliary;
                 }
                 messageString += " policy already exists.";
 

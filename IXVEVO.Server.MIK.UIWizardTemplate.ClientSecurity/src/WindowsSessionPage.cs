@@ -416,12 +416,12 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
         {
             if (spAdminAuxiliaryCredComboBox.SelectedItem != null)
             {
-                string str1 = spAdminAuxiliaryCredComboBox.SelectedItem.ToString();
+                string selectedAuxiliary = spAdminAuxiliaryCredComboBox.SelectedItem.ToString();
 
                 List<string> newList = new List<string>();
                 foreach (string existingEntry in sessionPolicyPrimaryCredentialsList)
                 {
-                    if (validateEntryToAdd(existingEntry, str1))
+                    if (validateEntryToAdd(existingEntry, selectedAuxiliary))
                     {
                         newList.Add(existingEntry);
                     }
@@ -483,12 +483,12 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.ClientSecurity
         {
             if (spAdminPrimaryCredComboBox.SelectedItem != null)
             {
-                string str1 =  spAdminPrimaryCredComboBox.SelectedItem.ToString();
+                string selectedPrimary =  spAdminPrimaryCredComboBox.SelectedItem.ToString();
 
                 List<string> newList = new List<string>();
                 foreach(string existingEntry in sessionPolicyAuxiliaryCredentialsList)
                 {
-                    if(validateEntryToAdd(existingEntry,str1))
+                    if(validateEntryToAdd(existingEntry,selectedPrimary))
                     {
                         newList.Add(existingEntry);
                     }
