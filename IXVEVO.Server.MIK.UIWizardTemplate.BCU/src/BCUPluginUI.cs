@@ -148,7 +148,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.BCU
                 // "withPassword" key is left unwritten, and setting the property again overwrites
                 // the earlier value.
                 if (baselineBiosPassword != null)
-                    ((Dictionary<string, object>)pluginInfoManager[FeatureType.BCU])["withPassword"] = baselineBiosPassword;
+                    pluginInfoManager[FeatureType.BCU]["withPassword"] = baselineBiosPassword;
 
                 return pluginInfoManager;
             }

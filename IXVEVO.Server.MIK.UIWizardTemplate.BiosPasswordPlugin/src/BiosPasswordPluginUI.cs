@@ -267,7 +267,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.BiosPasswordPlugin
             String currentPassword = CurrentPassword.propertyValue;
             String newPassword = NewPassword.propertyValue;
 
-            bool bFlagInsertChecked = biosPasswordPluginUserControl1.changePasswordCB.IsChecked.Value;
+            bool bApplyNewBiosPasswordChecked = biosPasswordPluginUserControl1.changePasswordCB.IsChecked.Value;
 
             if (currentPassword.Length == 0)
             {
@@ -275,7 +275,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.BiosPasswordPlugin
                 message = "The Current BIOS Password is unchecked. That is considered as there is no password set on BIOS.";
                 isValid = false;
             }
-            else if((bFlagInsertChecked == true) && (newPassword.Length == 0))
+            else if((bApplyNewBiosPasswordChecked == true) && (newPassword.Length == 0))
             {
                 icon = MessageBoxIcon.Exclamation;
                 message = "You selected to Remove BIOS Password. This will remove the current BIOS password.";

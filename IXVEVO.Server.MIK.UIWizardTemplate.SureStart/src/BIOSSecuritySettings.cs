@@ -112,7 +112,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureStart
             if (!biosSecuritySettingShowInfo)
             {
                 biosSecuritySettingShowInfo = true;
-                biosSecuritySettingShowInfoPicBox.Image = (System.Drawing.Image)IXVEVO.Server.MIK.UI.Properties.Resources.show_button;
+                biosSecuritySettingShowInfoPicBox.Image = IXVEVO.Server.MIK.UI.Properties.Resources.show_button;
                 sureStartSecuritySettingInfoStr1.Hide();
                 sureStartSecuritySettingInfoStr2.Hide();
                 sureStartSecuritySettingInfoStr3.Hide();
@@ -122,7 +122,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureStart
             else
             {
                 biosSecuritySettingShowInfo = false;
-                biosSecuritySettingShowInfoPicBox.Image = (System.Drawing.Image)IXVEVO.Server.MIK.UI.Properties.Resources.hide_button;
+                biosSecuritySettingShowInfoPicBox.Image = IXVEVO.Server.MIK.UI.Properties.Resources.hide_button;
                 sureStartSecuritySettingInfoStr1.Show();
                 sureStartSecuritySettingInfoStr2.Show();
                 sureStartSecuritySettingInfoStr3.Show();
@@ -133,8 +133,8 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureStart
 
         private void biosAdminPassWarningPicBox_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
-            t.SetToolTip(biosAdminPassWarningPicBox,"BIOS Admin Password requires for applying this setting");
+            ToolTip toolTip = new ToolTip();
+            toolTip.SetToolTip(biosAdminPassWarningPicBox,"BIOS Admin Password requires for applying this setting");
         }
     }
 }

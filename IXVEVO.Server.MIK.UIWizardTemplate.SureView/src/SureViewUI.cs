@@ -122,7 +122,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureView
             // incomplete saved set restores to "On" rather than throwing.
             if (!PluginHelper.ValidateDictionaryData(pluginDefaultDictionaryData, pluginDictionary))
             {
-                LogService.GetInstance().Error(string.Format("MIK SDK Device Guard plugin properties dictionary validation failed due to missing key-value pair."), "PopulateUIFromPluginDictionary");
+                LogService.GetInstance().Error(string.Format("MIK SDK Sure View plugin properties dictionary validation failed due to missing key-value pair."), "PopulateUIFromPluginDictionary");
                 PluginHelper.updateDictionaryData(pluginDefaultDictionaryData, pluginDictionary);
             }
             try
@@ -136,7 +136,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.SureView
             }
             catch
             {
-                LogService.GetInstance().Error(string.Format("Failed to fetch the MIK SDK Device Guard plugin properties dictionary data."), "PopulateUIFromPluginDictionary");
+                LogService.GetInstance().Error(string.Format("Failed to fetch the MIK SDK Sure View plugin properties dictionary data."), "PopulateUIFromPluginDictionary");
             }
         }
     }

@@ -235,7 +235,7 @@ namespace IXVEVO.Server.MIK.UIWizardTemplate.WorkWise
 			// the manager holds for this feature.
 			pluginDictionary = pluginInfoManager[featureType];
 
-			// to address CRDSWADMIN-1694, SECPFM-7734
+			// Every feature starts enabled.
 			pluginDictionary.Add( "AllFeatures", "ENABLED" );
 			// Add throws if the key already exists, so this method only works on a dictionary that
 			// does not yet hold these keys; calling it twice on the same dictionary fails.
