@@ -36,7 +36,6 @@ namespace IXVEVO.Server.MIK.SDK
         {
              log = LogService.GetInstance();
              this.mikSCCM = mikSCCM;
-             sConfigurationFilePath = Path.Combine(GetHardwareInventoryInboxPath(), sConfigurationFile);
          }
 
         /// <summary>
@@ -75,6 +74,7 @@ namespace IXVEVO.Server.MIK.SDK
         //return bool
         public bool CheckForExistenceofConfigurationMOFFile()
         {
+            sConfigurationFilePath = Path.Combine(GetHardwareInventoryInboxPath(), sConfigurationFile);
             // Only checks that the file exists at this moment. AddDataClassToConfigurationMOF
             // opens the same path again and handles its own failures.
             if (!File.Exists(sConfigurationFilePath))
@@ -93,6 +93,7 @@ namespace IXVEVO.Server.MIK.SDK
         //return bool
         public bool AddDataClassToConfigurationMOF(string sSearchClassString, string sDataClassPath)
         {
+            sConfigurationFilePath = Path.Combine(GetHardwareInventoryInboxPath(), sConfigurationFile);
             string sEntireSearchString = null;
             string sMOFFileData = null;
             string sCurrentMOFFileData = null;
