@@ -40,7 +40,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
             _aliasSettings = aliasSettings;
 
             // extract culture e.g. "de-CH" -> "de"
-            _currentLanguage = _currentCulture.IndexOf('-') >= 0 ? _currentCulture.Substring(0, _currentCulture.IndexOf('-')) : _currentCulture;
+            _currentLanguage = CascadeHelper.GetLanguage(_currentCulture);
 
             // The list view is not populated here; its items are assigned in Initialize once the
             // control has loaded.

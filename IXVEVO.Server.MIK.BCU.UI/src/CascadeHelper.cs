@@ -11,6 +11,16 @@ namespace IXVEVO.Server.MIK.BCU.UI
         private const string ALIAS_FILE_NAME = "aliases.xml";
 
         /// <summary>
+        /// The language part of a culture name, e.g. "de-CH" gives "de"; a name with no hyphen is
+        /// used whole.
+        /// </summary>
+        internal static string GetLanguage(string cultureName)
+        {
+            int hyphenIndex = cultureName.IndexOf('-');
+            return hyphenIndex < 0 ? cultureName : cultureName.Substring(0, hyphenIndex);
+        }
+
+        /// <summary>
         /// The aliases.xml file next to the executable is used when it can be read; otherwise the
         /// embedded copy is used. Each caller reloads it.
         /// </summary>
@@ -72,9 +82,7 @@ namespace IXVEVO.Server.MIK.BCU.UI
 
                     // extract culture e.g. "de-CH" -> "de"
                     string _currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-                    // A culture name with no hyphen is used whole.
-                    int _hyphenIndex = _currentCulture.IndexOf('-');
-                    string _currentLanguage = _hyphenIndex < 0 ? _currentCulture : _currentCulture.Substring(0, _hyphenIndex);
+                    string _currentLanguage = GetLanguage(_currentCulture);
 
                     // get label (localized)
                     if (_labels.ContainsKey(_currentLanguage))

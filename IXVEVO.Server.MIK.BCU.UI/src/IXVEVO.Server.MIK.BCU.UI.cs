@@ -491,8 +491,7 @@ namespace IXVEVO.Server.MIK.BCU.UI.Converters
                     if (string.IsNullOrWhiteSpace(_currentLanguage))
                     {
                         var currentCulture = Thread.CurrentThread.CurrentCulture.Name;
-                        // A culture name without a hyphen is used whole.
-                        _currentLanguage = currentCulture.IndexOf('-') >= 0 ? currentCulture.Substring(0, currentCulture.IndexOf('-')) : currentCulture;
+                        _currentLanguage = CascadeHelper.GetLanguage(currentCulture);
                     }
 
                     // When no category has this name, the result stays empty.
@@ -541,7 +540,7 @@ namespace IXVEVO.Server.MIK.BCU.UI.Converters
                 var currentCulture = Thread.CurrentThread.CurrentCulture.Name;
                 // Unlike the category converter, this reads the culture on every call. A null or
                 // non-dictionary value throws on ContainsKey and yields the empty string.
-                var langCode = currentCulture.IndexOf('-') >= 0 ? currentCulture.Substring(0, currentCulture.IndexOf('-')) : currentCulture;
+                var langCode = CascadeHelper.GetLanguage(currentCulture);
 
                 if (localizedText.ContainsKey(langCode))
                 {
