@@ -301,10 +301,10 @@ namespace IXVEVO.Server.MIK.BCU.UI
                     dataTemplate = IntegerUpDownTemplate;
                     break;
                 case DatatypeEnumeration.@enum:
-                    dataTemplate = OrderedListTemplate;
+                    dataTemplate = ComboBoxTemplate;
                     break;
                 case DatatypeEnumeration.list:
-                    dataTemplate = ComboBoxTemplate;
+                    dataTemplate = OrderedListTemplate;
                     break;
             }
             return dataTemplate;
