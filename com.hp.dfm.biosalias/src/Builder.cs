@@ -417,7 +417,8 @@ namespace com.hp.dfm.biosalias
         }
 
         /// <summary>
-        /// Returns the type shared by all settings. int,int gives int, and int,enum gives Unknown.
+        /// Returns the type shared by all settings. int,int gives int, and int,enum or no settings give
+        /// Unknown.
         /// </summary>
         private DatatypeEnumeration makeDisplayType(AliasSetting partialAlias)
         {
@@ -428,7 +429,7 @@ namespace com.hp.dfm.biosalias
                             ( setting.Type != ret.GetValueOrDefault()) ) return DatatypeEnumeration.Unknown;
                 ret = setting.Type;
             }
-            return ret.Value;
+            return ret.GetValueOrDefault(DatatypeEnumeration.Unknown);
         }
         /// <summary>
         /// Convert a single setting from the alias file into the Setting structure that is used internally. This structure is
